@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using QuareTix.Database.Model.Heatpump;
+using FluentValidation;
+
+namespace QuareTix.GeoTSol
+{
+    /// <summary>
+    /// Validates a brine-to-water heat pump. Like the air-to-water validator, its rules read
+    /// Candidate, which must be set before any check runs.
+    /// </summary>
+    public class WpSoleWasserValidator : ModelItemValidator<SoleWasserWaermepumpe>, IModelCheckable
+    {
+        #region Attributes
+
+        public SoleWasserWaermepumpe Candidate { private get; set; }
+
+        #endregion
+
+        #region Methods
+
+        [SuppressMessage("ReSharper", "ValueParameterNotUsed")]
+        public bool CheckNennleistungSolepumpe()
+        {
+            SoleWasserWaermepumpe temp = Candidate;
+            return CheckValue(temp, item => item.SolePumpeElLeistung);
+        }
+
+        [SuppressMessage("ReSharper", "ValueParameterNotUsed")]
+        public bool CheckVolumenstromSolepumpe()
+        {
+            SoleWasserWaermepumpe temp = Candidate;
+            return CheckValue(temp, item => item.VolumenstromNennQuelle);
+        }
+
+        public WpSoleWasserValidator()
+        {
+            // Brine pump power must lie from 5 to 1000 inclusive, half the upper limit allowed for
+            // an air-to-water fan.
+            RuleFor(item => Candidate.SolePumpeElLeistung).GreaterThanOrEqualTo(5.0, "SolePumpeElLeistung", Properties.Resources.RS_WpSoleWasserNennleistungSolepumpeGroesserGleich).LessThanOrEqualTo(1000, "SolePumpeElLeistung", Properties.Resources.RS_WpSoleWasserNennleistungSolepumpeKleinerGleich);
+            
+            // Source flow must lie from 1 to 36000 inclusive. Both limits differ from the
+            // air-to-water bounds of 0.1 and 10000.
+            RuleFor(item => Candidate.VolumenstromNennQuelle).GreaterThanOrEqualTo(1, "VolumenstromNennQuelle", Properties.Resources.RS_WpSoleWasserVolumenstromSolepumpeGroesserGleich).LessThanOrEqualTo(36000, "VolumenstromNennQuelle", Properties.Resources.RS_WpSoleWasserVolumenstromSolepumpeKleinerGleich);
+        }
+
+        #endregion
+
+        #region IModelCheckable Members
+
+        /// <summary>
+        /// Adds messages for the auxiliary heater, source flow and pump power, in that order.
+        /// Candidate is re-read before each call.
+        /// </summary>
+        public void Check(List<StatusMessage> messages)
+        {
+            SoleWasserWaermepumpe temp = Candidate;
+            CheckValue(temp, item => item.ElZusatzHeizer, messages);
+            temp = Candidate;
+            CheckValue(temp, item => item.VolumenstromNennQuelle, messages);
+            temp = Candidate;
+            CheckValue(temp, item => item.SolePumpeElLeistung, messages);
+        }
+
+        #endregion
+    }
+}
