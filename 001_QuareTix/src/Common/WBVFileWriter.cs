@@ -6,7 +6,7 @@ using QuareTix.Common;
 
 namespace QuareTix.Common
 {
-    public class WBVFileWriter
+    public class WBVFileWriter : IWBVFileWriter
     {
         private const int HeaderSize = 2517;
 

@@ -16,6 +16,10 @@ namespace QuareTix.Common
         /// Rethrowing inside these catch blocks resets the stack trace; any other exception passes
         /// through unchanged.
         /// </summary>
+        public WbvHeaderReader()
+        {
+        }
+
         public WbvHeaderReader(string file)
         {
             try
@@ -36,7 +40,7 @@ namespace QuareTix.Common
         /// The read order must match the writer's order byte for byte, since every field is located
         /// only by its position.
         /// </summary>
-        private void GetHeader(string file)
+        public WbvHeader GetHeader(string file)
         {
             ReadHeader(file);
 
@@ -68,6 +72,7 @@ namespace QuareTix.Common
             Mittelwindgeschwindigkeit = reader.ReadReal();
             Strahlungsgenerator = reader.ReadInt();
             TZone = reader.ReadReal();
+            return this;
         }
 
         private void write(int getPosition)
