@@ -1,5 +1,4 @@
 using QuareTix.Common;
-using QuareTix.Multilingual;
 using System.Runtime.CompilerServices;
 
 namespace QuareTix.GeoTSol
