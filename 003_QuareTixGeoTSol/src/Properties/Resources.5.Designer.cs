@@ -1306,5 +1306,17 @@ namespace QuareTix.GeoTSol.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string RS_Projektdateien {
+            get {
+                return ResourceManager.GetString("RS_Projektdateien", resourceCulture);
+            }
+        }
+        
+        internal static string RS_ProjektSpeichernFrage {
+            get {
+                return ResourceManager.GetString("RS_ProjektSpeichernFrage", resourceCulture);
+            }
+        }
     }
 }
