@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DeployLX.Licensing.v5;
-using DeployLX.Licensing.v5.Permissions;
 using System.Security.Principal;
 using System.Drawing.Text;
 using System.Net.NetworkInformation;

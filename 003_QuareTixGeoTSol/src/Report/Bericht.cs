@@ -205,7 +205,7 @@ namespace QuareTix.GeoTSol.Report
 
             _ll.Core.LlPrintSetProjectParameter("PreviewDefaultFormat", "2", LlProjectParameterFlag.Local);
 
-            _ll.Core.LlSetOptionString(46, System.IO.Path.Combine(_tempFolder, LLParameterExportFile));
+            _ll.Core.LlSetOptionString(46, System.IO.Path.Combine(_tempFolder, _LlFilename));
 
 
             // The title page must be printed before the content, because PrintInhalt later sets
@@ -217,7 +217,7 @@ namespace QuareTix.GeoTSol.Report
 
             using (var vorschau = new BerichtVorschau(trialmode))
             {
-                vorschau.PreviewFile = System.IO.Path.Combine(_tempFolder, "bericht.emf");
+                vorschau.PreviewFile = System.IO.Path.Combine(_tempFolder, _LlFilename);
                 vorschau.SaveAsPath = System.IO.Path.Combine(Preferences.ReportsFolder, Resources.RS_Projektbericht);
                 vorschau.SaveAsRTF += SaveAsRtf;
                 vorschau.TempFolder = _tempFolder;

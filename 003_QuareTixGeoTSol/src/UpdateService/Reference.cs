@@ -158,40 +158,6 @@ namespace QuareTix.GeoTSol.UpdateService {
         }
     }
     
-    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseValidationCode", Namespace="http://schemas.datacontract.org/2004/07/LicenseManagement.Server")]
-    public enum LicenseValidationCode {
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        Valid,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        Deactivated,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        Expired,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        Invalid,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        InvalidProduct,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        LimitedIterations,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        MaximumDeactivationsReached,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        MaximumInstallationsReached,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        NonActivated,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        OutdatedClient,
-    }
-    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="UpdateService.IUpdateService")]
     public interface IUpdateService {
