@@ -8,11 +8,8 @@ using System.Threading;
 namespace QuareTix.GeoTSol
 {
     using DeployLX.Licensing.v5;
-    using QuareTix.DataAccess.Entities;
-    using QuareTix.DataAccess.Repositories;
     using QuareTix.GeoTSol.UpdateService;
     using FluentValidation.Results;
-    using DeployLX.Licensing.v5.Permissions;
     using System.Runtime.CompilerServices;
 
     /// <summary>

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 namespace QuareTix.GeoTSol
 {
     using DeployLX.Licensing.v5;
-    using DeployLX.Licensing.v5.Protocols;
-    using DeployLX.Licensing.v5.Protocols.Client;
     using System.Runtime.CompilerServices;
 
     /// <summary>

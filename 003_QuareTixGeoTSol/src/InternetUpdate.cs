@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using QuareTix.Common.InternetUpdate;
 using Iesi.Collections.Generic;
-using System.Calendar;
 using QuareTix.Common;
 using System.Runtime.CompilerServices;
 

@@ -7,14 +7,8 @@ using System.Runtime.CompilerServices;
 namespace QuareTix.GeoTSol
 {
     using DeployLX.Licensing.v5;
-    using QuareTix.DataAccess.Entities;
-    using QuareTix.DataAccess.Repositories;
     using QuareTix.GeoTSol.UpdateService;
     using System.Net.NetworkInformation;
-    using DeployLX.Licensing.v5.Protocols.Client;
-    using DeployLX.Licensing.v5.Protocols.Client.Payloads;
-    using DeployLX.VersionServices;
-    using DeployLX.Licensing.v5.Protocols;
     using FluentValidation.Results;
 
     /// <summary>
