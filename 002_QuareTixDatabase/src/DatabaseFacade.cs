@@ -8,11 +8,7 @@ using QuareTix.Database.Model;
 using QuareTix.Database.Model.AirCollector;
 using QuareTix.Database.Model.Collector;
 using NHibernate;
-using Pruefnorm = QuareTix.Database.Model.AirCollector.Pruefnorm;
 using System.IO;
-using QuareTix.Database.Model.Heatpump.SystemDynamikEintrag;
-using QuareTix.Database.Model.PvHeatpump.SystemDynamikEintrag;
-using QuareTix.Database.Repositories.PvHeatpump;
 using System.Runtime.InteropServices;
 
 namespace QuareTix.Database

@@ -16,7 +16,6 @@ using QuareTix.Database.Interfaces;
 using QuareTix.Database.Model;
 using log4net;
 using NHibernate.Criterion;
-using Order = QuareTix.Database.Model.Order;
 #endregion
 
 

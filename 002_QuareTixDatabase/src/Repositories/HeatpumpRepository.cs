@@ -1,4 +1,4 @@
-using Iesi.Collections.Generic;
+using System.Collections.Generic;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlTypes;
@@ -75,7 +75,7 @@ namespace QuareTix.Database.Repositories
         {
           session.Delete(grenze);
         }
-        wp.Einsatzgrenzen = new HashedSet<QuareTix.Database.Model.Heatpump.Einsatzgrenze>();
+        wp.Einsatzgrenzen = new HashSet<QuareTix.Database.Model.Heatpump.Einsatzgrenze>();
         session.Flush();
       }
     }
@@ -110,7 +110,7 @@ namespace QuareTix.Database.Repositories
         {
           session.Delete(grenze);
         }
-        wp.Pruefpunkte = new HashedSet<QuareTix.Database.Model.Heatpump.Pruefpunkt>();
+        wp.Pruefpunkte = new HashSet<QuareTix.Database.Model.Heatpump.Pruefpunkt>();
         session.SaveOrUpdate(wp);
         session.Flush();
       }

@@ -8,7 +8,6 @@ using QuareTix.Database.Model.Collector;
 using QuareTix.Database.Model.Common;
 using NHibernate.Criterion;
 using NHibernate.Transform;
-using Iesi.Collections.Generic;
 using NHibernate;
 using System.Collections.Generic;
 
@@ -217,7 +216,7 @@ namespace QuareTix.Database.Repositories {
                 criteria.SetResultTransformer(new AliasToBeanResultTransformer(typeof(T)));
                 // The result holds stub T objects with only ID set; the set drops duplicates from
                 // the availability join, so their equality decides what counts as one.
-                return new ArrayList(new HashedSet<T>(criteria.List<T>()));
+                return new ArrayList(CollectionHelper.ToArray(new HashSet<T>(criteria.List<T>())));
             }
         }
 

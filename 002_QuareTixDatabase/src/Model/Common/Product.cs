@@ -5,8 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using QuareTix.Database.Helper;
 using QuareTix.Database.Model.AirCollector;
-using Iesi.Collections;
-using Iesi.Collections.Generic;
+using System.Collections.Generic;
 
 namespace QuareTix.Database.Model.Common
 {
@@ -41,9 +40,9 @@ namespace QuareTix.Database.Model.Common
         {
             // All three sets start empty rather than null, so CopyWithName can iterate them on a
             // fresh instance. Only the serialized setters, given null, leave a set null.
-            _productGroupings = new HashedSet<ProductGrouping>();
-            _exclusiveAvailability = new HashedSet<ExclusiveAvailableProducts>();
-            _nonAvailability = new HashedSet<NotAvailableProducts>();
+            _productGroupings = new HashSet<ProductGrouping>();
+            _exclusiveAvailability = new HashSet<ExclusiveAvailableProducts>();
+            _nonAvailability = new HashSet<NotAvailableProducts>();
         }
 
         #endregion
@@ -157,7 +156,7 @@ namespace QuareTix.Database.Model.Common
 
                     // This builds a new set from the array; later changes to the array do not
                     // reach the product.
-                    _exclusiveAvailability = new HashedSet<ExclusiveAvailableProducts>(value);
+                    _exclusiveAvailability = new HashSet<ExclusiveAvailableProducts>(value);
                 }
             }
         }
@@ -193,7 +192,7 @@ namespace QuareTix.Database.Model.Common
                     foreach (NotAvailableProducts grouping in value)
                         SetCircularReference(grouping);
 
-                    _nonAvailability = new HashedSet<NotAvailableProducts>(value);
+                    _nonAvailability = new HashSet<NotAvailableProducts>(value);
                 }
             }
         }
@@ -229,7 +228,7 @@ namespace QuareTix.Database.Model.Common
                     foreach (ProductGrouping grouping in value)
                         SetCircularReference(grouping);
 
-                    _productGroupings = new HashedSet<ProductGrouping>(value);
+                    _productGroupings = new HashSet<ProductGrouping>(value);
                 }
             }
         }
@@ -330,15 +329,15 @@ namespace QuareTix.Database.Model.Common
 
             // The cloned sets are replaced, not reused. This keeps items of the source from ending
             // up in the copy with the wrong owner.
-            clonedProduct.ExclusiveAvailability = new HashedSet<ExclusiveAvailableProducts>();
+            clonedProduct.ExclusiveAvailability = new HashSet<ExclusiveAvailableProducts>();
             foreach (ExclusiveAvailableProducts availability in ExclusiveAvailability)
                 clonedProduct.ExclusiveAvailability.Add(availability.CopyWithProduct(clonedProduct, userdefined));
 
-            clonedProduct.NonAvailability = new HashedSet<NotAvailableProducts>();
+            clonedProduct.NonAvailability = new HashSet<NotAvailableProducts>();
             foreach (NotAvailableProducts nonAvailability in NonAvailability)
                 clonedProduct.NonAvailability.Add(nonAvailability.CopyWithProduct(clonedProduct, userdefined));
 
-            clonedProduct.ProductGroupings = new HashedSet<ProductGrouping>();
+            clonedProduct.ProductGroupings = new HashSet<ProductGrouping>();
             foreach (ProductGrouping productGrouping in ProductGroupings)
                 clonedProduct.ProductGroupings.Add(productGrouping.CopyWithProduct(clonedProduct, userdefined));
 

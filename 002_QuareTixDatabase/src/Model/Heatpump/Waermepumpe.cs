@@ -14,8 +14,8 @@ namespace QuareTix.Database.Model.Heatpump
 	[ComVisible(true)]
 	public class Waermepumpe : Common.Product, IEquatable<Waermepumpe>
 	{
-		private Iesi.Collections.Generic.ISet<Pruefpunkt> _pruefpunkte;
-		private Iesi.Collections.Generic.ISet<Einsatzgrenze> _einsatzgrenzen;
+		private System.Collections.Generic.ISet<Pruefpunkt> _pruefpunkte;
+		private System.Collections.Generic.ISet<Einsatzgrenze> _einsatzgrenzen;
 
 		#region Gengeric Get/Set
 
@@ -51,8 +51,8 @@ namespace QuareTix.Database.Model.Heatpump
 		{
 			// Both sets start empty, so the Nennleistung, JAZ and copy loops work on a new
 			// instance. After the XML setters are given null they can be null again.
-			_pruefpunkte = new Iesi.Collections.Generic.HashedSet<Pruefpunkt>();
-			_einsatzgrenzen = new Iesi.Collections.Generic.HashedSet<Einsatzgrenze>();
+			_pruefpunkte = new System.Collections.Generic.HashSet<Pruefpunkt>();
+			_einsatzgrenzen = new System.Collections.Generic.HashSet<Einsatzgrenze>();
 		}
 
 		public virtual bool? Template
@@ -167,14 +167,14 @@ namespace QuareTix.Database.Model.Heatpump
 		/// PruefpunkteSerialized carries the same data as an array.
 		/// </summary>
 		[XmlIgnore]
-		public virtual Iesi.Collections.Generic.ISet<Pruefpunkt> Pruefpunkte
+		public virtual System.Collections.Generic.ISet<Pruefpunkt> Pruefpunkte
 		{
 			get { return _pruefpunkte; }
 			set { _pruefpunkte = value; }
 		}
 
 		[XmlIgnore]
-		public virtual Iesi.Collections.Generic.ISet<Einsatzgrenze> Einsatzgrenzen
+		public virtual System.Collections.Generic.ISet<Einsatzgrenze> Einsatzgrenzen
 		{
 			get { return _einsatzgrenzen; }
 			set { _einsatzgrenzen = value; }
@@ -211,7 +211,7 @@ namespace QuareTix.Database.Model.Heatpump
 
 				// The HashedSet drops entries that compare equal, so duplicates in the array are
 				// lost.
-				_pruefpunkte = new Iesi.Collections.Generic.HashedSet<Pruefpunkt>(value);
+				_pruefpunkte = new System.Collections.Generic.HashSet<Pruefpunkt>(value);
 			}
 		}
 
@@ -240,7 +240,7 @@ namespace QuareTix.Database.Model.Heatpump
 				foreach (var einsatzgrenze in value)
 					SetCircularReference(einsatzgrenze);
 
-				_einsatzgrenzen = new Iesi.Collections.Generic.HashedSet<Einsatzgrenze>(value);
+				_einsatzgrenzen = new System.Collections.Generic.HashSet<Einsatzgrenze>(value);
 			}
 		}
 
@@ -258,11 +258,11 @@ namespace QuareTix.Database.Model.Heatpump
 
 			// The copy gets fresh sets. Adding to the set it already holds would mix its children
 			// with the source's children.
-			copy.Pruefpunkte = new Iesi.Collections.Generic.HashedSet<Pruefpunkt>();
+			copy.Pruefpunkte = new System.Collections.Generic.HashSet<Pruefpunkt>();
 			foreach (var pruefpunkt in Pruefpunkte)
 				copy.Pruefpunkte.Add(pruefpunkt.CopyWithWaermepumpe(copy, userdefined));
 
-			copy.Einsatzgrenzen = new Iesi.Collections.Generic.HashedSet<Einsatzgrenze>();
+			copy.Einsatzgrenzen = new System.Collections.Generic.HashSet<Einsatzgrenze>();
 			foreach (var einsatzgrenze in Einsatzgrenzen)
 				copy.Einsatzgrenzen.Add(einsatzgrenze.CopyWithWaermepumpe(copy, userdefined));
 
