@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinTree;
-using QuareTix.Common.Forms;
 using QuareTix.GeoTSol.Configuration;
 
 namespace QuareTix.GeoTSol

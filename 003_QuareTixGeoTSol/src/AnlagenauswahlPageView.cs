@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinToolTip;
 using QuareTix.GeoTSol.Properties;
 using QuareTix.Common;
 

@@ -6,9 +6,9 @@ using FluentValidation.Results;
 
 namespace QuareTix.GeoTSol
 {
-    public class EinsatzgrenzenWaermepumpeFrameValidator : ModelItemValidator<Database.Model.Heatpump.Waermepumpe>
+    public class EinsatzgrenzenWaermepumpeFrameValidator : ModelItemValidator<QuareTix.Database.Model.Heatpump.Waermepumpe>
     {
-        private readonly Database.Model.Heatpump.Waermepumpe _candidate;
+        private readonly QuareTix.Database.Model.Heatpump.Waermepumpe _candidate;
 
         private const string UnitLiterPerHour = "l/h";
         private const string QubicmetersPerHour = "m³/h";
@@ -33,7 +33,7 @@ namespace QuareTix.GeoTSol
             return CheckValue(_candidate, x => x.VolumenstromMinSenke);
         }
 
-        public EinsatzgrenzenWaermepumpeFrameValidator(Database.Model.Heatpump.Waermepumpe wp)
+        public EinsatzgrenzenWaermepumpeFrameValidator(QuareTix.Database.Model.Heatpump.Waermepumpe wp)
         {
             _candidate = wp;
 

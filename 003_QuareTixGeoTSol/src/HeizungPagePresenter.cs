@@ -152,7 +152,7 @@ namespace QuareTix.GeoTSol
             // Example: 12 kW over 150 m² gives 0.08 kW/m², shown with 2 significant places.
             if (_model.HeizungInfo.Validator.CheckHeizlast() && _model.HeizungInfo.Validator.CheckBeheizteNutzflaeche())
             {
-                UnitConvert.ToUserValueAndUnitWithSignificantPlaces(heizung.Werte.Heizlast / heizung.Werte.BeheizteNutzflaeche, Quantity.FlaechenbezogeneLeistung, 2, ref strValue, ref strUnit, CultureInfo.CurrentCulture);
+                UnitConvert.ToUserValueAndUnitWithSignificantPlaces(heizung.Werte.Heizlast / heizung.Werte.BeheizteNutzflaeche, Quantity.FlaechenbezogeneLeistung, 2, out strValue, out strUnit, CultureInfo.CurrentCulture);
                 _view.SpezHeizlast = strValue;
                 _view.SpezHeizlast_Unit = strUnit;
             }
@@ -166,7 +166,7 @@ namespace QuareTix.GeoTSol
 
             if (_model.HeizungInfo.Validator.CheckErzeugerabgabeJahressumme() && _model.HeizungInfo.Validator.CheckBeheizteNutzflaeche())
             {
-                UnitConvert.ToUserValueAndUnitWithSignificantPlaces(heizung.Werte.ErzeugerabgabeJahressumme / heizung.Werte.BeheizteNutzflaeche, Quantity.FlaechenbezogeneEnergie, 2, ref strValue, ref strUnit, CultureInfo.CurrentCulture);
+                UnitConvert.ToUserValueAndUnitWithSignificantPlaces(heizung.Werte.ErzeugerabgabeJahressumme / heizung.Werte.BeheizteNutzflaeche, Quantity.FlaechenbezogeneEnergie, 2, out strValue, out strUnit, CultureInfo.CurrentCulture);
                 _view.SpezJahresheizwaermebedarf = strValue;
                 _view.SpezJahresheizwaermebedarf_Unit = strUnit;
             }

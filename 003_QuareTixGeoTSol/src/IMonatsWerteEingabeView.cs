@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinChart;
-using QuareTix.Common.Forms;
 
 namespace QuareTix.GeoTSol
 {

@@ -52,7 +52,7 @@ namespace QuareTix.GeoTSol
             {
                     // An undefined collector type is rejected with a localized message rather than
                     // shown as a type name.
-                    case KollektorTyp.NichtDefiniert : throw new ArgumentOutOfRangeException(Properties.Resources.RS_KollektorBauartNichtDefiniert);
+                    case KollektorTyp.NotDefinied : throw new ArgumentOutOfRangeException(Properties.Resources.RS_KollektorBauartNichtDefiniert);
                     case KollektorTyp.Absorbermatte: return Properties.Resources.RS_KollektorAbsorbermatte;
                     case KollektorTyp.Flachkollektor : return Properties.Resources.RS_KollektorFlachkollektor;
                     case KollektorTyp.Roehrenkollektor : return Properties.Resources.RS_KollektorRoehrenkollektor;

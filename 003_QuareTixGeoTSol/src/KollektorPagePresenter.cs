@@ -3,8 +3,6 @@ using QuareTix.GeoTSol.Simulation;
 using QuareTix.GeoTSol.Database;
 using QuareTix.GeoTSol.Properties;
 using QuareTix.Common;
-using QuareTix.Database.Query;
-using QuareTix.GeoTSol.Database.Model.Collector;
 using QuareTix.Common.UnitConversion;
 using System.Drawing;
 
@@ -139,7 +137,7 @@ namespace QuareTix.GeoTSol
       selectKollektorenView.ShowDialog();
       selectKollektorenView.Dispose();
 
-      Produkt product = selectKollektorenPresenter.SelectedProduct;
+      var product = selectKollektorenPresenter.SelectedProduct;
       if (product == null)
         return;
 

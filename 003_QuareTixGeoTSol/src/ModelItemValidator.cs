@@ -22,9 +22,9 @@ namespace QuareTix.GeoTSol
 		/// <param name="category">MessageCategory</param>
 		protected bool CheckValue(T candidate,
 		                          System.Linq.Expressions.Expression<Func<T, object>> expr,
-		                          List<StatusMessage> messages,
-		                          MessageSource source,
-		                          MessageCategory category)
+		                          List<StatusMessage> messages = null,
+		                          MessageSource source = MessageSource.ModelValidation,
+		                          MessageCategory category = MessageCategory.Fehler)
 		{
 			// Only the rules for the property chosen by expr are run, not the whole rule set.
 			ValidationResult result = this.Validate(candidate, expr);

@@ -73,5 +73,41 @@ namespace QuareTix.GeoTSol
             {
                 return ruleBuilder.LessThan(UnitConvert.ToSIvalue(valueToCompare, unit)).WithMessage(string.Format(message, valueToCompare.ToString(valueFormat, CultureInfo.CurrentCulture), unit));
             }
+
+            /// <summary>
+            /// Limits already in SI, with a message without placeholders.
+            /// </summary>
+            public static IRuleBuilderOptions<T, double> GreaterThanOrEqualTo<T>(this IRuleBuilder<T, double> ruleBuilder, double valueToCompare, string message)
+            {
+                return ruleBuilder.GreaterThanOrEqualTo(valueToCompare).WithMessage(message);
+            }
+            public static IRuleBuilderOptions<T, double> LessThanOrEqualTo<T>(this IRuleBuilder<T, double> ruleBuilder, double valueToCompare, string message)
+            {
+                return ruleBuilder.LessThanOrEqualTo(valueToCompare).WithMessage(message);
+            }
+            public static IRuleBuilderOptions<T, double> LessThan<T>(this IRuleBuilder<T, double> ruleBuilder, double valueToCompare, string message)
+            {
+                return ruleBuilder.LessThan(valueToCompare).WithMessage(message);
+            }
+
+            /// <summary>
+            /// As the double overloads, for optional (nullable) values.
+            /// </summary>
+            public static IRuleBuilderOptions<T, double?> GreaterThanOrEqualTo<T>(this IRuleBuilder<T, double?> ruleBuilder, double valueToCompare, string unit, string message)
+            {
+                return ruleBuilder.GreaterThanOrEqualTo(UnitConvert.ToSIvalue(valueToCompare, unit)).WithMessage(string.Format(message, valueToCompare, unit));
+            }
+            public static IRuleBuilderOptions<T, double?> LessThanOrEqualTo<T>(this IRuleBuilder<T, double?> ruleBuilder, double valueToCompare, string unit, string message)
+            {
+                return ruleBuilder.LessThanOrEqualTo(UnitConvert.ToSIvalue(valueToCompare, unit)).WithMessage(string.Format(message, valueToCompare, unit));
+            }
+
+            /// <summary>
+            /// Every rule here has its own message, so the display name never shows; the builder is returned as it is.
+            /// </summary>
+            public static IRuleBuilderOptions<T, P> WithLocalizedDescriptiveName<T, P>(this IRuleBuilderOptions<T, P> ruleBuilder)
+            {
+                return ruleBuilder;
+            }
 	}
 }

@@ -11,9 +11,9 @@ namespace QuareTix.GeoTSol
     public abstract class ProductFramePresenter
     {
         protected IProductRepository Repository { get; private set; }
-        protected Database.Model.Common.Product Product { get; private set; }
+        protected QuareTix.Database.Model.Common.Product Product { get; private set; }
 
-        protected ProductFramePresenter(IProductRepository repository, Database.Model.Common.Product product)
+        protected ProductFramePresenter(IProductRepository repository, QuareTix.Database.Model.Common.Product product)
         {
             Repository = repository;
             Product = product;
@@ -44,7 +44,7 @@ namespace QuareTix.GeoTSol
     {
         private readonly ICommonProductFrame _view;
 
-        public CommonProductFramePresenter(IProductRepository repository, Database.Model.Common.Product product)
+        public CommonProductFramePresenter(IProductRepository repository, QuareTix.Database.Model.Common.Product product)
             : base(repository, product)
         {
             // Each presenter creates its own view and registers itself with it.
@@ -60,10 +60,10 @@ namespace QuareTix.GeoTSol
         public override void ViewOpening()
         {
             //Unternehmen
-            List<Database.Model.Common.Company> listOfCompanies = Repository.GetCompaniesWithHeadPropertiesOnly().ToList();
+            List<QuareTix.Database.Model.Common.Company> listOfCompanies = Repository.GetCompaniesWithHeadPropertiesOnly().Cast<QuareTix.Database.Model.Common.Company>().ToList();
             // User-defined companies that have no products yet are added to the list, so they can
             // be chosen too. The combined list is sorted by name.
-            listOfCompanies.AddRange(Repository.GetCompaniesUserdefinedWithoutProductsWithHeadPropertiesOnly());
+            listOfCompanies.AddRange(Repository.GetCompaniesUserdefinedWithoutProductsWithHeadPropertiesOnly().Cast<QuareTix.Database.Model.Common.Company>());
             _view.SetCompanies(listOfCompanies.OrderBy(c => c.Name).ToList());
         }
 
@@ -86,7 +86,7 @@ namespace QuareTix.GeoTSol
             // rejects.
             Product.Name = _view.Name.Trim();
             Product.Description = _view.Description;
-            Product.Company = Repository.GetCompanyByID(_view.Company);
+            Product.Company = Repository.GetCompanyByID(_view.Company.ToString());
         }
 
         public override bool Validate()
@@ -107,7 +107,7 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public void CompanyChangedRequest()
         {
-            Database.Model.Common.Company selectedCompany = Repository.GetCompanyByID(_view.Company);
+            QuareTix.Database.Model.Common.Company selectedCompany = Repository.GetCompanyByID(_view.Company.ToString());
             _view.CompanyInternetUrl = selectedCompany.Webseite;
         }
     }

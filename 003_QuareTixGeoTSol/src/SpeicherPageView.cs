@@ -1,7 +1,6 @@
 using System;
 using QuareTix.Common;
 using System.Windows.Forms;
-using QuareTix.UI.Base;
 
 namespace QuareTix.GeoTSol
 {

@@ -1,5 +1,4 @@
 using QuareTix.Common;
-using QuareTix.Common.SystemIO;
 using QuareTix.Common.UnitConversion;
 using QuareTix.Database.Model.Common;
 using QuareTix.GeoTSol.Database;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using QuareTix.Common;
-using QuareTix.Common.CheckableModel;
 
 
 namespace QuareTix.GeoTSol

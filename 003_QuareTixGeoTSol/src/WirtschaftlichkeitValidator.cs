@@ -87,18 +87,18 @@ namespace QuareTix.GeoTSol
             // symbol plus "/kWh" read when the validator is built.
             RuleFor(w => w.Strompreis).GreaterThanOrEqualTo(0d, "/kWh", string.Format(Resources.RS_WirtschaftlichkeitStrompreisGroesserGleich, curr + "/kWh")).LessThan(100d, "/kWh", string.Format(Resources.RS_WirtschaftlichkeitStrompreisKleinerAls, curr + "/kWh"));
             // Upper limits are exclusive: an investment of exactly 10000000 fails.
-            RuleFor(w => w.GesamtInvestitionen).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_WirtschaftlichkeitInvestitionenGroesserGleich, curr).LessThan(10000000).WithMessage(Resources.RS_WirtschaftlichkeitInvestitionenKleinerAls, curr);
+            RuleFor(w => w.GesamtInvestitionen).GreaterThanOrEqualTo(0).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitInvestitionenGroesserGleich, curr)).LessThan(10000000).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitInvestitionenKleinerAls, curr));
             // The Must rule reads GesamtInvestitionen from the same object, so a subsidy can
             // become invalid when only the investment is lowered.
-            RuleFor(w => w.Foerderung).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_WirtschaftlichkeitFoerderungGroesserGleich, curr).LessThan(10000000).WithMessage(Resources.RS_WirtschaftlichkeitFoerderungKleinerAls, curr).Must((w, Foerderung) => Foerderung <= w.GesamtInvestitionen).WithMessage(Resources.RS_WirtschaftlichkeitFoerderungKleinerGleichInvestitionen);
+            RuleFor(w => w.Foerderung).GreaterThanOrEqualTo(0).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitFoerderungGroesserGleich, curr)).LessThan(10000000).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitFoerderungKleinerAls, curr)).Must((w, Foerderung) => Foerderung <= w.GesamtInvestitionen).WithMessage(Resources.RS_WirtschaftlichkeitFoerderungKleinerGleichInvestitionen);
             // The last rule caps Kredit at investment minus subsidy, so subsidy plus loan may not
             // exceed the investment; e.g. 20000 invested with 5000 subsidy allows at most 15000
             // loan. It subsumes the Kredit <= GesamtInvestitionen rule whenever Foerderung is
             // non-negative, so both messages can appear for one value.
-            RuleFor(w => w.Kredit).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_WirtschaftlichkeitKreditGroesserGleich).LessThan(10000000).WithMessage(Resources.RS_WirtschaftlichkeitKreditKleinerAls, curr).Must((w, Kredit) => Kredit <= w.GesamtInvestitionen).WithMessage(Resources.RS_WirtschaftlichkeitKreditKleinerGleichInvestitionen).Must((w, Kredit) => Kredit <= w.GesamtInvestitionen - w.Foerderung).WithMessage(Resources.RS_WirtschaftlichkeitSummeKreditUndFoerderungKleinerAlsInvestitionen_);
+            RuleFor(w => w.Kredit).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_WirtschaftlichkeitKreditGroesserGleich).LessThan(10000000).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitKreditKleinerAls, curr)).Must((w, Kredit) => Kredit <= w.GesamtInvestitionen).WithMessage(Resources.RS_WirtschaftlichkeitKreditKleinerGleichInvestitionen).Must((w, Kredit) => Kredit <= w.GesamtInvestitionen - w.Foerderung).WithMessage(Resources.RS_WirtschaftlichkeitSummeKreditUndFoerderungKleinerAlsInvestitionen_);
                         RuleFor(w => w.Kreditzins).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_WirtschaftlichkeitZinssatzKreditGroesserGleich).LessThan(1).WithMessage(Resources.RS_WirtschaftlichkeitZinssatzKreditKleinerAls);
-            RuleFor(w => w.WartungskostenProJahr).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_WirtschaftlichkeitWartungskostenGroesserGleich, curr).LessThan(1000000).WithMessage(Resources.RS_WirtschaftlichkeitWartungskostenKleinerAls, curr);
-            RuleFor(w => w.SonstBetriebskostenProJahr).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_WirtschaftlichkeitSonstigeBetriebskostenGroesserGleich, curr).LessThan(1000000).WithMessage(Resources.RS_WirtschaftlichkeitSonstigeBetriebskostenKleinerAls, curr);
+            RuleFor(w => w.WartungskostenProJahr).GreaterThanOrEqualTo(0).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitWartungskostenGroesserGleich, curr)).LessThan(1000000).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitWartungskostenKleinerAls, curr));
+            RuleFor(w => w.SonstBetriebskostenProJahr).GreaterThanOrEqualTo(0).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitSonstigeBetriebskostenGroesserGleich, curr)).LessThan(1000000).WithMessage(string.Format(Resources.RS_WirtschaftlichkeitSonstigeBetriebskostenKleinerAls, curr));
         }
 
         #region ModelItemValidator

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using QuareTix.Database.Helper;
 using QuareTix.Database.Model.Heatpump;
-using QuareTix.GeoTSol.BusinessLogic;
-using QuareTix.GeoTSol.Model;
 using System.Xml.Serialization;
 using QuareTix.Common.UnitConversion;
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using QuareTix.Common.CheckableModel;
-using QuareTix.Common.ModelSupport;
 using QuareTix.Common.UnitConversion;
 using QuareTix.Database.Helper;
 using QuareTix.Database.Model.Heatpump;
@@ -202,20 +200,20 @@ namespace QuareTix.GeoTSol
 		void InitModelValues()
 		{
 			// Without a setter this value is read-only.
-			Nennheizleistung = new ModelValue<Waermepumpe>(WpWerte, x => x.Nennleistung.Value)
+			Nennheizleistung = new ModelValue<Waermepumpe>(WpWerte, x => x.Nennleistung.Value, null)
 			                   	{
 			                   		Quantity = Quantity.Leistung,
 			                   		Places = 1,
 									TSolUnit = Unit.Dimensionlos
 			                   	};
-			ElektrischeNennleistung = new ModelValue<Waermepumpe>(WpWerte, x => x.NennleistungElektrisch.Value)
+			ElektrischeNennleistung = new ModelValue<Waermepumpe>(WpWerte, x => x.NennleistungElektrisch.Value, null)
 			                          	{
 			                          		Quantity = Quantity.Leistung,
 			                          		Places = 1,
 											TSolUnit = Unit.Dimensionlos
 			                          	};
 			// Derived value: rated output minus electrical input, e.g. 10 kW - 2.5 kW = 7.5 kW.
-			KaelteNennleistung = new ModelValue<Waermepumpe>(WpWerte, x => x.Nennleistung.Value - (double)x.NennleistungElektrisch)
+			KaelteNennleistung = new ModelValue<Waermepumpe>(WpWerte, x => x.Nennleistung.Value - (double)x.NennleistungElektrisch, null)
 			                     	{
 			                     		Quantity = Quantity.Leistung,
 			                     		Places = 1,

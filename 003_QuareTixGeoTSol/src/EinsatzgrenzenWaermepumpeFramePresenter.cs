@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using QuareTix.Common.UnitConversion;
+using QuareTix.Database.Interfaces;
+using QuareTix.Database.Model.Common;
+using QuareTix.Database.Model.Heatpump;
+
+namespace QuareTix.GeoTSol
+{
+    /// <summary>
+    /// Presenter des Reiters Einsatzgrenzen einer Wärmepumpe: Volumenströme und die Grenzpunkte (Quelle/Senke).
+    /// Die Volumenströme werden wie im Validator in l/h (Sole, Senke) bzw. m³/h (Luft) gezeigt, die Temperaturen in °C.
+    /// </summary>
+    public class EinsatzgrenzenWaermepumpeFramePresenter : ProductFramePresenter
+    {
+        private const string LiterProStunde = "l/h";
+        private const string KubikmeterProStunde = "m³/h";
+
+        private readonly IEinsatzgrenzenWaermepumpeFrame _view;
+
+        public EinsatzgrenzenWaermepumpeFramePresenter(IProductRepository repository, Product product)
+            : base(repository, product)
+        {
+            _view = new EinsatzgrenzenWaermepumpeFrame();
+            _view.SetPresenter(this);
+        }
+
+        public override UserControl Page
+        {
+            get { return _view as UserControl; }
+        }
+
+        private Waermepumpe Wp
+        {
+            get { return (Waermepumpe)Product; }
+        }
+
+        private string EinheitQuelle
+        {
+            get { return Wp is LuftWasserWaermepumpe ? KubikmeterProStunde : LiterProStunde; }
+        }
+
+        private List<Einsatzgrenze> Grenzpunkte
+        {
+            get { return Wp.Einsatzgrenzen.OrderBy(x => x.Idx).ToList(); }
+        }
+
+        private static string Anzeige(double? siWert, string einheit)
+        {
+            if (!siWert.HasValue)
+                return String.Empty;
+            return (siWert.Value / UnitConvert.ToSIvalue(1.0, einheit)).ToString("0.##", CultureInfo.CurrentCulture);
+        }
+
+        private static double? Lesen(string text, string einheit)
+        {
+            double wert;
+            if (!Double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out wert))
+                return null;
+            return UnitConvert.ToSIvalue(wert, einheit);
+        }
+
+        private static string TemperaturAnzeige(double kelvin)
+        {
+            return (kelvin - UnitConvert.ToSIvalue(0.0, UnitConvert.Celsius)).ToString("0.#", CultureInfo.CurrentCulture);
+        }
+
+        public override void ShowProduct()
+        {
+            EinsatzgrenzenWaermepumpeFrameValidator validator = new EinsatzgrenzenWaermepumpeFrameValidator(Wp);
+            _view.SuspendEvents();
+            _view.UserDefined = Product.Userdefined;
+
+            _view.VpNennQuelle = Anzeige(Wp.VolumenstromNennQuelle, EinheitQuelle);
+            _view.VpNennQuelle_Unit = EinheitQuelle;
+            _view.VpNennQuelle_Valid = validator.CheckVpNennQuelle();
+            _view.VpMinSenke = Anzeige(Wp.VolumenstromMinSenke, LiterProStunde);
+            _view.VpMinSenke_Unit = LiterProStunde;
+            _view.VpMinSenke_Valid = validator.CheckVpMinSenke();
+            _view.VpNennSenke = Anzeige(Wp.VolumenstromNennSenke, LiterProStunde);
+            _view.VpNennSenke_Unit = LiterProStunde;
+            _view.VpNennSenke_Valid = validator.CheckVpNennSenke();
+            _view.VpMaxSenke = Anzeige(Wp.VolumenstromMaxSenke, LiterProStunde);
+            _view.VpMaxSenke_Unit = LiterProStunde;
+            _view.VpMaxSenke_Valid = validator.CheckVpMaxSenke();
+
+            List<Einsatzgrenze> punkte = Grenzpunkte;
+            _view.AnzahlTGrenzPunkte = Math.Max(4, Math.Min(6, punkte.Count));
+            for (int nr = 1; nr <= 6; nr++)
+            {
+                bool vorhanden = nr <= punkte.Count;
+                _view.SetTGrenzQuelle(nr, vorhanden ? TemperaturAnzeige(punkte[nr - 1].TGrenzQuelle) : String.Empty);
+                _view.SetTGrenzSenke(nr, vorhanden ? TemperaturAnzeige(punkte[nr - 1].TGrenzSenke) : String.Empty);
+                _view.SetTGrenzQuelle_Valid(nr, !(nr <= _view.AnzahlTGrenzPunkte) || vorhanden);
+                _view.SetTGrenzSenke_Valid(nr, !(nr <= _view.AnzahlTGrenzPunkte) || vorhanden);
+            }
+            _view.EinsatzTemperaturenValid = EinsatzTemperaturenValid();
+            _view.ResumeEvents();
+        }
+
+        public override void ReadProduct()
+        {
+            Wp.VolumenstromNennQuelle = Lesen(_view.VpNennQuelle, EinheitQuelle) ?? Wp.VolumenstromNennQuelle;
+            Wp.VolumenstromMinSenke = Lesen(_view.VpMinSenke, LiterProStunde) ?? Wp.VolumenstromMinSenke;
+            Wp.VolumenstromNennSenke = Lesen(_view.VpNennSenke, LiterProStunde) ?? Wp.VolumenstromNennSenke;
+            Wp.VolumenstromMaxSenke = Lesen(_view.VpMaxSenke, LiterProStunde) ?? Wp.VolumenstromMaxSenke;
+
+            List<Einsatzgrenze> punkte = Grenzpunkte;
+            int anzahl = _view.AnzahlTGrenzPunkte;
+            // Überzählige Punkte entfernen, fehlende anlegen
+            foreach (Einsatzgrenze punkt in punkte.Skip(anzahl))
+                Wp.Einsatzgrenzen.Remove(punkt);
+            for (int nr = 1; nr <= anzahl; nr++)
+            {
+                Einsatzgrenze punkt = nr <= punkte.Count ? punkte[nr - 1] : null;
+                double? quelle = Lesen(_view.GetTGrenzQuelle(nr), UnitConvert.Celsius);
+                double? senke = Lesen(_view.GetTGrenzSenke(nr), UnitConvert.Celsius);
+                if (punkt == null)
+                {
+                    if (!quelle.HasValue || !senke.HasValue)
+                        continue;
+                    punkt = new Einsatzgrenze
+                        {
+                            ID = Guid.NewGuid(),
+                            Name = Product.Name,
+                            Userdefined = true,
+                            Waermepumpe = Wp,
+                            Idx = punkte.Count == 0 ? nr : punkte.Max(x => x.Idx) + nr - punkte.Count,
+                            UpdatedAt = DateTime.Now
+                        };
+                    Wp.Einsatzgrenzen.Add(punkt);
+                }
+                if (quelle.HasValue) punkt.TGrenzQuelle = quelle.Value;
+                if (senke.HasValue) punkt.TGrenzSenke = senke.Value;
+            }
+        }
+
+        private bool EinsatzTemperaturenValid()
+        {
+            return Grenzpunkte.Count >= 4 && Grenzpunkte.Count <= 6;
+        }
+
+        public override bool Validate()
+        {
+            return new EinsatzgrenzenWaermepumpeFrameValidator(Wp).Check() && EinsatzTemperaturenValid();
+        }
+    }
+}
