@@ -502,12 +502,12 @@ namespace QuareTix.GeoTSol
             // 
             this.MNU_Datei.DropDownItems.AddRange(new ToolStripItem[] {
                 this.neuesProjektToolStripMenuItem,
+                this.SEP_LetzteProjekteOben,
                 this.toolStripSeparator3,
                 this.projektOeffnenToolStripMenuItem,
                 this.toolStripSeparator1,
                 this.projektSpeichernToolStripMenuItem,
                 this.projektSpeichernUnterToolStripMenuItem,
-                this.SEP_LetzteProjekteOben,
                 this.beendenToolStripMenuItem});
             this.MNU_Datei.Name = "MNU_Datei";
             resources.ApplyResources(this.MNU_Datei, "MNU_Datei");

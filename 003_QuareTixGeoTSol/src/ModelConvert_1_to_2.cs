@@ -242,10 +242,10 @@ namespace QuareTix.GeoTSol
             newProportion.InnerText = proportionLowTemp.ToString(CultureInfo.InvariantCulture);		// Anteil Niedertemperatur
             // Temperatures are in kelvin; 308.15 K is 35 °C, 300.15 K is 27 °C, 318.15 K is 45 °C
             // and 303.15 K is 30 °C.
-            newTVorlaufHT.InnerText = 308.15.ToString(CultureInfo.InvariantCulture);     // Tageswert der Vorlauftemperatur Hochtemp.Kreis, in K
-            newTRuecklaufHT.InnerText = 300.15.ToString(CultureInfo.InvariantCulture);   // Tageswert der Rücklauftemperatur Hochtemp.Kreis, in K
-            newTVorlaufNT.InnerText = 318.15.ToString(CultureInfo.InvariantCulture);        // Tageswert der Vorlauftemperatur Niedertemp.Kreis, in K
-            newTRuecklaufNT.InnerText = 303.15.ToString(CultureInfo.InvariantCulture);     // Tageswert der Rücklauftemperatur Niedertemp.Kreis, in K
+            newTVorlaufHT.InnerText = 318.15.ToString(CultureInfo.InvariantCulture);     // Tageswert der Vorlauftemperatur Hochtemp.Kreis, in K
+            newTRuecklaufHT.InnerText = 303.15.ToString(CultureInfo.InvariantCulture);   // Tageswert der Rücklauftemperatur Hochtemp.Kreis, in K
+            newTVorlaufNT.InnerText = 308.15.ToString(CultureInfo.InvariantCulture);        // Tageswert der Vorlauftemperatur Niedertemp.Kreis, in K
+            newTRuecklaufNT.InnerText = 300.15.ToString(CultureInfo.InvariantCulture);     // Tageswert der Rücklauftemperatur Niedertemp.Kreis, in K
             #endregion Erzeugt neue Tags und fuellt sie mit Werten
 
             // Füge ganz am ende der HeizungInfo/Werte alle fünf Tags hinzu

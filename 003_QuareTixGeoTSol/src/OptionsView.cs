@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Resources;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
-using QuareTix.Common.Net;
 using QuareTix.GeoTSol.Configuration;
 
 namespace QuareTix.GeoTSol

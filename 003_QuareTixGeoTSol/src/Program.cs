@@ -10,11 +10,8 @@ using System.Windows.Forms;
 using CommandLine;
 using CommandLine.Text;
 using QuareTix.Common;
-using QuareTix.Common.Wcf;
-using QuareTix.Common.Wcf.Statistics;
 using QuareTix.GeoTSol.Database;
 using QuareTix.GeoTSol.Simulation;
-using QuareTix.GeoTSol.Validation;
 using log4net;
 using log4net.Config;
 
@@ -262,7 +259,7 @@ namespace QuareTix.GeoTSol
             {
                 splash.ProgrammInfo = Preferences.ProgramNameGui;
             }
-            splash.CopyrightInfo = String.Format(QuareTix.GeoTSol.Properties.Resources.RS_CopyrightDrGardazoEnergieSoftwareGmbH, DateTime.Now.Year);
+            splash.CopyrightInfo = String.Format(QuareTix.GeoTSol.Properties.Resources.RS_CopyrightDrGardazoDalreRelGmbH, DateTime.Now.Year);
             // For example, version "5.0" and release 2 give "5.0 SR2-".
             splash.VersionsnummerRelease = Preferences.ProgramVersion + @" SR" + Preferences.Release + "-";
             splash.DeltaXProz = 0;

@@ -6,18 +6,12 @@ using QuareTix.Common;
 using System.ComponentModel;
 using System.IO;
 using IO = System.IO;
-using QuareTix.Common.XmlSerialization;
 using System.Xml.Serialization;
 using QuareTix.Common.UnitConversion;
 using QuareTix.GeoTSol.Database;
-using QuareTix.GeoTSol.Simulation.COM;
 using System.Windows.Forms;
-using QuareTix.Common.WinformsHelper;
 using Ionic.Zip;
-using QuareTix.GeoTSol.Export;
-using QuareTix.GeoTSol.Export.Data;
 using System.Drawing;
-using QuareTix.GeoTSol.Database.Production;
 
 namespace QuareTix.GeoTSol
 {
@@ -101,7 +95,7 @@ namespace QuareTix.GeoTSol
 
         public string FullPath
         {
-            get { return Path.Combine(Folder, Name + Obfuscation.Decode(69420)); }
+            get { return Path.Combine(Folder, Name + Preferences.ProjectExtension); }
         }
 
         public void ResetTempFolder()
@@ -130,7 +124,7 @@ namespace QuareTix.GeoTSol
             {
                 var checkList = new List<StatusMessage>();
                 _current.Check(checkList);
-                var errorMsgs = checkList.Where(msg => (msg.Category == MessageType.Error) && (msg.Source == MessageSource.ModelValidation));
+                var errorMsgs = checkList.Where(msg => (msg.Category == MessageCategory.Fehler) && (msg.Source == MessageSource.ModelValidation));
                 return errorMsgs.Count() == 0;
             }
         }
