@@ -39,12 +39,6 @@ namespace Infragistics.Win.UltraWinChart
         /// <summary>Wird von diesem Nachbau nicht ausgelöst: die Legende zeichnet ZedGraph mit den Linienstilen der Reihen.</summary>
         public event ChartDrawItemEventHandler ChartDrawItem;
 
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            RenderPdfFriendlyGraphics(e.Graphics);
-        }
-
         /// <summary>Zeichnet das Diagramm in der Größe des Steuerelements auf g.</summary>
         public void RenderPdfFriendlyGraphics(Graphics g)
         {

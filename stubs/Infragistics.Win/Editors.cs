@@ -126,6 +126,8 @@ namespace Infragistics.Win.UltraWinEditors
             int zahl;
             if (!int.TryParse(Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out zahl) || zahl < Minimum || zahl > Maximum)
             {
+                // Ohne UserEdit liest Value den letzten gültigen Wert, statt erneut zu prüfen.
+                UserEdit = false;
                 ValidationError?.Invoke(this, new ValidationErrorEventArgs(Value));
                 UpdateEditText();
                 return;
