@@ -216,7 +216,11 @@ int PathCompactPathEx(char *out, const char *path, int cch_max, int flags)
     int file_len = (int)strlen(file);
     if (file_len + 3 > max)
     {
+        if (sep)
+            file++;
         int keep = max > 3 ? max - 3 : 0;
+        if (keep > (int)strlen(file))
+            keep = (int)strlen(file);
         memcpy(out, file, keep);
         strcpy(out + keep, max >= 3 ? "..." : "");
         return 1;
