@@ -63,9 +63,9 @@ namespace combit.ListLabel14
             Knopf("ZoomTimes2", "+", ZoomTimes2);
             Knopf("ZoomRevert", "-", ZoomRevert);
             Knopf("ZoomReset", "[ ]", ZoomReset);
-            Knopf("PrintCurrentPage", "Print page", () => PrintCurrentPage(true));
-            Knopf("PrintAllPages", "Print", () => PrintAllPages(true));
-            Knopf("SaveAs", "Save", SaveAs);
+            Knopf("PrintCurrentPage", "Seite drucken", () => PrintCurrentPage(true));
+            Knopf("PrintAllPages", "Drucken", () => PrintAllPages(true));
+            Knopf("SaveAs", "Speichern", SaveAs);
             Knopf("Exit", "X", () => { var f = FindForm(); if (f != null) f.Close(); });
             _flaeche.Controls.Add(_bild);
             Controls.Add(_flaeche);
