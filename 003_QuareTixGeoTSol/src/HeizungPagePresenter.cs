@@ -47,7 +47,7 @@ namespace QuareTix.GeoTSol
         private void CalculateHeatingOutput()
         {
 // Aufruf von TSol
-            InputDocumentBuilder.BuildMainInfoWithComponentConfigInputFile(_project.Model, Path.Combine(_project.TempFolder, "TSOLInputApp_ComponentConfig.var"));
+            InputDocumentBuilder.BuildMainInfoWithComponentConfigInputFile(_project.Model, Path.Combine(_project.TempFolder, Resources.RS_InputAusgabenInfos_standard_xml));
 
             MainInfoParameters mainInfoParameters = InputStructureBuilder.BuildMainInfoParameters(_project);
 

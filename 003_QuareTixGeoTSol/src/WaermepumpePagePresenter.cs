@@ -125,7 +125,7 @@ namespace QuareTix.GeoTSol
         private void CalculateJazVdi4650()
         {
             // The input file is written first, before the parameters are built from the project.
-            InputDocumentBuilder.BuildMainInfoWithCompleteModel(_project.Model, System.IO.Path.Combine(_project.TempFolder, "tempSystemInput.xml"));
+            InputDocumentBuilder.BuildMainInfoWithCompleteModel(_project.Model, System.IO.Path.Combine(_project.TempFolder, Properties.Resources.RS_InputAusgabenInfos_standard_xml));
             MainInfoParameters parameters = InputStructureBuilder.BuildMainInfoParameters(_project);
             var state = TSolInterface.BuildInitializedMainInfo(parameters);
             if (!state.IsValid())
@@ -133,7 +133,7 @@ namespace QuareTix.GeoTSol
                 SimpleMessageBox.Show(Properties.Resources.RS_InternerFehler +  state.Code, Properties.Resources.RS_Fehler, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
-            string tempSimulationOutputFile = System.IO.Path.Combine(_project.TempFolder, "tempSimulationOutput.xml");
+            string tempSimulationOutputFile = System.IO.Path.Combine(_project.TempFolder, TSolInterface.TSolResultFileXmlName);
             // The output is read from a fixed file in the project's temp folder, so this relies on
             // that file being present after the build above.
             SimulationResults simulationResult = SimulationResultMapper.Load(tempSimulationOutputFile);

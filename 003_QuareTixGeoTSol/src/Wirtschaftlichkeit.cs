@@ -31,8 +31,8 @@ namespace QuareTix.GeoTSol
         private void SetDefaultValues()
         {
             Lebensdauer = 20;
-            Zinsfuss = 10;
-            Preissteigerungsrate = 2;
+            Zinsfuss = 0.10;
+            Preissteigerungsrate = 0.02;
             // 0.20 / 3600 / 1000 = 5.56e-8 Euro per Ws.
             Strompreis = 0.20/60/60/1000; // 0.20 Euro/kWh in Euro/Ws
             GesamtInvestitionen = 10000;
@@ -40,7 +40,7 @@ namespace QuareTix.GeoTSol
             Kredit = 5000;
             // Used as a divisor for the yearly repayment.
             KreditRueckzahlungJahre = 10;
-            Kreditzins = 10;
+            Kreditzins = 0.10;
             WartungskostenProJahr = 100;
             SonstBetriebskostenProJahr = 100;
             Waehrungssymbol = string.Empty;

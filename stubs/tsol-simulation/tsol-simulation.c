@@ -316,7 +316,7 @@ static void read_system(Input *in, System *s, int heatPump)
 		s->tilt = opt(in, "KollektorkreisInfo.Aufstellwinkel", 0);
 		s->azim = opt(in, "KollektorkreisInfo.Werte.Ausrichtung", M_PI) - M_PI; /* 0 = south, west positive */
 		s->lIn = opt(in, "KollektorkreisInfo.RohrlaengeInnen", 0); s->lOut = opt(in, "KollektorkreisInfo.RohrlaengeAussen", 0);
-		int tube = (int)opt(in, "KollektorInfo.KollektorTyp", 0) == 2;
+		int tube = (int)opt(in, "KollektorInfo.KollektorTyp", 0) == 3;
 		s->eta0 = opt(in, "KollektorInfo.Eta0", tube ? 0.65 : 0.80);
 		s->a1 = opt(in, "KollektorInfo.A1", tube ? 1.2 : 3.5);
 		s->a2 = opt(in, "KollektorInfo.A2", tube ? 0.005 : 0.015);

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using UnitConversion;
 
 namespace QuareTix.GeoTSol.Simulation
 {

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
 using QuareTix.GeoTSol.Properties;
-using QuareTix.SimulationUtilityLib;
-using QuareTix.SimulationUtilityLib.Interface;
-using TSolProject.Mapping;
 
 namespace QuareTix.GeoTSol.Simulation
 {
@@ -21,8 +18,8 @@ namespace QuareTix.GeoTSol.Simulation
       string simulationInputFilename = Path.Combine(project.TempFolder, Resources.RS_InputAusgaben_standard_xml);
       var parameters = new SimulationParameters(
         tsolTemplateFilename, 
-        Path.Combine(project.TempFolder, Resources.RS_InputSimulationParameter_standard_xml),
-        Path.Combine(project.TempFolder, Resources.RS_InputBaulicheParameter_standard_xml), 
+        Path.Combine(project.TempFolder, Resources.RS_InputAnlage_standard_xml),
+        Path.Combine(project.TempFolder, TSolInterface.TSolResultFileXmlName), 
         simulationInputFilename);
       return parameters;
     }
@@ -32,12 +29,10 @@ namespace QuareTix.GeoTSol.Simulation
     {
       string tsolTemplateFilename = TSolInterface.GetTSolTemplateFullname(project.Model.WpAnlageInfo.TSolTemplate);
       var mainInfoInputFilename = Path.Combine(project.TempFolder, Resources.RS_InputAusgabenInfos_standard_xml);
-      // Takes the same template, simulation-parameter and building-parameter paths as
-      // BuildSimulationParameters, but no input file.
       var parameters = new MainInfoParameters(
         tsolTemplateFilename,
-        Path.Combine(project.TempFolder, Resources.RS_InputSimulationParameter_standard_xml),
-        Path.Combine(project.TempFolder, Resources.RS_InputBaulicheParameter_standard_xml));
+        mainInfoInputFilename,
+        Path.Combine(project.TempFolder, TSolInterface.TSolResultFileXmlName));
         return parameters;
     }
 

@@ -6,8 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using QuareTix.Common;
 using QuareTix.GeoTSol.Properties;
-using QuareTix.SimulationUtilityLib;
-using TSolProject.Mapping;
 
 namespace QuareTix.GeoTSol.Simulation
 {
@@ -46,9 +44,8 @@ namespace QuareTix.GeoTSol.Simulation
     private void PrepareView()
     {
       _currentDayOfSimulation = 0;
-      // ForwardSimulationTime is divided by 24 and by 60, so it is read as minutes; integer
-      // division drops partial days, e.g. 2000 gives 1 day.
-      _numOfForwardSimulationDays = _project.Model.WaermepumpeInfo.ForwardSimulationTime / 24 / 60;
+      // ForwardSimulationTime is in seconds; integer division drops partial days.
+      _numOfForwardSimulationDays = _project.Model.WaermepumpeInfo.ForwardSimulationTime / 3600 / 24;
       _totalNumOfSimulationDays = MaxSimulatedDaysPerYear + _numOfForwardSimulationDays;
       // The view gets only the yearly days (365), not the forward days, so its bar covers only the
       // main simulation.

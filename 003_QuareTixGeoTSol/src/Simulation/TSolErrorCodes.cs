@@ -23,6 +23,11 @@ namespace QuareTix.GeoTSol.Simulation
 		public const int ECODE_UNKNOWN_ERROR = -1;
 		public const int ECODE_NO_ERROR = 0;
 
+		/// <summary>
+		/// File extension of the climate files the simulation accepts (see ECODE_ONLY_WBV_CLIMATE_FILES_ACCEPTED).
+		/// </summary>
+		public const string Extension = "wbv";
+
 		public const int ECODE_PATH_NOT_EXISTS = 101;
 		public const int ECODE_FILE_NOT_EXISTS = 102;
 		public const int ECODE_OBJECT_NOT_DEFINED = 103;

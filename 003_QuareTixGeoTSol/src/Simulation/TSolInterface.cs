@@ -16,6 +16,11 @@ namespace QuareTix.GeoTSol.Simulation
 		private const String TSOLInterfaceLib = "tsolinterface.dll";
 
 		/// <summary>
+		/// Name of the result file the native side writes into the project's temp folder.
+		/// </summary>
+		public const string TSolResultFileXmlName = "tsol_hmdata.dll_tout.var";
+
+		/// <summary>
 		/// Capacity of each StringBuilder handed to the native side as an output buffer. The native
 		/// text has to fit in this many characters.
 		/// </summary>
@@ -115,7 +120,7 @@ namespace QuareTix.GeoTSol.Simulation
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return Path.GetFullPath(Path.Combine(ExecutionPath, Resources.TSOLTemplateDirectory));
+				return Path.GetFullPath(Path.Combine(ExecutionPath, TSolPaths.TSolTemplatePath));
 			}
 		}
 		
