@@ -48,7 +48,7 @@ namespace QuareTix.Database.ImportExport
             {"AirCollector", "Luftkollektor"},
             {"Boiler", "Kessel"},
             {"Collector", "Kollektor"},
-            {"Heatpump", "WaErmepumpe"}
+            {"Heatpump", "Waermepumpe"}
         };
 
         public string UpdateFilename

@@ -445,7 +445,7 @@ namespace QuareTix.Database.Repositories
         /// </summary>
         public override ICriteria AddFilter(ICriteria criteria)
         {
-            return AddAvailabilityFilter(AddModulCriteria(criteria));
+            return AddModulCriteria(criteria);
         }
 
         /// <summary>
