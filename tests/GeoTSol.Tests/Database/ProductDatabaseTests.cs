@@ -34,7 +34,7 @@ namespace QuareTix.GeoTSol.Tests.Database
         internal static string CopyOfBuiltDatabase()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sdf");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "geotsol.sdf"), file);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GeoTSol.sdf"), file);
             return file;
         }
 
