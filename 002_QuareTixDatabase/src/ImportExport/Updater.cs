@@ -16,7 +16,6 @@ using QuareTix.Database.Interfaces;
 using QuareTix.Database.Model;
 using log4net;
 using NHibernate.Criterion;
-using Order = QuareTix.Database.Model.Order;
 #endregion
 
 
@@ -49,7 +48,7 @@ namespace QuareTix.Database.ImportExport
             {"AirCollector", "Luftkollektor"},
             {"Boiler", "Kessel"},
             {"Collector", "Kollektor"},
-            {"Heatpump", "WaErmepumpe"}
+            {"Heatpump", "Waermepumpe"}
         };
 
         public string UpdateFilename
