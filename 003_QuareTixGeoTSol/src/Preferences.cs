@@ -17,7 +17,7 @@ namespace QuareTix.GeoTSol
     {
         private const string ProduktOrdner = "GeoTSol";
         private const string OptionenDatei = "Optionen.xml";
-        private const string DatenbankDatei = "geotsol.sdf";
+        private const string DatenbankDatei = "GeoTSol.sdf";
         private const string FavoritenDatei = "Favoriten.xml";
 
         private static readonly LicenseHelper _license = new LicenseHelper();
