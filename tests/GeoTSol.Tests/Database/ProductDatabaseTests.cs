@@ -60,7 +60,9 @@ namespace QuareTix.GeoTSol.Tests.Database
         {
             var wp = (SoleWasserWaermepumpe)_heatpumps.GetProductByNameAndCompanyName("Sole/Wasser -  9", "Standard");
             _heatpumps.InitializeCollectionsOf(wp);
-            var kollektor = new CollectorRepository { SessionFactory = _sessions }.GetProductByNameAndCompanyName("Standard-Flachkollektor", "Standard");
+            var collectors = new CollectorRepository { SessionFactory = _sessions };
+            var kollektor = collectors.GetProductByNameAndCompanyName("Standard-Flachkollektor", "Standard");
+            collectors.InitializeCollectionsOf(kollektor);
 
             Assert.Equal(9000, wp.Nennleistung);
             Assert.Equal(4.5, wp.JAZ);

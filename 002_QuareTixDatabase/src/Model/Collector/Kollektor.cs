@@ -33,7 +33,7 @@ namespace QuareTix.Database.Model.Collector
     [XmlIgnore]
     public String TSolCreatorClassID
     {
-      get { return "TKollektor"; }
+      get { return "TSolarCollector"; }
     }
 
     #region IEquatable<Kollektor> Members
