@@ -2,10 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using QuareTix.Common;
-using QuareTix.Common.CloneCopy;
-using QuareTix.Common.Forms;
-using QuareTix.Common.Forms.Filter;
-using QuareTix.Common.Forms.ModelView;
 using QuareTix.Common.UnitConversion;
 
 namespace QuareTix.GeoTSol
