@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FluentValidation;
+using QuareTix.Common.UnitConversion;
 
 namespace QuareTix.GeoTSol
 {
@@ -8,27 +9,27 @@ namespace QuareTix.GeoTSol
         public ErdwaermesondeValidator() : base()
         {
             RuleFor(Erdwaermesonde => Erdwaermesonde.SpezEntzugsleistung)
-                .GreaterThanOrEqualTo(15, "MinValue", Properties.Resources.RS_ErdwaermesondeSpezEntzugsleistungGroesserGleich)
-                .LessThanOrEqualTo(100, "MaxValue", Properties.Resources.RS_ErdwaermesondeSpezEntzugsleistungKleinerGleich);
+                .GreaterThanOrEqualTo(15, "W/m", Properties.Resources.RS_ErdwaermesondeSpezEntzugsleistungGroesserGleich)
+                .LessThanOrEqualTo(100, "W/m", Properties.Resources.RS_ErdwaermesondeSpezEntzugsleistungKleinerGleich);
 
             RuleFor(Erdwaermesonde => Erdwaermesonde.Bohrtiefe)
-                .GreaterThan(0, "MinValue", Properties.Resources.RS_ErdwaermesondeBohrtiefeGroesserGleich)
-                .LessThanOrEqualTo(400, "MaxValue", Properties.Resources.RS_ErdwaermesondeBohrtiefeKleinerGleich)
+                .GreaterThan(0, UnitConvert.Meter, Properties.Resources.RS_ErdwaermesondeBohrtiefeGroesserGleich)
+                .LessThanOrEqualTo(400, UnitConvert.Meter, Properties.Resources.RS_ErdwaermesondeBohrtiefeKleinerGleich)
                 //Add Must Rule to check Bohrtiefe <= MaxBohrtiefe
                 .Must((Erdwaermesonde, Bohrtiefe) => Bohrtiefe <= Erdwaermesonde.MaxBohrtiefe)
                 .WithMessage(Properties.Resources.RS_ErdwaermesondeBohrtiefeKleinerGleichMaxBohrtiefe);
 
             RuleFor(Erdwaermesonde => Erdwaermesonde.MaxBohrtiefe)
-                .GreaterThan(0, "MinValue", Properties.Resources.RS_ErdwaermesondeMaxBohrtiefeGroesserAls)
-                .LessThanOrEqualTo(10000, "MaxValue", Properties.Resources.RS_ErdwaermesondeMaxBohrtiefeKleinerAls);
+                .GreaterThan(0, UnitConvert.Meter, Properties.Resources.RS_ErdwaermesondeMaxBohrtiefeGroesserAls)
+                .LessThanOrEqualTo(10000, UnitConvert.Meter, Properties.Resources.RS_ErdwaermesondeMaxBohrtiefeKleinerAls);
 
             RuleFor(Erdwaermesonde => Erdwaermesonde.Bohrlochdurchmesser)
-                .GreaterThanOrEqualTo(50, "MinValue", Properties.Resources.RS_ErdwaermesondeBohrlochdurchmesserGroesserGleich)
-                .LessThanOrEqualTo(1000, "MaxValue", Properties.Resources.RS_ErdwaermesondeBohrlochdurchmesserKleinerGleich);
+                .GreaterThanOrEqualTo(50, "mm", Properties.Resources.RS_ErdwaermesondeBohrlochdurchmesserGroesserGleich)
+                .LessThanOrEqualTo(1000, "mm", Properties.Resources.RS_ErdwaermesondeBohrlochdurchmesserKleinerGleich);
 
             RuleFor(Erdwaermesonde => Erdwaermesonde.ErdreichTemperatur)
-                .GreaterThanOrEqualTo(5, "MinValue", Properties.Resources.RS_ErdwaermesondeErdreichtemperaturGroesserGleich)
-                .LessThanOrEqualTo(15, "MaxValue", Properties.Resources.RS_ErdwaermesondeErdreichtemperaturKleinerGleich);
+                .GreaterThanOrEqualTo(5, UnitConvert.Celsius, Properties.Resources.RS_ErdwaermesondeErdreichtemperaturGroesserGleich)
+                .LessThanOrEqualTo(15, UnitConvert.Celsius, Properties.Resources.RS_ErdwaermesondeErdreichtemperaturKleinerGleich);
         }
 
         /// <summary>

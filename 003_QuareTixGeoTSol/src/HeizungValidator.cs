@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FluentValidation;
+using QuareTix.Common.UnitConversion;
 using QuareTix.GeoTSol.Properties;
 
 namespace QuareTix.GeoTSol
@@ -18,16 +19,15 @@ namespace QuareTix.GeoTSol
         }
         public HeizungValidator()
         {
-            RuleFor(hzg => hzg.AnteilNT).GreaterThanOrEqualTo(0)
-                .WithMessage(Resources.RS_HeizungAnteilNiedertemperaturheizungGroesserGleich)
-                .LessThanOrEqualTo(100).WithMessage(Resources.RS_HeizungAnteilNiedertemperaturheizungKleinerGleich);
+            RuleFor(hzg => hzg.AnteilNT).GreaterThanOrEqualTo(0, "%", Resources.RS_HeizungAnteilNiedertemperaturheizungGroesserGleich)
+                .LessThanOrEqualTo(100, "%", Resources.RS_HeizungAnteilNiedertemperaturheizungKleinerGleich);
 
             // The NT flow temperature must be at least 5 above the room temperature, so this bound
             // moves with Rauminnentemperatur: with a room at 20 the flow must lie between 25 and
             // 40.
             RuleFor(hzg => hzg.TVorlaufNT).Must((hzg, x) => x >= (hzg.Rauminnentemperatur + 5))
             .WithMessage(Resources.RS_HeizungVorlauftemperaturNiedertemperaturheizungGroesserGleichRauminnentemperatur)
-                .LessThanOrEqualTo(40).WithMessage(Resources.
+                .LessThanOrEqualTo(40, UnitConvert.Celsius, Resources.
                 RS_HeizungVorlauftemperaturNiedertemperaturheizungKleinerGleich)
                 .Must((hzg, TVorlaufNT) => TVorlaufNT > hzg.TRuecklaufNT)
                 .WithMessage(Resources.RS_HeizungVorlauftemperaturGroesserAlsRuecklauftemperatur);
@@ -36,44 +36,38 @@ namespace QuareTix.GeoTSol
             // leaves no valid flow value under the fixed cap of 40.
             RuleFor(hzg => hzg.TRuecklaufNT).Must((hzg, x) => x >= (hzg.Rauminnentemperatur + 2))
             .WithMessage(Resources.RS_HeizungRuecklauftemperaturNiedertemperaturheizungGroesserGleichRaumtemperatur)
-                .LessThanOrEqualTo(37).WithMessage(Resources.
+                .LessThanOrEqualTo(37, UnitConvert.Celsius, Resources.
                 RS_HeizungRuecklauftemperaturNiedertemperaturheizungKleinerGleich);
 
             // The HT ranges overlap (flow 35 to 60, return 27 to 55), so the fixed bounds alone do
             // not order them; the rule below requires flow above return.
-            RuleFor(hzg => hzg.TVorlaufHT).GreaterThanOrEqualTo(35)
-            .WithMessage(Resources.RS_HeizungVorlauftemperaturHochtemperaturheizungGroesserGleich)
-                .LessThanOrEqualTo(60).WithMessage(Resources.
+            RuleFor(hzg => hzg.TVorlaufHT).GreaterThanOrEqualTo(35, UnitConvert.Celsius, Resources.RS_HeizungVorlauftemperaturHochtemperaturheizungGroesserGleich)
+                .LessThanOrEqualTo(60, UnitConvert.Celsius, Resources.
                 RS_HeizungVorlauftemperaturHochtemperaturheizungKleinerGleich)
                 .Must((hzg, TVorlaufHT) => TVorlaufHT > hzg.TRuecklaufHT)
                 .WithMessage(Resources.RS_HeizungVorlauftemperaturGroesserAlsRuecklauftemperatur);
 
-            RuleFor(hzg => hzg.TRuecklaufHT).GreaterThanOrEqualTo(27)
-                .WithMessage(Resources.RS_HeizungRuecklauftemperaturHochtemperaturheizungGroesserGleich)
-                .LessThanOrEqualTo(55).WithMessage(Resources.
+            RuleFor(hzg => hzg.TRuecklaufHT).GreaterThanOrEqualTo(27, UnitConvert.Celsius, Resources.RS_HeizungRuecklauftemperaturHochtemperaturheizungGroesserGleich)
+                .LessThanOrEqualTo(55, UnitConvert.Celsius, Resources.
                 RS_HeizungRuecklauftemperaturHochtemperaturheizungKleinerGleich);
 
-            RuleFor(hzg => hzg.Heizlast).GreaterThanOrEqualTo(1)
-                .WithMessage(Resources.RS_HeizungHeizlastGroesserGleich)
-                .LessThanOrEqualTo(1000).WithMessage(Resources.RS_HeizungHeizlastKleinerGleich);
+            RuleFor(hzg => hzg.Heizlast).GreaterThanOrEqualTo(1, "kW", Resources.RS_HeizungHeizlastGroesserGleich)
+                .LessThanOrEqualTo(1000, "kW", Resources.RS_HeizungHeizlastKleinerGleich);
 
             // Zero is allowed here, unlike Heizlast, which must be at least 1.
-            RuleFor(hzg => hzg.ErzeugerabgabeJahressumme).GreaterThanOrEqualTo(0)
-                .WithMessage(Resources.RS_HeizungErzeugerwaermeabgabeJahressummeGroesserGleich)
-                .LessThanOrEqualTo(1000).WithMessage(Resources.RS_HeizungErzeugerwaermeabgabeJahressummeKleinerGleich);
+            RuleFor(hzg => hzg.ErzeugerabgabeJahressumme).GreaterThanOrEqualTo(0, "MWh", Resources.RS_HeizungErzeugerwaermeabgabeJahressummeGroesserGleich)
+                .LessThanOrEqualTo(1000, "MWh", Resources.RS_HeizungErzeugerwaermeabgabeJahressummeKleinerGleich);
 
             // Zero area is rejected, but any positive value up to 10000 passes.
             RuleFor(hzg => hzg.BeheizteNutzflaeche).GreaterThan(0)
                 .WithMessage(Resources.RS_HeizungBeheizteNutzflaecheGroesserAls)
                 .LessThanOrEqualTo(10000).WithMessage(
                 Resources.RS_HeizungBeheizteNutzflaecheKleinerGleich);
-            RuleFor(hzg => hzg.Rauminnentemperatur).GreaterThan(0)
-                .WithMessage(Resources.RS_HeizungRauminnentermperaturGroesserAls)
-                .LessThanOrEqualTo(23).WithMessage(Resources.RS_HeizungRauminnentermperaturKleinerGleich);
+            RuleFor(hzg => hzg.Rauminnentemperatur).GreaterThan(0, UnitConvert.Celsius, Resources.RS_HeizungRauminnentermperaturGroesserAls)
+                .LessThanOrEqualTo(23, UnitConvert.Celsius, Resources.RS_HeizungRauminnentermperaturKleinerGleich);
 
-            RuleFor(hzg => hzg.Heizgrenztemperatur).GreaterThan(0)
-                .WithMessage(Resources.RS_HeizungfHeizgrenztemperaturGroesserAls)
-                .LessThanOrEqualTo(25).WithMessage(Resources.RS_HeizungfHeizgrenztemperaturKleinerGleich);
+            RuleFor(hzg => hzg.Heizgrenztemperatur).GreaterThan(0, UnitConvert.Celsius, Resources.RS_HeizungfHeizgrenztemperaturGroesserAls)
+                .LessThanOrEqualTo(25, UnitConvert.Celsius, Resources.RS_HeizungfHeizgrenztemperaturKleinerGleich);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FluentValidation;
+using QuareTix.Common.UnitConversion;
 using FluentValidation.Validators;
 using QuareTix.Common;
 
@@ -46,13 +47,12 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public HeizungsPufferspeicherValidator()
         {
-            // The limits are compared directly against the stored double. The second argument
-            // names the display property the message is tied to, and the third is the localized
-            // message text.
-            RuleFor(m => m.Volumen).GreaterThanOrEqualTo(50d, "Volumen.WertAnzeige", Properties.Resources.RS_HeizungspufferspeicherVolumenGroesserGleich).LessThanOrEqualTo(10000d, "Volumen.WertAnzeige", Properties.Resources.RS_HeizungspufferspeicherVolumenKleinerGleich);
+            // The limits are converted to SI from the unit given as second argument; the third is
+            // the localized message text.
+            RuleFor(m => m.Volumen).GreaterThanOrEqualTo(50d, UnitConvert.Liter, Properties.Resources.RS_HeizungspufferspeicherVolumenGroesserGleich).LessThanOrEqualTo(10000d, UnitConvert.Liter, Properties.Resources.RS_HeizungspufferspeicherVolumenKleinerGleich);
             // Both bounds sit on one chained rule, so a single value is tested against the lower
             // and the upper limit.
-            RuleFor(m => m.DaemmungDicke).GreaterThanOrEqualTo(20d, "DaemmungDicke.WertAnzeige", Properties.Resources.RS_HeizungspufferspeicherDaemmungGroesserGleich).LessThanOrEqualTo(1d, "DaemmungDicke.WertAnzeige", Properties.Resources.RS_HeizungspufferspeicherDaemmungKleinerGleich);
+            RuleFor(m => m.DaemmungDicke).GreaterThanOrEqualTo(20d, "mm", Properties.Resources.RS_HeizungspufferspeicherDaemmungGroesserGleich).LessThanOrEqualTo(1d, UnitConvert.Meter, Properties.Resources.RS_HeizungspufferspeicherDaemmungKleinerGleich);
         }
 
         #region IModelCheckable Member

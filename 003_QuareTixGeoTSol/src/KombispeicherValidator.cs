@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FluentValidation;
+using QuareTix.Common.UnitConversion;
 using FluentValidation.Validators;
 using QuareTix.Common;
 
@@ -44,10 +45,10 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public KombispeicherValidator()
         {
-            // The limits and display keys match the buffer tank validator; only the localized
+            // The limits and units match the buffer tank validator; only the localized
             // message resources differ.
-            RuleFor(m => m.Volumen).GreaterThanOrEqualTo(50d, "Volumen.WertAnzeige", Properties.Resources.RS_KombispeicherVolumenGroesserGleich).LessThanOrEqualTo(10000d, "Volumen.WertAnzeige", Properties.Resources.RS_KombispeicherVolumenKleinerGleich);
-            RuleFor(m => m.DaemmungDicke).GreaterThanOrEqualTo(20d, "DaemmungDicke.WertAnzeige", Properties.Resources.RS_KombispeicherDaemmungGroesserGleich).LessThanOrEqualTo(1d, "DaemmungDicke.WertAnzeige", Properties.Resources.RS_KombispeicherDaemmungKleinerGleich);
+            RuleFor(m => m.Volumen).GreaterThanOrEqualTo(50d, UnitConvert.Liter, Properties.Resources.RS_KombispeicherVolumenGroesserGleich).LessThanOrEqualTo(10000d, UnitConvert.Liter, Properties.Resources.RS_KombispeicherVolumenKleinerGleich);
+            RuleFor(m => m.DaemmungDicke).GreaterThanOrEqualTo(20d, "mm", Properties.Resources.RS_KombispeicherDaemmungGroesserGleich).LessThanOrEqualTo(1d, UnitConvert.Meter, Properties.Resources.RS_KombispeicherDaemmungKleinerGleich);
         }
 
         #region IModelCheckable Member

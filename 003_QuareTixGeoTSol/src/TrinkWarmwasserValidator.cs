@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FluentValidation;
+using QuareTix.Common.UnitConversion;
 using QuareTix.GeoTSol.Properties;
 using System.Xml.Serialization;
 
@@ -49,15 +50,15 @@ namespace QuareTix.GeoTSol
         public TrinkWarmwasserValidator()
         {
             // The bounds are inclusive: 0 and 1000 pass, and so do the per-person values below.
-            RuleFor(cmd => cmd.Tagesverbrauch).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserGroesserGleich).LessThanOrEqualTo(1000).WithMessage(Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserKleinerGleich);
-            RuleFor(cmd => cmd.TagesverbrauchProPerson).GreaterThanOrEqualTo(0).WithMessage(Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserProPersonGroesserGleich).LessThanOrEqualTo(1000).WithMessage(Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserProPersonKleinerGleich);
+            RuleFor(cmd => cmd.Tagesverbrauch).GreaterThanOrEqualTo(0, UnitConvert.Liter, Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserGroesserGleich).LessThanOrEqualTo(1000, UnitConvert.Liter, Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserKleinerGleich);
+            RuleFor(cmd => cmd.TagesverbrauchProPerson).GreaterThanOrEqualTo(0, UnitConvert.Liter, Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserProPersonGroesserGleich).LessThanOrEqualTo(1000, UnitConvert.Liter, Resources.RS_TrinkWarmwasserTagesverbrauchWarmwasserProPersonKleinerGleich);
 
             // Niedrigere Temperatur im Februar für die Temperatur der Kaltwasser
 
-            RuleFor(cmd => cmd.T_KW_Februar).GreaterThan(0.5).WithMessage(Resources.RS_TrinkWarmwasserKaltwassertemperaturFebGroesserAls).Must((tww, T_KW_Februar) => T_KW_Februar < tww.T_soll).WithMessage(Resources.RS_TrinkWarmwasserKaltwassertemperaturFebKleinerAlsSolltemperatur);
-            RuleFor(cmd => cmd.T_KW_August).GreaterThan(0.5).WithMessage(Resources.RS_TrinkWarmwasserKaltwassertemperaturAugGroesserAls).Must((tww, T_KW_August) => T_KW_August < tww.T_soll).WithMessage(Resources.RS_TrinkWarmwasserKaltwassertemperaturAugKleinerAlsSolltemperatur);
+            RuleFor(cmd => cmd.T_KW_Februar).GreaterThan(0.5, UnitConvert.Celsius, Resources.RS_TrinkWarmwasserKaltwassertemperaturFebGroesserAls).Must((tww, T_KW_Februar) => T_KW_Februar < tww.T_soll).WithMessage(Resources.RS_TrinkWarmwasserKaltwassertemperaturFebKleinerAlsSolltemperatur);
+            RuleFor(cmd => cmd.T_KW_August).GreaterThan(0.5, UnitConvert.Celsius, Resources.RS_TrinkWarmwasserKaltwassertemperaturAugGroesserAls).Must((tww, T_KW_August) => T_KW_August < tww.T_soll).WithMessage(Resources.RS_TrinkWarmwasserKaltwassertemperaturAugKleinerAlsSolltemperatur);
             // Inclusive range from 30 to 95.
-            RuleFor(cmd => cmd.T_soll).GreaterThanOrEqualTo(30).WithMessage(Resources.RS_TrinkWarmwasserSolltemperaturWarmwasserGroesserGleich).LessThanOrEqualTo(95).WithMessage(Resources.RS_TrinkWarmwasserSolltemperaturWarmwasserKleinerGleich);
+            RuleFor(cmd => cmd.T_soll).GreaterThanOrEqualTo(30, UnitConvert.Celsius, Resources.RS_TrinkWarmwasserSolltemperaturWarmwasserGroesserGleich).LessThanOrEqualTo(95, UnitConvert.Celsius, Resources.RS_TrinkWarmwasserSolltemperaturWarmwasserKleinerGleich);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FluentValidation;
+using QuareTix.Common.UnitConversion;
 using FluentValidation.Validators;
 namespace QuareTix.GeoTSol
 {
@@ -174,15 +175,15 @@ namespace QuareTix.GeoTSol
             // The switch-off temperature is range-checked only while WpAusUnter is set; otherwise
             // any value passes.
             RuleFor(wpanlage => wpanlage.TempWpAusUnter)
-                .GreaterThanOrEqualTo(-30, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageAusschalttemperaturWaermepumpeGroesserGleich)
-                .LessThanOrEqualTo(20, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageAusschalttemperaturWaermepumpeKleinerGleich)
+                .GreaterThanOrEqualTo(-30, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageAusschalttemperaturWaermepumpeGroesserGleich)
+                .LessThanOrEqualTo(20, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageAusschalttemperaturWaermepumpeKleinerGleich)
                 .When(wpanlage => wpanlage.WpAusUnter);
 
             // Same for the auxiliary heater temperature, which is only checked while
             // ZusatzheizungAusUeber is set.
             RuleFor(wpanlage => wpanlage.TempZusatzheizungAusUeber)
-                .GreaterThanOrEqualTo(-30, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageEinschalttemperaturZusatzheizungGroesserGleich)
-                .LessThanOrEqualTo(20, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageEinschalttemperaturZusatzheizungKleinerGleich)
+                .GreaterThanOrEqualTo(-30, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageEinschalttemperaturZusatzheizungGroesserGleich)
+                .LessThanOrEqualTo(20, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageEinschalttemperaturZusatzheizungKleinerGleich)
                 .When(wpanlage => wpanlage.ZusatzheizungAusUeber);
 
             // The cross rule needs both flags. With only one flag set, the two temperatures may be
@@ -195,12 +196,12 @@ namespace QuareTix.GeoTSol
             // The bivalence point, source temperature and condenser difference rules have no When
             // condition, so they always apply.
             RuleFor(wpanlage => wpanlage.Bivalenzpunkt)
-                .GreaterThanOrEqualTo(-10, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageBivalenzpunktGroesserGleich)
-                .LessThanOrEqualTo(2, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageBivalenzpunktKleinerGleich);
+                .GreaterThanOrEqualTo(-10, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageBivalenzpunktGroesserGleich)
+                .LessThanOrEqualTo(2, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageBivalenzpunktKleinerGleich);
 
             RuleFor(wpanlage => wpanlage.TempScInMin)
-                .GreaterThanOrEqualTo(-3, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageMinQuellentemperaturGroesserGleich)
-                .LessThanOrEqualTo(5, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageMaxQuellentemperaturKleinerGleich);
+                .GreaterThanOrEqualTo(-3, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageMinQuellentemperaturGroesserGleich)
+                .LessThanOrEqualTo(5, UnitConvert.Celsius, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageMaxQuellentemperaturKleinerGleich);
 
             RuleFor(wpanlage => wpanlage.DeltaTVerfluessigerBetrieb)
                 .GreaterThanOrEqualTo(3, QuareTix.GeoTSol.Properties.Resources.RS_WpAnlageTemperaturdifferenzAmVerfluessigerImBetriebGroesserGleich)

@@ -41,9 +41,9 @@ namespace QuareTix.GeoTSol
         {
             // Fan electrical power must lie from 5 to 2000 inclusive. A value of exactly 5 or 2000
             // passes, and 4.9 fails.
-            RuleFor(item => Candidate.VentilatorElLeistung).GreaterThanOrEqualTo(5.0, "VentilatorElLeistung", Properties.Resources.RS_WpLuftWasserNennleistungVentilatorGroesserGleich).LessThanOrEqualTo(2000, "VentilatorElLeistung", Properties.Resources.RS_WpLuftWasserNennleistungVentilatorKleinerGleich);
+            RuleFor(item => item.VentilatorElLeistung).GreaterThanOrEqualTo(5.0, "W", Properties.Resources.RS_WpLuftWasserNennleistungVentilatorGroesserGleich).LessThanOrEqualTo(2000, "W", Properties.Resources.RS_WpLuftWasserNennleistungVentilatorKleinerGleich);
             
-            RuleFor(item => Candidate.VolumenstromNennQuelle).GreaterThanOrEqualTo(0.1, "VolumenstromNennQuelle", Properties.Resources.RS_WpLuftWasserVolumenstromVentilatorGroesserGleich).LessThanOrEqualTo(10000, "VolumenstromNennQuelle", Properties.Resources.RS_WpLuftWasserVolumenstromVentilatorKleinerGleich);
+            RuleFor(item => item.VolumenstromNennQuelle).GreaterThanOrEqualTo(0.1, "m³/h", Properties.Resources.RS_WpLuftWasserVolumenstromVentilatorGroesserGleich).LessThanOrEqualTo(10000, "m³/h", Properties.Resources.RS_WpLuftWasserVolumenstromVentilatorKleinerGleich);
         }
 
         #endregion

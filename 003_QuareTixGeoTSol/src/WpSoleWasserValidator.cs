@@ -37,11 +37,11 @@ namespace QuareTix.GeoTSol
         {
             // Brine pump power must lie from 5 to 1000 inclusive, half the upper limit allowed for
             // an air-to-water fan.
-            RuleFor(item => Candidate.SolePumpeElLeistung).GreaterThanOrEqualTo(5.0, "SolePumpeElLeistung", Properties.Resources.RS_WpSoleWasserNennleistungSolepumpeGroesserGleich).LessThanOrEqualTo(1000, "SolePumpeElLeistung", Properties.Resources.RS_WpSoleWasserNennleistungSolepumpeKleinerGleich);
+            RuleFor(item => item.SolePumpeElLeistung).GreaterThanOrEqualTo(5.0, "W", Properties.Resources.RS_WpSoleWasserNennleistungSolepumpeGroesserGleich).LessThanOrEqualTo(1000, "W", Properties.Resources.RS_WpSoleWasserNennleistungSolepumpeKleinerGleich);
             
             // Source flow must lie from 1 to 36000 inclusive. Both limits differ from the
             // air-to-water bounds of 0.1 and 10000.
-            RuleFor(item => Candidate.VolumenstromNennQuelle).GreaterThanOrEqualTo(1, "VolumenstromNennQuelle", Properties.Resources.RS_WpSoleWasserVolumenstromSolepumpeGroesserGleich).LessThanOrEqualTo(36000, "VolumenstromNennQuelle", Properties.Resources.RS_WpSoleWasserVolumenstromSolepumpeKleinerGleich);
+            RuleFor(item => item.VolumenstromNennQuelle).GreaterThanOrEqualTo(1, "l/h", Properties.Resources.RS_WpSoleWasserVolumenstromSolepumpeGroesserGleich).LessThanOrEqualTo(36000, "l/h", Properties.Resources.RS_WpSoleWasserVolumenstromSolepumpeKleinerGleich);
         }
 
         #endregion
