@@ -125,10 +125,12 @@ namespace QuareTix.GeoTSol.Tests.Database
 
             saved.Pruefpunkte.Single(p => p.Nennleistungspunkt == true).Heizleistung = 9500;
             saved.Einsatzgrenzen.Remove(saved.Einsatzgrenzen.First());
+            saved.Pruefpunkte.Add(new Pruefpunkt { ID = Guid.NewGuid(), Name = "B0/W45", Waermepumpe = saved, Userdefined = true, Idx = 2, Heizleistung = 8600, ElLeistung = 2300 });
             _heatpumps.SaveOrUpdateProduct(saved);
             var edited = (Waermepumpe)_heatpumps.GetProductByID(copy.ID.ToString());
             Assert.Equal(9500, edited.Nennleistung);
             Assert.Single(edited.Einsatzgrenzen);
+            Assert.Equal(3, edited.Pruefpunkte.Count);
             Assert.Equal(9000, ((Waermepumpe)_heatpumps.GetProductByID(SoleWasser9.ToString())).Nennleistung);
 
             _heatpumps.DeleteUserdefinedProductByID(SoleWasser9.ToString());
