@@ -204,8 +204,9 @@ namespace QuareTix.GeoTSol
         }
 
         /// <summary>
-        /// Übernimmt die gewählte Anlage mit dem Medium ins Modell; die Abschnitte, die die neue
-        /// Anlage braucht, kommen aus dem Standardprojekt, die übrigen entfallen.
+        /// Übernimmt die gewählte Anlage mit dem Medium ins Modell. Wärmepumpe und Wärmequelle
+        /// folgen dem Medium; Abschnitte und Speicher, die die Anlage braucht und die im Modell
+        /// fehlen, kommen aus dem Standardprojekt.
         /// </summary>
         public void NewSystemSelected(string id, WpMedienTyp medium)
         {
@@ -218,23 +219,32 @@ namespace QuareTix.GeoTSol
             if (medium == WpMedienTyp.SoleWasser)
             {
                 if (!(model.WaermepumpeInfo is WpSoleWasserInfo))
-                    model.WaermepumpeInfo = new WpSoleWasserInfo();
-                if (model.WaermequelleInfo == null)
-                    model.WaermequelleInfo = standard.WaermequelleInfo ?? new ErdwaermesondeInfo();
+                    model.WaermepumpeInfo = standard.WaermepumpeInfo;
+                model.WaermequelleInfo = model.WaermequelleInfo ?? standard.WaermequelleInfo;
             }
-            else
+            else if (!(model.WaermepumpeInfo is WpLuftWasserInfo))
             {
-                if (!(model.WaermepumpeInfo is WpLuftWasserInfo))
-                    model.WaermepumpeInfo = new WpLuftWasserInfo();
-                model.WaermequelleInfo = null;
+                model.WaermepumpeInfo = new WpLuftWasserInfo { WpWerte = GeoTSolDatabaseFacade.Facade.StandardLuftWasserWaermepumpe };
             }
 
             var anlage = model.WpAnlageInfo;
-            model.TrinkWarmwasserInfo = anlage.HasDomesticHotWater ? model.TrinkWarmwasserInfo ?? standard.TrinkWarmwasserInfo : null;
-            model.SpeicherInfo = anlage.HasTrinkWarmwasserSpeicher || anlage.HasHeizungsPufferspeicher || anlage.HasKombispeicher
-                ? model.SpeicherInfo ?? standard.SpeicherInfo : null;
-            model.KollektorInfo = anlage.HasCollector ? model.KollektorInfo ?? standard.KollektorInfo : null;
-            model.KollektorkreisInfo = anlage.HasCollector ? model.KollektorkreisInfo ?? standard.KollektorkreisInfo : null;
+            if (anlage.HasDomesticHotWater)
+                model.TrinkWarmwasserInfo = model.TrinkWarmwasserInfo ?? standard.TrinkWarmwasserInfo;
+            if (anlage.HasCollector)
+            {
+                model.KollektorInfo = model.KollektorInfo ?? standard.KollektorInfo;
+                model.KollektorkreisInfo = model.KollektorkreisInfo ?? standard.KollektorkreisInfo;
+            }
+            if (anlage.HasTrinkWarmwasserSpeicher || anlage.HasHeizungsPufferspeicher || anlage.HasKombispeicher)
+            {
+                var speicher = model.SpeicherInfo = model.SpeicherInfo ?? standard.SpeicherInfo;
+                if (anlage.HasTrinkWarmwasserSpeicher && speicher.TrinkwarmwasserSpeicherWerte == null)
+                    speicher.TrinkwarmwasserSpeicherWerte = standard.SpeicherInfo.TrinkwarmwasserSpeicherWerte;
+                if (anlage.HasHeizungsPufferspeicher && speicher.HeizungsPufferspeicherWerte == null)
+                    speicher.HeizungsPufferspeicherWerte = standard.SpeicherInfo.HeizungsPufferspeicherWerte;
+                if (anlage.HasKombispeicher && speicher.KombispeicherWerte == null)
+                    speicher.KombispeicherWerte = standard.SpeicherInfo.KombispeicherWerte;
+            }
 
             SetzeWaermequellenSeite();
             CheckModel();

@@ -140,18 +140,6 @@ namespace QuareTix.GeoTSol.Properties {
             }
         }
         
-        internal static string RS_InputBaulicheParameter_standard_xml {
-            get {
-                return ResourceManager.GetString("RS_InputBaulicheParameter_standard_xml", resourceCulture);
-            }
-        }
-        
-        internal static string RS_InputSimulationParameter_standard_xml {
-            get {
-                return ResourceManager.GetString("RS_InputSimulationParameter_standard_xml", resourceCulture);
-            }
-        }
-        
         internal static string RS_KeineVerbindungZumInternetVorhanden {
             get {
                 return ResourceManager.GetString("RS_KeineVerbindungZumInternetVorhanden", resourceCulture);
@@ -983,12 +971,6 @@ namespace QuareTix.GeoTSol.Properties {
         internal static string RS_leer {
             get {
                 return ResourceManager.GetString("RS_leer", resourceCulture);
-            }
-        }
-        
-        internal static string TSOLTemplateDirectory {
-            get {
-                return ResourceManager.GetString("TSOLTemplateDirectory", resourceCulture);
             }
         }
         
