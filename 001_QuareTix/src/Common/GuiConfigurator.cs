@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace QuareTix.Common
@@ -13,6 +14,7 @@ namespace QuareTix.Common
 
         private static readonly Font _standardFont = new Font(FontName, FontSize);
         private static readonly Font _boldFont = new Font(FontName, FontSize, FontStyle.Bold);
+        private static readonly ConditionalWeakTable<Control, object> _colorsBeforeError = new ConditionalWeakTable<Control, object>();
 
         public static Font BoldFont
         {
@@ -43,23 +45,28 @@ namespace QuareTix.Common
 
         /// <summary>
         /// An invalid value is marked in OrangeRed (labels by their text, editors by their background);
-        /// a valid one clears the mark.
+        /// a valid one gives the control back the colour it had before the mark.
         /// </summary>
         public static void SetVisibleErrorState(Control control, bool valid)
         {
-            if (control is Label)
+            bool isLabel = control is Label;
+            object before;
+            bool marked = _colorsBeforeError.TryGetValue(control, out before);
+            if (!valid && !marked)
             {
-                if (valid)
-                    control.ResetForeColor();
-                else
+                _colorsBeforeError.Add(control, isLabel ? control.ForeColor : control.BackColor);
+                if (isLabel)
                     control.ForeColor = Color.OrangeRed;
-            }
-            else
-            {
-                if (valid)
-                    control.ResetBackColor();
                 else
                     control.BackColor = Color.OrangeRed;
+            }
+            else if (valid && marked)
+            {
+                _colorsBeforeError.Remove(control);
+                if (isLabel)
+                    control.ForeColor = (Color)before;
+                else
+                    control.BackColor = (Color)before;
             }
         }
 
