@@ -74,7 +74,7 @@ namespace QuareTix.Common
         {
             byte[] recordBytes = new byte[length + 1];
 
-            byte[] strBytes = System.Text.Encoding.Default.GetBytes(str);
+            byte[] strBytes = System.Text.Encoding.GetEncoding(28591).GetBytes(str);
 
             Array.Copy(strBytes, 0, recordBytes, 1, strBytes.Length);
 

@@ -77,7 +77,7 @@ namespace QuareTix.Common
 
         private void ReadWbvFile(string file)
         {
-            using (BinaryReader b = new BinaryReader(File.Open(file, FileMode.Open)))
+            using (BinaryReader b = new BinaryReader(File.Open(file, FileMode.Open, FileAccess.Read)))
             {
                 _bytestream = b.ReadBytes((int)b.BaseStream.Length);
             }

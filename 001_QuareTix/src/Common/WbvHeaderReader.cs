@@ -83,7 +83,7 @@ namespace QuareTix.Common
         {
             var byteStream = new byte[0];
 
-            using (BinaryReader b = new BinaryReader(File.Open(file, FileMode.Open)))
+            using (BinaryReader b = new BinaryReader(File.Open(file, FileMode.Open, FileAccess.Read)))
             {
                 byteStream = new byte[b.BaseStream.Length];
 
@@ -98,7 +98,7 @@ namespace QuareTix.Common
         /// </summary>
         public byte[] ReadHeader(string file)
         {
-            using (BinaryReader b = new BinaryReader(File.Open(file, FileMode.Open)))
+            using (BinaryReader b = new BinaryReader(File.Open(file, FileMode.Open, FileAccess.Read)))
             {
                 _bytestream = b.ReadBytes(_bytestream.Length);                
             }

@@ -4,8 +4,6 @@ namespace QuareTix.MeteoSynModul
     using System.Collections.Generic;
     using System.Diagnostics;
 
-    using Beispiele.WorldProvidersModel.Entities;
-
     using NHibernate.Criterion;
 
     using Rhino.Commons;

@@ -24,7 +24,7 @@ namespace QuareTix.MeteoSynModul
 			GuiConfigurator.Instance.ConfigureControls(this);
 			interpolationPresenter = MeteoIoC.Resolve<InterpolationPresenter>();
 			interpolationPresenter.SetParent(this);
-            Text = MeteoSynModul.Properties.Resources.CreateView_CreateView_MeteoSyn___Klimadaten_für_neuen_Standort_erzeugen;
+            Text = Properties.Resources.CreateView_CreateView_MeteoSyn___Klimadaten_für_neuen_Standort_erzeugen;
             interpolationPresenter.CultureInfo = Thread.CurrentThread.CurrentUICulture;
 			interpolationPresenter.ShowView();
 		}

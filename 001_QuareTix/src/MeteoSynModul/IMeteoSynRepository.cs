@@ -1,4 +1,3 @@
-using Quaretix;
 using System.Data.OleDb;
 using QuareTix.Common;
 

@@ -1,5 +1,4 @@
 using System;
-using QuareTix.MeteoSynModul.ActiveRecords;
 
 
 namespace QuareTix.MeteoSynModul

@@ -1,6 +1,5 @@
 using Rhino.Commons;
 using System.Drawing.Drawing2D;
-using QuareTix.MeteoSynModul.ActiveRecords;
 
 namespace QuareTix.MeteoSynModul
 {

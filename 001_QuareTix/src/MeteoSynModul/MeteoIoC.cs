@@ -1,13 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using Castle.Core.Configuration;
 using Castle.MicroKernel.Registration;
 using Castle.Windsor;
 using QuareTix.Common;
-using QuareTix.Inspektor;
 using QuareTix.MeteoSynModul;
 using Rhino.Commons;
 using Rhino.Commons.Facilities;
@@ -109,16 +107,18 @@ namespace QuareTix.MeteoSynModul
 		public static T Resolve<T>(IDictionary args)
 		{
 			T t;
+			var arguments = new Castle.MicroKernel.Arguments();
+			foreach (DictionaryEntry entry in args) arguments.Add(entry.Key, entry.Value);
 			// Same retry as the parameterless overload, except that the first failure is logged.
 			try
 			{
-				t = _container.Resolve<T>(args);
+				t = _container.Resolve<T>(arguments);
 			}
 			catch (Exception e)
 			{
 				_log.Error("could not resolve:", e);
 				Initialize();
-				t = _container.Resolve<T>(args);
+				t = _container.Resolve<T>(arguments);
 			}
 			return t;
 		}
@@ -234,13 +234,13 @@ namespace QuareTix.MeteoSynModul
             DomainEvents.Raise(new ProgressMessage() { Content = Properties.Resources.MeteoIoC_Initialize_Initialisiere_Logik, Progress = 40 });
             // Registers every IPresenter and IView class in this assembly, so new presenters and
             // views need no entry here.
-            _container.Register(AllTypes.Of<IPresenter>().FromAssembly(System.Reflection.Assembly.GetExecutingAssembly())); 
+            _container.Register(Classes.FromAssembly(System.Reflection.Assembly.GetExecutingAssembly()).BasedOn<IPresenter>()); 
             DomainEvents.Raise(new ProgressMessage() { Content = Properties.Resources.MeteoIoC_Initialize_Initialisiere_Views, Progress = 60 });
-            _container.Register(AllTypes.Of<IView>().FromAssembly(System.Reflection.Assembly.GetExecutingAssembly()));
+            _container.Register(Classes.FromAssembly(System.Reflection.Assembly.GetExecutingAssembly()).BasedOn<IView>());
      
 			//setup controllers
 			_container.Register(Component.For<CreateView>().LifeStyle.Transient);
-			_container.Register(Component.For<ICountryModel>().ImplementedBy<CountryModel>());
+			_container.Register(Component.For<ICountryModel, Handles<LocationIsSelected>>().ImplementedBy<CountryModel>());
 
 			DomainEvents.Raise(new ProgressMessage() { Content = Properties.Resources.MeteoIoC_Initialize_Initialisierung_abgeschlossen, Progress = 90 });
 			// The shared IoC receives the container only after all registrations are made.

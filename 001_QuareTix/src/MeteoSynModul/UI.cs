@@ -3,7 +3,6 @@
 using System;
 using System.Net;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
 using log4net;
 
 #endregion

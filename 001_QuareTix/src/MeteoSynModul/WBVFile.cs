@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using QuareTix.Common;
 
-using QuareTix.MeteoSynModul.Map;
 
 using System.Windows.Forms;
 
@@ -57,7 +56,7 @@ namespace QuareTix.MeteoSynModul
 		{
 			WbvHeader header = new WbvHeaderReader(file);
 
-			Location loc = Map.WbvLocationMapper.WbvToLocation(header);
+			Location loc = WbvLocationMapper.WbvToLocation(header);
 
 			loc.FileName = file;
 

@@ -1,7 +1,6 @@
 using System;
 using Rhino.Commons;
 using Castle.Windsor;
-using QuareTix.MeteoSynModul.ActiveRecords;
 using System.Text;
 using System.IO;
 using System.Linq;

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using QuareTix.Inspektor;
 using log4net;
 using Newtonsoft.Json;
 using mnd_pvsol;
-using Infragistics.Win.UltraWinGrid;
 using QuareTix.Common;
 
 

@@ -1,0 +1,156 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QuareTix.Common;
+using QuareTix.MeteoSynModul;
+using Xunit;
+
+namespace QuareTix.GeoTSol.Tests.Meteo
+{
+    /// <summary>
+    /// The climate-data jobs through GeoTSol's bridge: the picker dialog runs on the built location database
+    /// with a ves_config.ini pointing at a fresh folder; the steps act on the open dialog from its message loop.
+    /// </summary>
+    public class MeteoDialogTests : IDisposable
+    {
+        private readonly string _root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        private readonly string _iniFile = Path.Combine(ConfigurationHelper.GetGardazoPath(), "ves_config.ini");
+        private readonly string _oldIni;
+        private readonly string _meteo;
+        private readonly string _dbPath;
+
+        public MeteoDialogTests()
+        {
+            _meteo = Path.Combine(_root, "Meteo");
+            _dbPath = Path.Combine(_root, "MeteoSynModul", "meteosynmodul.sdf");
+            Directory.CreateDirectory(_meteo);
+            Directory.CreateDirectory(Path.GetDirectoryName(_iniFile));
+            if (File.Exists(_iniFile))
+                _oldIni = File.ReadAllText(_iniFile);
+            File.WriteAllText(_iniFile, "[MeteoSynModul]\nlang=de\ndbPath=" + _dbPath + "\n[Meteo]\nPath=" + _meteo + "\n");
+        }
+
+        public void Dispose()
+        {
+            if (_oldIni != null)
+                File.WriteAllText(_iniFile, _oldIni);
+            else
+                File.Delete(_iniFile);
+            Directory.Delete(_root, true);
+        }
+
+        [Fact]
+        public void ChosenStationGetsAGeneratedWbvFile()
+        {
+            string result = RunDialog(
+                d => Select(d, "cbCountry", "AUT"),
+                d => ChooseRow(d, "Wien"),
+                d => Find<Label>(d, "SelectedWbv").Text == "Wien" && Click(d, "btnOK"));
+
+            Assert.Equal(Path.Combine(_meteo, "_userfiles", "AUT", "Wien.wbv"), result);
+            var header = new WbvHeaderReader().GetHeader(result);
+            Assert.Equal("Wien", header.Name);
+            Assert.Equal(48.25, header.Lat, 2);
+            Assert.Equal(-16.36, header.Lon, 2);
+            Assert.InRange(header.Tm, 5, 15);
+            Assert.InRange(header.Gm, 800000, 1500000);
+            Assert.Equal("AUT", new MeteoSynApi().GetSelectedCountry());
+        }
+
+        [Fact]
+        public void ImportedWbvFileIsCopiedAndChosen()
+        {
+            string source = Path.Combine(_root, "bern.wbv");
+            var header = new WbvHeader { Name = "Bern", Kennung = "", Inhalt = "T;G", PCode = "3000", Country = "CHE", Bundesland = "Bern", DSource = "Messung", Lat = 46.95, Lon = -7.44, Alt = 540 };
+            new WBVFileWriter().Write(source, header, new WbvContent());
+
+            string result = RunDialog(
+                d => Ready(d) && MeteoIoC.Resolve<WbvImportPresenter>().ImportWbv(source),
+                d => Find<Label>(d, "SelectedWbv").Text == "Bern" && Click(d, "btnOK"));
+
+            Assert.Equal(Path.Combine(_meteo, "CHE", "bern.wbv"), result);
+            Assert.True(File.Exists(result));
+            Assert.Equal("CHE", new MeteoSynApi().GetSelectedCountry());
+        }
+
+        [Fact]
+        public void CancelLeavesTheChoiceAsItWas()
+        {
+            string chosen = Path.Combine(_meteo, "DEU", "alt.wbv");
+            Directory.CreateDirectory(Path.GetDirectoryName(chosen));
+            File.WriteAllText(chosen, "");
+            Directory.CreateDirectory(Path.GetDirectoryName(_dbPath));
+            File.Copy(ConfigurationHelper.GetFallBackDbPath(), _dbPath);
+            var api = new MeteoSynApi();
+            api.WriteSelectedLocation(new Location { FileName = chosen, Country = "DEU" });
+            api.SetLastSelectionOk();
+
+            string result = RunDialog(
+                d => Select(d, "cbCountry", "AUT"),
+                d => ChooseRow(d, "Innsbruck"),
+                d => Click(d, "btnCancel"));
+
+            Assert.Null(result);
+            Assert.Equal(chosen, api.GetSelectedLocation());
+            Assert.Equal("DEU", api.GetSelectedCountry());
+        }
+
+        private static string RunDialog(params Func<Form, bool>[] steps)
+        {
+            int step = 0;
+            var watch = Stopwatch.StartNew();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dlg = Application.OpenForms.OfType<QuareTix.MeteoSynModul.MeteoSynModul>().FirstOrDefault();
+                    if (dlg == null)
+                        return;
+                    if (watch.Elapsed.TotalSeconds > 90)
+                        dlg.Close();
+                    else if (step < steps.Length && steps[step](dlg))
+                        step++;
+                };
+                timer.Start();
+                string result = MeteoPresenter.ShowMapDlg("");
+                Assert.Equal(steps.Length, step);
+                return result;
+            }
+        }
+
+        private static bool Ready(Form dlg)
+        {
+            return Find<TabControl>(dlg, "tabControl1").Enabled && Find<Button>(dlg, "btnOK").Enabled;
+        }
+
+        private static bool Select(Form dlg, string name, string value)
+        {
+            if (!Ready(dlg) || Find<ComboBox>(dlg, name) == null)
+                return false;
+            Find<ComboBox>(dlg, name).SelectedValue = value;
+            return true;
+        }
+
+        private static bool ChooseRow(Form dlg, string name)
+        {
+            var grid = Find<DataGridView>(dlg, "dgvCities");
+            var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells[0].Value == name);
+            if (row != null)
+                grid.CurrentCell = row.Cells[0];
+            return row != null;
+        }
+
+        private static bool Click(Form dlg, string name)
+        {
+            Find<Button>(dlg, name).PerformClick();
+            return true;
+        }
+
+        private static T Find<T>(Form dlg, string name) where T : Control
+        {
+            return dlg.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+        }
+    }
+}
