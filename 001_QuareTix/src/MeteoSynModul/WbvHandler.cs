@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json;
 using mnd_pvsol;
+using Infragistics.Win.UltraWinGrid;
 using QuareTix.Common;
 
 

@@ -60,7 +60,9 @@ namespace QuareTix.GeoTSol.Tests.Database
         {
             var wp = (SoleWasserWaermepumpe)_heatpumps.GetProductByNameAndCompanyName("Sole/Wasser -  9", "Standard");
             _heatpumps.InitializeCollectionsOf(wp);
-            var kollektor = new CollectorRepository { SessionFactory = _sessions }.GetProductByNameAndCompanyName("Standard-Flachkollektor", "Standard");
+            var collectors = new CollectorRepository { SessionFactory = _sessions };
+            var kollektor = collectors.GetProductByNameAndCompanyName("Standard-Flachkollektor", "Standard");
+            collectors.InitializeCollectionsOf(kollektor);
 
             Assert.Equal(9000, wp.Nennleistung);
             Assert.Equal(4.5, wp.JAZ);
@@ -123,10 +125,12 @@ namespace QuareTix.GeoTSol.Tests.Database
 
             saved.Pruefpunkte.Single(p => p.Nennleistungspunkt == true).Heizleistung = 9500;
             saved.Einsatzgrenzen.Remove(saved.Einsatzgrenzen.First());
+            saved.Pruefpunkte.Add(new Pruefpunkt { ID = Guid.NewGuid(), Name = "B0/W45", Waermepumpe = saved, Userdefined = true, Idx = 2, Heizleistung = 8600, ElLeistung = 2300 });
             _heatpumps.SaveOrUpdateProduct(saved);
             var edited = (Waermepumpe)_heatpumps.GetProductByID(copy.ID.ToString());
             Assert.Equal(9500, edited.Nennleistung);
             Assert.Single(edited.Einsatzgrenzen);
+            Assert.Equal(3, edited.Pruefpunkte.Count);
             Assert.Equal(9000, ((Waermepumpe)_heatpumps.GetProductByID(SoleWasser9.ToString())).Nennleistung);
 
             _heatpumps.DeleteUserdefinedProductByID(SoleWasser9.ToString());
