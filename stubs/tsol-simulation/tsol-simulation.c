@@ -665,8 +665,9 @@ int BuildInitializedMainInfo(const char *tmpl, const char *cfg, const char *res,
 		int heatPump = has(&in, "WaermepumpeInfo.Nennheizleistung");
 		read_system(&in, &s, heatPump);
 		fix_path(res, out);
-		if (in.missing || in.invalid) rc = write_result(out, &in, NULL, mi, 0, NULL, err);
-		else if ((rc = read_meteo(&in, &m, err)) == 0) {
+		/* values not given count as 0: each page asks for the values it has (cold water before heating) */
+		in.missing = in.invalid = 0;
+		if ((rc = read_meteo(&in, &m, err)) == 0) {
 			int n = main_info(&s, &m, heatPump, mi);
 			rc = write_result(out, &in, NULL, mi, n, NULL, err);
 		}
