@@ -88,7 +88,8 @@ namespace QuareTix.GeoTSol
             _view.VpMaxSenke_Valid = validator.CheckVpMaxSenke();
 
             List<Einsatzgrenze> punkte = Grenzpunkte;
-            _view.AnzahlTGrenzPunkte = Math.Max(4, Math.Min(6, punkte.Count));
+            // Die Anzahl im Drehfeld darf über den gespeicherten Punkten liegen, bis die neuen Punkte eingegeben sind
+            _view.AnzahlTGrenzPunkte = Math.Min(6, Math.Max(Math.Max(4, punkte.Count), _view.AnzahlTGrenzPunkte));
             for (int nr = 1; nr <= 6; nr++)
             {
                 bool vorhanden = nr <= punkte.Count;
@@ -109,11 +110,9 @@ namespace QuareTix.GeoTSol
             Wp.VolumenstromMaxSenke = Lesen(_view.VpMaxSenke, LiterProStunde) ?? Wp.VolumenstromMaxSenke;
 
             List<Einsatzgrenze> punkte = Grenzpunkte;
-            int anzahl = _view.AnzahlTGrenzPunkte;
-            // Überzählige Punkte entfernen, fehlende anlegen
-            foreach (Einsatzgrenze punkt in punkte.Skip(anzahl))
-                Wp.Einsatzgrenzen.Remove(punkt);
-            for (int nr = 1; nr <= anzahl; nr++)
+            List<Einsatzgrenze> neu = new List<Einsatzgrenze>();
+            // Überzählige Punkte fallen weg, fehlende werden angelegt
+            for (int nr = 1; nr <= _view.AnzahlTGrenzPunkte; nr++)
             {
                 Einsatzgrenze punkt = nr <= punkte.Count ? punkte[nr - 1] : null;
                 double? quelle = Lesen(_view.GetTGrenzQuelle(nr), UnitConvert.Celsius);
@@ -128,14 +127,18 @@ namespace QuareTix.GeoTSol
                             Name = Product.Name,
                             Userdefined = true,
                             Waermepumpe = Wp,
-                            Idx = punkte.Count == 0 ? nr : punkte.Max(x => x.Idx) + nr - punkte.Count,
+                            Idx = neu.Count == 0 ? 1 : neu.Max(x => x.Idx) + 1,
                             UpdatedAt = DateTime.Now
                         };
-                    Wp.Einsatzgrenzen.Add(punkt);
                 }
                 if (quelle.HasValue) punkt.TGrenzQuelle = quelle.Value;
                 if (senke.HasValue) punkt.TGrenzSenke = senke.Value;
+                neu.Add(punkt);
             }
+            // Die Punkte gehen mit ihren Werten in den Hash der Menge ein: neu befüllen statt einzeln entfernen
+            Wp.Einsatzgrenzen.Clear();
+            foreach (Einsatzgrenze punkt in neu)
+                Wp.Einsatzgrenzen.Add(punkt);
         }
 
         private bool EinsatzTemperaturenValid()

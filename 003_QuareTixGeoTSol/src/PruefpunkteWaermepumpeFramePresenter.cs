@@ -68,6 +68,10 @@ namespace QuareTix.GeoTSol
                 if (Double.TryParse(pel, NumberStyles.Float, CultureInfo.CurrentCulture, out wert))
                     punkte[nr].ElLeistung = UnitConvert.ToSIvalue(wert, pelUnit);
             }
+            // Die Leistungen gehen in den Hash der Menge ein: neu befüllen
+            ((Waermepumpe)Product).Pruefpunkte.Clear();
+            foreach (Pruefpunkt punkt in punkte)
+                ((Waermepumpe)Product).Pruefpunkte.Add(punkt);
         }
 
         public override bool Validate()

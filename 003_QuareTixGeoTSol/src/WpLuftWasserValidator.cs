@@ -6,8 +6,8 @@ using FluentValidation;
 namespace QuareTix.GeoTSol
 {
     /// <summary>
-    /// Validates an air-to-water heat pump. Rules read the Candidate property rather than the item
-    /// FluentValidation passes in, so Candidate must be set before any check runs.
+    /// Validates an air-to-water heat pump. The checks validate Candidate, so Candidate must be set
+    /// before any check runs.
     /// </summary>
     public class WpLuftWasserValidator : ModelItemValidator<LuftWasserWaermepumpe>, IModelCheckable
     {

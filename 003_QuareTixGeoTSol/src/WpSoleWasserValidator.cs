@@ -6,7 +6,7 @@ using FluentValidation;
 namespace QuareTix.GeoTSol
 {
     /// <summary>
-    /// Validates a brine-to-water heat pump. Like the air-to-water validator, its rules read
+    /// Validates a brine-to-water heat pump. Like the air-to-water validator, its checks validate
     /// Candidate, which must be set before any check runs.
     /// </summary>
     public class WpSoleWasserValidator : ModelItemValidator<SoleWasserWaermepumpe>, IModelCheckable
