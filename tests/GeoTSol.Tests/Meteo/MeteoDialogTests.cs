@@ -45,18 +45,18 @@ namespace QuareTix.GeoTSol.Tests.Meteo
         public void ChosenStationGetsAGeneratedWbvFile()
         {
             string result = RunDialog(
-                d => Select(d, "cbCountry", "AUT"),
-                d => ChooseRow(d, "Wien"),
-                d => Find<Label>(d, "SelectedWbv").Text == "Wien" && Click(d, "btnOK"));
+                d => Select(d, "cbCountry", "CHE"),
+                d => ChooseRow(d, "Zürich"),
+                d => Find<Label>(d, "SelectedWbv").Text == "Zürich" && Click(d, "btnOK"));
 
-            Assert.Equal(Path.Combine(_meteo, "_userfiles", "AUT", "Wien.wbv"), result);
+            Assert.Equal(Path.Combine(_meteo, "_userfiles", "CHE", "Zürich.wbv"), result);
             var header = new WbvHeaderReader().GetHeader(result);
-            Assert.Equal("Wien", header.Name);
-            Assert.Equal(48.25, header.Lat, 2);
-            Assert.Equal(-16.36, header.Lon, 2);
+            Assert.Equal("Zürich", header.Name);
+            Assert.Equal(47.38, header.Lat, 2);
+            Assert.Equal(-8.57, header.Lon, 2);
             Assert.InRange(header.Tm, 5, 15);
             Assert.InRange(header.Gm, 800000, 1500000);
-            Assert.Equal("AUT", new MeteoSynApi().GetSelectedCountry());
+            Assert.Equal("CHE", new MeteoSynApi().GetSelectedCountry());
         }
 
         [Fact]
@@ -87,14 +87,35 @@ namespace QuareTix.GeoTSol.Tests.Meteo
             api.WriteSelectedLocation(new Location { FileName = chosen, Country = "DEU" });
             api.SetLastSelectionOk();
 
-            string result = RunDialog(
-                d => Select(d, "cbCountry", "AUT"),
-                d => ChooseRow(d, "Innsbruck"),
-                d => Click(d, "btnCancel"));
+            // Twice: the bridge undoes what the dialog leaves behind, so it opens again in the same process.
+            for (int i = 0; i < 2; i++)
+            {
+                string result = RunDialog(
+                    d => Select(d, "cbCountry", "AUT"),
+                    d => ChooseRow(d, "Innsbruck"),
+                    d => Click(d, "btnCancel"));
 
-            Assert.Null(result);
-            Assert.Equal(chosen, api.GetSelectedLocation());
-            Assert.Equal("DEU", api.GetSelectedCountry());
+                Assert.Null(result);
+                Assert.Equal(chosen, api.GetSelectedLocation());
+                Assert.Equal("DEU", api.GetSelectedCountry());
+            }
+        }
+
+        [Fact]
+        public void FirstStartListsTheWbvFilesOfTheMeteoFolder()
+        {
+            string file = Path.Combine(_meteo, "CHE", "bern.wbv");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            var header = new WbvHeader { Name = "Bern", Kennung = "", Inhalt = "T;G", PCode = "3000", Country = "CHE", Bundesland = "Bern", DSource = "Messung", Lat = 46.95, Lon = -7.44, Alt = 540 };
+            new WBVFileWriter().Write(file, header, new WbvContent());
+
+            string result = RunDialog(
+                d => Select(d, "cbCountry", "CHE"),
+                d => ChooseRow(d, "Bern"),
+                d => Find<Label>(d, "SelectedWbv").Text == "Bern" && Click(d, "btnOK"));
+
+            Assert.Equal(file, result);
+            Assert.Equal("CHE", new MeteoSynApi().GetSelectedCountry());
         }
 
         private static string RunDialog(params Func<Form, bool>[] steps)
