@@ -90,8 +90,8 @@ namespace QuareTix.GeoTSol
                 _splash.Close();
                 _splash = null;
             }
-            ShowPage(PageFactory.StartPageID);
             CheckModel();
+            ShowPage(PageFactory.StartPageID);
             SetMainFormText();
         }
 
@@ -409,12 +409,9 @@ namespace QuareTix.GeoTSol
             foreach (var page in _pages)
                 page.SetProject(Project);
             SetzeWaermequellenSeite();
-            if (_currentPage != null)
-            {
-                _currentPage.Update();
-                _view.ShowPage(_currentPage.View.Display);
-            }
             CheckModel();
+            if (_currentPage != null)
+                _view.ShowPage(_currentPage.View.Display);
             SetMainFormText();
         }
 

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QuareTix.Common;
+using QuareTix.GeoTSol.Database;
+using Xunit;
+
+namespace QuareTix.GeoTSol.Tests.Shell
+{
+    /// <summary>
+    /// The main window as Program.Main opens it behind the licence check (Program.cs:59-70), and the
+    /// project jobs of its Datei menu on a project made here.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "GeoTSolShell" + Guid.NewGuid().ToString("N"));
+        private readonly Form _form;
+        private readonly MainPresenter _presenter;
+
+        public MainWindowTests()
+        {
+            Directory.CreateDirectory(_folder);
+            Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
+            Preferences.Init(Path.GetDirectoryName(typeof(MainPresenter).Assembly.Location), new string[0]);
+            // The start stops here: the language table is hidden (README).
+            Assert.Throws<KeyNotFoundException>(() => Preferences.InitOptions());
+            Preferences.Localization = new Localization { TwoLetterCode = "de", HelpFile = "", ManualFile = "", LicensingprovisionsFile = "" };
+            FileHelper.CopyIfNotExists(Preferences.InstallationDatabasePath, Preferences.DatabasePath);
+            GeoTSolDatabaseFacade.Init(Preferences.DatabasePath);
+
+            _form = (Form)Activator.CreateInstance(typeof(MainPresenter).Assembly.GetType("QuareTix.GeoTSol.MainView"), true);
+            _presenter = new MainPresenter((IMainView)_form, null);
+            _form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            if (!_form.IsDisposed)
+            {
+                _form.Close();
+            }
+            Directory.Delete(_folder, true);
+        }
+
+        private string MakeProject(string name)
+        {
+            var path = Path.Combine(_folder, name + Preferences.ProjectExtension);
+            using (var manager = new ProjectManager())
+            {
+                manager.SaveAs(path);
+            }
+            return path;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        [Fact]
+        public void MainWindowOpensOnTheStartPage()
+        {
+            Assert.True(_form.Visible);
+            Assert.IsType<StartseitePageView>(All(_form).OfType<PageView>().Single());
+            Assert.Equal(Preferences.ProgramNameGui + " - " + "Neues Projekt", _form.Text);
+        }
+
+        [Fact]
+        public void OpenLoadsTheProjectAndPutsItFirstInTheRecentList()
+        {
+            var path = MakeProject("Geoeffnet");
+
+            _presenter.LoadProjectRequest(path);
+
+            Assert.EndsWith(" - Geoeffnet", _form.Text);
+            Assert.Equal(path, Preferences.Options.LetzteProjekte.First());
+            // The open project is held: another writer is refused.
+            Assert.Throws<IOException>(() => File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Close());
+        }
+
+        [Fact]
+        public void SaveWritesTheOpenProjectBack()
+        {
+            var path = MakeProject("Gespeichert");
+            _presenter.LoadProjectRequest(path);
+            var before = File.GetLastWriteTimeUtc(path);
+            File.SetLastWriteTimeUtc(path, before.AddHours(-1));
+
+            _presenter.SaveProjectRequest();
+
+            Assert.True(File.GetLastWriteTimeUtc(path) > before.AddHours(-1));
+            using (var zip = Ionic.Zip.ZipFile.Read(path))
+            using (var stream = new MemoryStream())
+            {
+                zip["model.xml"].Extract(stream);
+                stream.Position = 0;
+                Assert.Equal(Preferences.CurrencySymbol, ProjectManager.LoadModel(stream).WirtschaftlichkeitInfo.Werte.Waehrungssymbol);
+            }
+        }
+
+        [Fact]
+        public void NewReplacesTheOpenProjectWithTheDefault()
+        {
+            var path = MakeProject("Alt");
+            _presenter.LoadProjectRequest(path);
+
+            _presenter.NewProjectRequest();
+
+            Assert.Equal(Preferences.ProgramNameGui + " - " + "Neues Projekt", _form.Text);
+            // The old project is no longer held.
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Close();
+        }
+
+        [Fact]
+        public void QuitClosesTheWindowAndReleasesTheProject()
+        {
+            var path = MakeProject("Beendet");
+            _presenter.LoadProjectRequest(path);
+
+            _form.Close();
+
+            Assert.True(_form.IsDisposed);
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Close();
+        }
+    }
+}
