@@ -52,8 +52,8 @@ namespace QuareTix.GeoTSol.Tests.Meteo
             Assert.Equal(Path.Combine(_meteo, "_userfiles", "CHE", "Zürich.wbv"), result);
             var header = new WbvHeaderReader().GetHeader(result);
             Assert.Equal("Zürich", header.Name);
-            Assert.Equal(47.38, header.Lat, 2);
-            Assert.Equal(-8.57, header.Lon, 2);
+            Assert.Equal(47.38, header.Lat);
+            Assert.Equal(-8.57, header.Lon);
             Assert.InRange(header.Tm, 5, 15);
             Assert.InRange(header.Gm, 800000, 1500000);
             Assert.Equal("CHE", new MeteoSynApi().GetSelectedCountry());

@@ -2,17 +2,17 @@
 -- db/meteosynmodul.sdf beside QuareTix.dll; the first start copies it to the [MeteoSynModul] dbPath of
 -- ves_config.ini. Tables and columns as in Mapping/*.hbm.xml. GUIDs are 16-byte blobs in Guid.ToByteArray()
 -- order. Stations carry their WMO number and DSource 'WMO'; their climate file is created on first choice.
--- Lon east-positive, TZone in hours east of UTC, Alt in m.
+-- Lon east-positive, TZone in hours east of UTC, Alt in m. Numbers are DOUBLE: Mono.Data.Sqlite reads REAL as float.
 
 CREATE TABLE Location (ID UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, WmoId TEXT, Name TEXT NOT NULL,
   Country TEXT NOT NULL, State TEXT NOT NULL DEFAULT '', PCode TEXT NOT NULL DEFAULT '', DSource TEXT,
-  FileName TEXT, Lat REAL NOT NULL DEFAULT 0, Lon REAL NOT NULL DEFAULT 0, Alt REAL NOT NULL DEFAULT 0,
-  TZone REAL NOT NULL DEFAULT 0, Gm REAL NOT NULL DEFAULT 0, Tm REAL NOT NULL DEFAULT 0, Fm REAL NOT NULL DEFAULT 0,
+  FileName TEXT, Lat DOUBLE NOT NULL DEFAULT 0, Lon DOUBLE NOT NULL DEFAULT 0, Alt DOUBLE NOT NULL DEFAULT 0,
+  TZone DOUBLE NOT NULL DEFAULT 0, Gm DOUBLE NOT NULL DEFAULT 0, Tm DOUBLE NOT NULL DEFAULT 0, Fm DOUBLE NOT NULL DEFAULT 0,
   TStart INT NOT NULL DEFAULT 0, TEnd INT NOT NULL DEFAULT 0, GStart INT NOT NULL DEFAULT 0, GEnd INT NOT NULL DEFAULT 0);
 CREATE TABLE Country (ID UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, wmo2 TEXT, wmo3 TEXT, deu TEXT, eng TEXT,
   fra TEXT, ita TEXT, esp TEXT);
-CREATE TABLE Bounding (ID UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, West REAL NOT NULL DEFAULT 0,
-  East REAL NOT NULL DEFAULT 0, North REAL NOT NULL DEFAULT 0, South REAL NOT NULL DEFAULT 0, Iso2 TEXT);
+CREATE TABLE Bounding (ID UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, West DOUBLE NOT NULL DEFAULT 0,
+  East DOUBLE NOT NULL DEFAULT 0, North DOUBLE NOT NULL DEFAULT 0, South DOUBLE NOT NULL DEFAULT 0, Iso2 TEXT);
 
 INSERT INTO Country VALUES (X'00000000000000000000000000000001', 'DE', 'DEU', 'Deutschland', 'Germany', 'Allemagne', 'Germania', 'Alemania');
 INSERT INTO Country VALUES (X'00000000000000000000000000000002', 'AT', 'AUT', 'Österreich', 'Austria', 'Autriche', 'Austria', 'Austria');
