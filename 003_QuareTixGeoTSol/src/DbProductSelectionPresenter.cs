@@ -81,7 +81,7 @@ namespace QuareTix.GeoTSol
                 _view.SelectedProductType = _productTypes.Where(keyValuePair => keyValuePair.Value == _productTypeAtStart).Select(keyValuePair => keyValuePair.Key).FirstOrDefault();
             // With a known initial product its company is selected before the list is loaded, so
             // that the product is present when it is selected.
-            var initialProduct = _repository.GetProductByID(_initialProductId);
+            var initialProduct = _repository.GetProductByID(_initialProductId.ToString());
             if (initialProduct != null)
             {
                 _view.SelectedCompanyId = initialProduct.Company.ID;
@@ -117,8 +117,8 @@ namespace QuareTix.GeoTSol
         private void InitColumns()
         {
             _columnInfos.Clear();
-            _columnInfos.Add(new ProductSelectionColumn { HeaderText = Resources.RS_DatabaseHerstellerName, DbPropertyName = "Manufacturer" });
-            _columnInfos.Add(new ProductSelectionColumn { HeaderText = Resources.RS_DatabaseBenutzerdefiniert, DbPropertyName = "IsUserDefined", Type = ProductSelectionColumnType.Boolean});
+            _columnInfos.Add(new ProductSelectionColumn { HeaderText = Resources.RS_DatabaseHerstellerName, DbPropertyName = "CompanyName" });
+            _columnInfos.Add(new ProductSelectionColumn { HeaderText = Resources.RS_DatabaseBenutzerdefiniert, DbPropertyName = "Userdefined", Type = ProductSelectionColumnType.Boolean});
             _configurator.AddColumns(_columnInfos);
         }
 
@@ -141,6 +141,11 @@ namespace QuareTix.GeoTSol
                 {
                     dataColumn.Caption = currentColumnInfo.HeaderText + " (" + currentColumnInfo.GuiUnit.Symbol + ")";
                     dataColumn.DataType = typeof(double);
+                }
+                else if (currentColumnInfo.Type == ProductSelectionColumnType.Boolean)
+                {
+                    dataColumn.Caption = currentColumnInfo.HeaderText;
+                    dataColumn.DataType = typeof(bool);
                 }
                 else
                 {
@@ -174,7 +179,7 @@ namespace QuareTix.GeoTSol
 
         private void SelectProductsByCompany()
         {
-            IList<Product> products = _repository.GetProductsByCompanyID(_view.SelectedCompanyId);
+            IList<Product> products = _repository.GetProductsByCompanyID(_view.SelectedCompanyId.ToString()).Cast<Product>().ToList();
 
             bool showLibProducts = !_configurator.UserDefinedProductsAllowed || (_configurator.UserDefinedProductsAllowed && !_view.ShowOnlyUserDefinedProducts);
 
@@ -284,8 +289,8 @@ namespace QuareTix.GeoTSol
             List<Company> allCompanies = new List<Company>();
             // Companies with products and user-defined companies without products are merged and
             // sorted by name so that empty user-defined companies can still be chosen.
-            allCompanies.AddRange(_repository.GetCompaniesWithHeadPropertiesOnly());
-            allCompanies.AddRange(_repository.GetCompaniesUserdefinedWithoutProductsWithHeadPropertiesOnly());
+            allCompanies.AddRange(_repository.GetCompaniesWithHeadPropertiesOnly().Cast<Company>());
+            allCompanies.AddRange(_repository.GetCompaniesUserdefinedWithoutProductsWithHeadPropertiesOnly().Cast<Company>());
             _view.Companies = allCompanies.OrderBy(c => c.Name);
         }
 
@@ -310,7 +315,7 @@ namespace QuareTix.GeoTSol
             // The id is taken from whichever tree has focus; GetProductByID must return a product,
             // because its Company is read next.
             Guid id = (_view.FocusOnFavorites) ? _view.SelectedFavoriteID : _view.SelectedProductID;
-            SelectedProduct = _repository.GetProductByID(id);
+            SelectedProduct = _repository.GetProductByID(id.ToString());
             if (SelectedProduct.Company.IsStandard)
                 GeoTSolDatabaseFacade.TranslateStandardProduct(SelectedProduct);
             _view.Close();
@@ -396,7 +401,7 @@ namespace QuareTix.GeoTSol
         {
             DbProductView productView = new DbProductView();
             WaermepumpeDialogConfigurator productConfigurator = new WaermepumpeDialogConfigurator();
-            productConfigurator.Product = _repository.GetProductByID(id);
+            productConfigurator.Product = _repository.GetProductByID(id.ToString());
             productConfigurator.Repository = _repository;
 
             DbProductPresenter productPresenter = new DbProductPresenter(productView, productConfigurator);
@@ -407,7 +412,7 @@ namespace QuareTix.GeoTSol
 
         public void NewProductRequest()
         {
-            Product product = _repository.GetProductByID(_view.SelectedProductID);
+            Product product = _repository.GetProductByID(_view.SelectedProductID.ToString());
             // Collections are loaded before copying so that the copy takes over the dependent data
             // as well.
             _repository.InitializeCollectionsOf(product);
@@ -421,7 +426,7 @@ namespace QuareTix.GeoTSol
             DialogResult dialogResult = EditProduct(copy.ID);
             if (dialogResult == DialogResult.Cancel)
             {
-                _repository.DeleteUserdefinedProductByID(copy.ID);
+                _repository.DeleteUserdefinedProductByID(copy.ID.ToString());
             }
             else
             {
@@ -437,7 +442,7 @@ namespace QuareTix.GeoTSol
 
         public void DeleteProductRequest()
         {
-            var product = _repository.GetProductByID(_view.SelectedProductID);
+            var product = _repository.GetProductByID(_view.SelectedProductID.ToString());
             // Only user-defined products can be deleted; others return without a message.
             if (!product.Userdefined)
                 return;
@@ -461,7 +466,7 @@ namespace QuareTix.GeoTSol
                 _favorites.Remove(product.ID);
                 PutFavoritesIntoView();
             }
-            _repository.DeleteUserdefinedProductByID(product.ID);
+            _repository.DeleteUserdefinedProductByID(product.ID.ToString());
             SelectProductsByCompany();
         }
 
@@ -472,7 +477,7 @@ namespace QuareTix.GeoTSol
 
         public void ShowProductContextMenuRequest()
         {
-            var product = _repository.GetProductByID(_view.SelectedProductID);
+            var product = _repository.GetProductByID(_view.SelectedProductID.ToString());
             if (product == null)
                 return;
             _view.ProductContextMenuCopyProductEnabled = true;
@@ -527,30 +532,30 @@ namespace QuareTix.GeoTSol
 
         public void ShowCompanyContextMenuRequest()
         {
-            Company company = _repository.GetCompanyByID(_view.SelectedCompanyId);
+            Company company = _repository.GetCompanyByID(_view.SelectedCompanyId.ToString());
             _view.CompanyContextMenuRemoveEnabled = company.Userdefined;
             _view.ShowCompanyContextMenu();
         }
 
         public void RemoveCompanyRequest()
         {
-            Company comp = _repository.GetCompanyByID(_view.SelectedCompanyId);
+            Company comp = _repository.GetCompanyByID(_view.SelectedCompanyId.ToString());
             // A company that still has products cannot be deleted.
-            if (_repository.GetProductsByCompanyID(_view.SelectedCompanyId).Count > 0)
+            if (_repository.GetProductsByCompanyID(_view.SelectedCompanyId.ToString()).Count > 0)
             {
                 SimpleMessageBox.Show(Resources.RS_UnternehmenKannNichtGeloeschtWerdenDaNochProdukteVorhanden,
                                         Resources.RS_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
-                _repository.DeleteUserdefinedCompanyByID(comp.ID);
+                _repository.DeleteUserdefinedCompanyByID(comp.ID.ToString());
                 InitCompanies();
             }
         }
 
         public void EditCompanyRequest()
         {
-            Company comp = _repository.GetCompanyByID(_view.SelectedCompanyId);
+            Company comp = _repository.GetCompanyByID(_view.SelectedCompanyId.ToString());
             DbCompanyView dbCompanyView = new DbCompanyView();
             DbCompanyPresenter dbCompanyPresenter = new DbCompanyPresenter(dbCompanyView, _repository, comp);
             dbCompanyView.ShowDialog();

@@ -274,7 +274,6 @@ namespace QuareTix.GeoTSol
 			// appear, even if the DataView has more fields.
 			GRID_Products.AutoGenerateColumns = false;
 			GRID_Products.Columns.Clear();
-			GRID_Products.DataSource = products;
 
 			_numericColumnIndices = new List<int>();
 
@@ -317,7 +316,7 @@ namespace QuareTix.GeoTSol
 					// col.Index is only valid after Columns.Add, so the index is recorded here
 					// rather than when the column is created.
 					_numericColumnIndices.Add(col.Index);
-					col.HeaderText = pc.HeaderText + @" (" + pc.GuiUnit.Symbol;
+					col.HeaderText = pc.HeaderText + @" (" + pc.GuiUnit.Symbol + ")";
 				}
 				else
 				{
@@ -328,6 +327,9 @@ namespace QuareTix.GeoTSol
 				col.Visible = pc.Visible;
 				col.DataPropertyName = pc.DbPropertyName;
 			}
+
+			// Bound after the columns exist: Mono fills no cells of columns added to a bound grid.
+			GRID_Products.DataSource = products;
 
 			// Hilfsspalte. Sie Spaltenbreite füllt den Rest der möglicherweise freigelassenen Fläche bis zum rechten Rand.
 			var last = new DataGridViewTextBoxColumn();
@@ -350,7 +352,7 @@ namespace QuareTix.GeoTSol
 					break;
 				default:
 					// With no earlier sort, the grid sorts ascending by the first visible column.
-					GRID_Products.Sort(GRID_Products.Columns.GetFirstColumn(DataGridViewElementStates.Visible), ListSortDirection.Ascending);
+					GRID_Products.Sort(GRID_Products.Columns.Cast<DataGridViewColumn>().First(column => column.Visible), ListSortDirection.Ascending);
 					break;
 			}
 
@@ -453,12 +455,12 @@ namespace QuareTix.GeoTSol
 				TREE_Favorites.Nodes.Clear();
 
 				// The key must equal KeyFavorites. The rows must provide the columns ID and
-				// Bezeichnung.
+				// Name.
 				var root = TREE_Favorites.Nodes.Add("Favorites", Properties.Resources.RS_Favoriten);
 
 				foreach (DataRowView row in value)
 				{
-					root.Nodes.Add(row["ID"].ToString(), row["Bezeichnung"].ToString());
+					root.Nodes.Add(row["ID"].ToString(), row["Name"].ToString());
 				}
 
 				TREE_Favorites.ExpandAll();
@@ -486,8 +488,8 @@ namespace QuareTix.GeoTSol
 				BT_ProduktBearbeiten.Enabled = OneProductSelected;
 				// Delete is allowed only for user-defined rows. The && short-circuits, so
 				// SelectedRows[0] is only read when exactly one row is selected. The grid must
-				// contain a column named UserDefined.
-				BT_ProduktLoeschen.Enabled = OneProductSelected && (bool) GRID_Products.SelectedRows[0].Cells["UserDefined"].FormattedValue;
+				// contain a column named Userdefined.
+				BT_ProduktLoeschen.Enabled = OneProductSelected && (bool) GRID_Products.SelectedRows[0].Cells["Userdefined"].FormattedValue;
 			}
 		}
 

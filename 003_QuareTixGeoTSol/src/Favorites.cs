@@ -22,9 +22,18 @@ namespace QuareTix.GeoTSol
         {
             _repository = repository;
             _productTypes = productTypes.ToList();
-            _ids = File.Exists(Preferences.DatabaseFavoritesFullPath)
-                ? XDocument.Load(Preferences.DatabaseFavoritesFullPath).Root.Elements("Produkt").Select(e => new Guid(e.Value)).ToList()
-                : new List<Guid>();
+            _ids = new List<Guid>();
+            Load();
+        }
+
+        /// <summary>
+        /// Liest die Favoriten neu aus der Datei.
+        /// </summary>
+        public void Load()
+        {
+            _ids.Clear();
+            if (File.Exists(Preferences.DatabaseFavoritesFullPath))
+                _ids.AddRange(XDocument.Load(Preferences.DatabaseFavoritesFullPath).Root.Elements("Produkt").Select(e => new Guid(e.Value)));
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace QuareTix.GeoTSol
 			foreach (ComponentUpdateInfo product in Products)
 			{
 				idx = GridView.Rows.Add();
-				GridView[0, idx].Value = product.ProductType.LocalizeString();
+				GridView[0, idx].Value = TSolInterface.LocalizeString(product.ProductType);
 				GridView[1, idx].Value = product.CompanyName;
 				GridView[2, idx].Value = product.Name;
 			}

@@ -151,7 +151,7 @@ namespace QuareTix.GeoTSol.Database
         private GeoTSolDatabaseFacade(string databaseFile)
         {
             // Both repositories share one session factory built from the same file and password.
-            var sf = new NHibernateSessionFactory(databaseFile, _pwd);
+            var sf = new NHibernateSessionHelper(databaseFile, _pwd);
             HeatpumpRepository = new HeatpumpRepository(){SessionFactory = sf};
             CollectorRepository = new CollectorRepository(){SessionFactory = sf};
         }
@@ -166,11 +166,11 @@ namespace QuareTix.GeoTSol.Database
             string installationDatabase = Preferences.InstallationDatabasePath;
             string userDatabase = Preferences.DatabasePath;
 
-            var dateInstDb = QuareTix.Database.DatabaseInfo.
-                GetDateOfLastUpdateRun(QuareTix.Database.MiscDatabaseFunctions.BuildSqlCeConnectionString(installationDatabase,_pwd));
+            var dateInstDb = QuareTix.Database.Helper.DatabaseHelper.
+                GetDateOfLastUpdateRun(NHibernateSessionHelper.BuildSqlCeConnectionString(installationDatabase,_pwd));
 
-            var dateUserDb = QuareTix.Database.DatabaseInfo.
-                GetDateOfLastUpdateRun(QuareTix.Database.MiscDatabaseFunctions.BuildSqlCeConnectionString(userDatabase, _pwd));
+            var dateUserDb = QuareTix.Database.Helper.DatabaseHelper.
+                GetDateOfLastUpdateRun(NHibernateSessionHelper.BuildSqlCeConnectionString(userDatabase, _pwd));
             // A strictly later installation date is needed, so equal dates return false.
             return dateInstDb > dateUserDb;
         }

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QuareTix.Database.Helper;
+using QuareTix.Database.Repositories;
+
+namespace QuareTix.GeoTSol.Tests.ProductDialogs
+{
+    /// <summary>
+    /// A copy of the built product database, a user folder of its own and helpers that answer the modal dialogs.
+    /// </summary>
+    public abstract class ProductDialogFixture : IDisposable
+    {
+        protected readonly string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        protected readonly HeatpumpRepository Heatpumps;
+        protected readonly CollectorRepository Collectors;
+
+        protected ProductDialogFixture()
+        {
+            Directory.CreateDirectory(Folder);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
+            Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
+            Preferences.Init(AppDomain.CurrentDomain.BaseDirectory, new string[0]);
+            // The language table behind InitOptions is a hidden string; the dialogs only need a help file name.
+            Preferences.Localization = new Localization { HelpFile = string.Empty };
+            string file = Path.Combine(Folder, "geotsol.sdf");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GeoTSol.sdf"), file);
+            var sessions = new NHibernateSessionHelper(file, "geotsol");
+            Heatpumps = new HeatpumpRepository { SessionFactory = sessions };
+            Collectors = new CollectorRepository { SessionFactory = sessions };
+        }
+
+        protected static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Acts on the next modal form of the given type name as soon as it shows.
+        /// </summary>
+        protected static void WhenShown(string formType, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == formType && f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        protected static void AnswerMessageBox(DialogResult answer)
+        {
+            WhenShown("MessageBoxForm", box => box.DialogResult = answer);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            Directory.Delete(Folder, true);
+        }
+    }
+}
