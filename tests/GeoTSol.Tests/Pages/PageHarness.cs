@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuareTix.GeoTSol.Simulation;
+
+namespace QuareTix.GeoTSol.Tests.Pages
+{
+    /// <summary>
+    /// The program's MainPresenter with its pages on the default project; the main window is a plain form that shows
+    /// the current page. Input goes through the pages' real views: text set on a control, then its Leave raised.
+    /// </summary>
+    internal sealed class PageHarness : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private sealed class Fenster : Form, IMainView
+        {
+            public void SuspendEvents() { }
+            public void ResumeEvents() { }
+            public void SetPresenter(MainPresenter presenter) { }
+            public void AddStatusBar(StatusBarView sb) { Controls.Add(sb); }
+            public void AddNavigationButtons(NavigationButtons bp) { }
+            public void SetLanguageMenu(IEnumerable<Localization> sprachen) { }
+            public void SetLanguage(Localization locale) { }
+            public void ShowPage(UserControl page) { Controls.Add(page); }
+            public void SetMainFormText(string text) { }
+            public void SetLetzteProjekte(List<string> projekte) { }
+            public void SetHelpTopicID(string topicID) { }
+            public void Translate() { }
+        }
+
+        private readonly Fenster _fenster = new Fenster();
+        public readonly MainPresenter Main;
+
+        public PageHarness()
+        {
+            Preferences.Init(AppDomain.CurrentDomain.BaseDirectory, new string[0]);
+            // The options are read before the language lookup, which ends at the hidden language table.
+            try { Preferences.InitOptions(); } catch (KeyNotFoundException) { }
+            // The engine as Program loads it (the heating, hot-water and heat-pump pages call it)
+            var dir = Preferences.ProgramFolder;
+            TSolInterface.ExecutionPath = dir;
+            TSolInterface.LoadTSolInterfaceLibrary(Path.Combine(dir, "Lib64", "tsol-simulation.dll"));
+            TSolInterface.LoadLibraries(dir, Path.Combine(dir, "Lib64", "tsol-visual.dll"), Path.Combine(dir, "Export"), Preferences.MeteoFolder, Path.Combine(dir, "Import"));
+            Main = new MainPresenter(_fenster, null);
+            // As after loading a project: the model is checked before a page shows it.
+            Main.CheckModel();
+        }
+
+        private static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        public Model Model
+        {
+            get { return ((ProjectManager)Get(Main, "_projectManager")).Project.Model; }
+        }
+
+        public PagePresenter Page(int position)
+        {
+            return ((List<PagePresenter>)Get(Main, "_pages")).First(p => p.Position == position);
+        }
+
+        /// <summary>Navigates to the page as its navigation button does and returns its view.</summary>
+        public Control Show(int position)
+        {
+            typeof(MainPresenter).GetMethod("ShowPage", Any).Invoke(Main, new object[] { position });
+            return Page(position).View.Display;
+        }
+
+        public static Control Find(Control root, string name)
+        {
+            return root.Controls.Find(name, true).Single();
+        }
+
+        public static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            control.GetType().GetMethod(onEvent, Any, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
+        public static void Enter(Control page, string name, string text)
+        {
+            Control control = Find(page, name);
+            control.Text = text;
+            Raise(control, "OnLeave", EventArgs.Empty);
+        }
+
+        public static bool Marked(Control page, string name)
+        {
+            return Find(page, name).BackColor == Color.OrangeRed;
+        }
+
+        /// <summary>Texts of the status bar's message list.</summary>
+        public List<string> Messages
+        {
+            get
+            {
+                var grid = (DataGridView)Find((Control)Get(Main, "_statusBar"), "LIST_Messages");
+                return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
+            }
+        }
+
+        public void Dispose()
+        {
+            _fenster.Dispose();
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuareTix.GeoTSol.Tests.Pages
+{
+    /// <summary>
+    /// One job per page, on the default project: a value typed into the page's view arrives in the model in SI units;
+    /// an out-of-range value marks the field and adds a status message.
+    /// </summary>
+    public class PageJobTests
+    {
+        // Page positions as PageFactory places them
+        private const int ProjektdatenPageID = 1, AnlagenauswahlPageID = 2, HeizungPageID = 3, TrinkwarmwasserPageID = 4,
+            WaermepumpenauswahlPageID = 5, WaermequellePageID = 6, SpeicherPageID = 7, KollektorauswahlPageID = 8;
+
+        private static void AssertRejected(PageHarness h, Control page, string field, string text)
+        {
+            var before = h.Messages.Count;
+            PageHarness.Enter(page, field, text);
+            Assert.True(PageHarness.Marked(page, field), field + " not marked for " + text);
+            Assert.True(h.Messages.Count > before, "no status message for " + field + " = " + text);
+        }
+
+        [Fact]
+        public void Projektdaten_TitleIsStoredAndSiteCopiedToAddress()
+        {
+            using (var h = new PageHarness())
+            {
+                var page = h.Show(ProjektdatenPageID);
+                PageHarness.Enter(page, "TXT_Projekttitel", "Neubau Sonnenweg");
+                PageHarness.Find(page, "TXT_Anlagenstandort").Text = "Sonnenweg 3, Berlin";
+                PageHarness.Raise(PageHarness.Find(page, "BTN_CopyAdresse"), "OnClick", EventArgs.Empty);
+
+                Assert.Equal("Neubau Sonnenweg", h.Model.ProjektdatenInfo.Werte.Projekttitel);
+                Assert.Equal("Sonnenweg 3, Berlin", h.Model.ProjektdatenInfo.Werte.Kundenadresse);
+                Assert.Equal("Sonnenweg 3, Berlin", PageHarness.Find(page, "TXT_Kundenadresse").Text);
+            }
+        }
+
+        [Fact]
+        public void Anlagenauswahl_TileAndAirMediumReplaceTheSystem()
+        {
+            using (var h = new PageHarness())
+            {
+                var page = h.Show(AnlagenauswahlPageID);
+                var tiles = PageHarness.Find(page, "PNL_AnlagenSymbole").Controls.Cast<Control>().ToList();
+                var bild = tiles[2].Controls.OfType<PictureBox>().Single();
+                PageHarness.Raise(bild, "OnClick", EventArgs.Empty);
+                Assert.Equal("WPA 3", h.Model.WpAnlageInfo.ID);
+
+                ((RadioButton)PageHarness.Find(page, "RB_LuftWasser")).Checked = true;
+                Assert.IsType<WpLuftWasserInfo>(h.Model.WaermepumpeInfo);
+                Assert.Equal("WPA 3", h.Model.WpAnlageInfo.ID);
+                Assert.IsType<VentilatorPagePresenter>(h.Page(WaermequellePageID));
+            }
+        }
+
+        [Fact]
+        public void Heizung_FlowTemperatureInKelvin()
+        {
+            using (var h = new PageHarness())
+            {
+                var page = h.Show(HeizungPageID);
+                Assert.False(PageHarness.Marked(page, "TXT_TVorlaufNT"));
+                PageHarness.Enter(page, "TXT_TVorlaufNT", "38");
+                Assert.Equal(311.15, h.Model.HeizungInfo.Werte.TVorlaufNT, 6);
+                AssertRejected(h, page, "TXT_TVorlaufNT", "45");
+            }
+        }
+
+        [Fact]
+        public void Heizung_MonthlyValuesDialogSetsTheYearlySum()
+        {
+            using (var h = new PageHarness())
+            {
+                var page = h.Show(HeizungPageID);
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MonatsWerteEingabeView");
+                    if (dialog == null) return;
+                    timer.Stop();
+                    var grid = (DataGridView)PageHarness.Find(dialog, "GRID_Erzeugerabgabe");
+                    var cellEndEdit = dialog.GetType().GetMethod("GRID_Erzeugerabgabe_CellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    for (int i = 0; i < 12; i++)
+                    {
+                        grid.Rows[i].Cells[1].Value = "500";
+                        cellEndEdit.Invoke(dialog, new object[] { grid, new DataGridViewCellEventArgs(1, i) });
+                    }
+                    PageHarness.Raise(PageHarness.Find(dialog, "BT_Ok"), "OnClick", EventArgs.Empty);
+                };
+                timer.Start();
+                PageHarness.Raise(PageHarness.Find(page, "BT_ErzeugerMonatswerte"), "OnClick", EventArgs.Empty);
+
+                var werte = h.Model.HeizungInfo.Werte;
+                Assert.Equal(HeizungBedarfseingabe.ErzeugerMonatswerte, werte.Bedarfseingabe);
+                Assert.All(werte.ErzeugerabgabeMonatswerte, v => Assert.Equal(500 * 3.6e6, v, 0));
+                Assert.Equal(12 * 500 * 3.6e6, werte.ErzeugerabgabeJahressumme, 0);
+            }
+        }
+
+        [Fact]
+        public void TrinkWarmwasser_TargetTemperatureInKelvin()
+        {
+            using (var h = new PageHarness())
+            {
+                h.Main.NewSystemSelected("WPA 2", WpMedienTyp.SoleWasser);
+                var page = h.Show(TrinkwarmwasserPageID);
+                Assert.False(PageHarness.Marked(page, "TXT_WWTSoll"));
+                PageHarness.Enter(page, "TXT_WWTSoll", "50");
+                Assert.Equal(323.15, h.Model.TrinkWarmwasserInfo.Werte.T_soll, 6);
+                AssertRejected(h, page, "TXT_WWTSoll", "99");
+            }
+        }
+
+        [Fact]
+        public void Waermepumpe_BivalencePointInKelvin()
+        {
+            using (var h = new PageHarness())
+            {
+                var page = h.Show(WaermepumpenauswahlPageID);
+                Assert.False(PageHarness.Marked(page, "TXT_Bivalenzpunkt"));
+                PageHarness.Enter(page, "TXT_Bivalenzpunkt", "-7");
+                Assert.Equal(266.15, h.Model.WpAnlageInfo.Werte.Bivalenzpunkt, 6);
+                AssertRejected(h, page, "TXT_Bivalenzpunkt", "5");
+            }
+        }
+
+        [Fact]
+        public void Erdwaermesonde_BoreholeDiameterAndBrinePump()
+        {
+            using (var h = new PageHarness())
+            {
+                h.Main.NewSystemSelected("WPA 1", WpMedienTyp.SoleWasser);
+                var page = h.Show(WaermequellePageID);
+                Assert.False(PageHarness.Marked(page, "TXT_Bohrlochdurchmesser"));
+                PageHarness.Enter(page, "TXT_Bohrlochdurchmesser", "160");
+                Assert.Equal(0.16, ((ErdwaermesondeInfo)h.Model.WaermequelleInfo).Werte.Bohrlochdurchmesser, 6);
+                AssertRejected(h, page, "TXT_Bohrlochdurchmesser", "20");
+                AssertRejected(h, page, "TXT_NennleistungSolepumpe", "1");
+            }
+        }
+
+        [Fact]
+        public void Ventilator_FanPowerInWatt()
+        {
+            using (var h = new PageHarness())
+            {
+                h.Main.NewSystemSelected("WPA 1", WpMedienTyp.LuftWasser);
+                var page = h.Show(WaermequellePageID);
+                // shown in kW
+                PageHarness.Enter(page, "TXT_NennleistungVentilator", (0.15).ToString(CultureInfo.CurrentCulture));
+                Assert.Equal(150, ((WpLuftWasserInfo)h.Model.WaermepumpeInfo).Werte.VentilatorElLeistung.Value, 6);
+                AssertRejected(h, page, "TXT_NennleistungVentilator", (0.001).ToString(CultureInfo.CurrentCulture));
+            }
+        }
+
+        [Fact]
+        public void Speicher_BufferInsulationInMetre()
+        {
+            using (var h = new PageHarness())
+            {
+                h.Main.NewSystemSelected("WPA 5", WpMedienTyp.SoleWasser);
+                var page = h.Show(SpeicherPageID);
+                Assert.False(PageHarness.Marked(page, "TXT_HzgSp_DaemmungDicke"));
+                PageHarness.Enter(page, "TXT_HzgSp_DaemmungDicke", "80");
+                Assert.Equal(0.08, h.Model.SpeicherInfo.HeizungsPufferspeicherWerte.DaemmungDicke, 6);
+                AssertRejected(h, page, "TXT_HzgSp_DaemmungDicke", "5");
+            }
+        }
+
+        [Fact]
+        public void Kollektor_TiltInRadian()
+        {
+            using (var h = new PageHarness())
+            {
+                h.Main.NewSystemSelected("WPA 3", WpMedienTyp.SoleWasser);
+                var page = h.Show(KollektorauswahlPageID);
+                PageHarness.Enter(page, "TXT_KollektorNeigung", "30");
+                Assert.Equal(Math.PI / 6, h.Model.KollektorkreisInfo.Werte.Aufstellwinkel, 6);
+                AssertRejected(h, page, "TXT_KollektorNeigung", "95");
+            }
+        }
+    }
+}
