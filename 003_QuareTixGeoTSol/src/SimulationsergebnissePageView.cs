@@ -42,7 +42,7 @@ namespace QuareTix.GeoTSol
 			LBL_EnergieTWW = AddRow(Resources.RS_ErgebnisseJahressimulationEnergiebedarfTrinkwarmwasser, kWh, out _);
 			LBL_VerlusteZirkulation = AddRow(Resources.RS_ErgebnisseJahressimulationZirkulationsverluste, kWh, out _);
 			LBL_VerlusteSpeicher = AddRow(Resources.RS_ErgebnisseJahressimulationSpeicherverluste, kWh, out _);
-			LBL_EinstrahlungKollektorflaeche = AddRow(Resources.RS_ErgebnisseJahressimulationEinstrahlungKollektorbezugsfl, kWh, out LBL_Unit_EinstrahlungKollektorflaeche);
+			LBL_EinstrahlungKollektorflaeche = AddRow(Resources.RS_ErgebnisseJahressimulationEinstrahlungKollektorbezugsfläche, kWh, out LBL_Unit_EinstrahlungKollektorflaeche);
 			LBL_AbgegebeneEnergieKollektoren = AddRow(Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieKollektoren, kWh, out LBL_Unit_AbgegebeneEnergieKollektoren);
 			LBL_VerlusteRohreInnen = AddRow(Resources.RS_ErgebnisseJahressimulationRohrleitungsverlusteKollektorkreis, kWh, out _);
 			LBL_VerlusteRohreAussen = AddRow(Resources.RS_ErgebnisseJahressimulationRohrleitungsverlusteKollektorkreis, kWh, out _);

@@ -36,7 +36,7 @@ namespace QuareTix.GeoTSol
 			TXT_Strompreis = AddInput(Resources.RS_WirtschaftlichkeitStrompreis, "", out LBL_Unit_Strompreis);
 			Heading(Resources.RS_WirtschaftlichkeitFinanzierung);
 			TXT_GesamtInvestitionen = AddInput(Resources.RS_WirtschaftlichkeitInvestitionGesamt, "", out LBL_Unit_GesamtInvestitionen);
-			TXT_Foerderung = AddInput(Resources.RS_WirtschaftlichkeitF, "", out LBL_Unit_Foerderung);
+			TXT_Foerderung = AddInput(Resources.RS_WirtschaftlichkeitFörderung, "", out LBL_Unit_Foerderung);
 			TXT_Kredit = AddInput(Resources.RS_WirtschaftlichkeitKredit, "", out LBL_Unit_Kredit);
 			NUM_KreditRueckzahlungJahre = AddNumber(Resources.RS_WirtschaftlichkeitLaufzeitKredit);
 			TXT_Kreditzins = AddInput(Resources.RS_WirtschaftlichkeitZinssatzKredit, prozent, out _);
