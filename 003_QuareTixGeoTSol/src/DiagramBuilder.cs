@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources.Appearance;
@@ -297,10 +296,82 @@ namespace QuareTix.GeoTSol
                         prim.lineStyle.DrawStyle = LineDrawStyle.Solid;
                         break;
                 }
-                // The counter is static and only reset by TemperaturenLuftWasserWp; a repeated
+                // The counter is static and only reset by the temperature charts; a repeated
                 // draw of the same chart continues counting and falls outside the cases above.
                 _nrSeries++;
             }
+        }
+
+        public static Bitmap TemperaturenSoleWasserWp(Model model)
+        {
+            System.Drawing.Font mFont = new System.Drawing.Font("Arial", 18);
+            Infragistics.Win.UltraWinChart.UltraChart Chart = CreateLineChartTemplate();
+
+            Chart.TitleLeft.Visible = true;
+            Chart.TitleLeft.Orientation = TextOrientation.Horizontal;
+            Chart.TitleLeft.HorizontalAlign = System.Drawing.StringAlignment.Center;
+            Chart.TitleLeft.Text = QuareTix.Common.UnitConversion.Unit.Celsius.Symbol;
+            Chart.TitleLeft.ClipText = false;
+
+            //x - Achse
+            Chart.Axis.X.Labels.Orientation = TextOrientation.VerticalRightFacing;
+            Chart.Axis.X.TickmarkStyle = AxisTickStyle.DataInterval;
+            Chart.Axis.X.TickmarkPercentage = _tickmarkPercentage;
+            Chart.Axis.X.Labels.LabelStyle.Dx = 15;
+            Chart.Axis.X.MajorGridLines.Visible = false;
+            Chart.Axis.X.Labels.Font = mFont;
+            Chart.Axis.X.Labels.ItemFormatString = "<DATA_VALUE18>";
+
+            System.Collections.Hashtable labelHash = new System.Collections.Hashtable();
+            labelHash.Add("LabelRendererXAxis", new MonthLabelRenderer());
+            Chart.LabelHash = labelHash;
+
+            //y - Achse
+            Chart.Axis.Y.TickmarkStyle = AxisTickStyle.Smart;
+            Chart.Axis.Y.Labels.ItemFormat = AxisItemLabelFormat.Custom;
+            Chart.Axis.Y.Labels.ItemFormatString = "#,##0.0";
+            Chart.Axis.Y.MajorGridLines.Visible = false;
+            Chart.Axis.Y.Labels.Font = mFont;
+            Chart.Axis.Y.Extent = 50;
+
+            // Sole von der Sonde zur WP, Sole von der WP zur Sonde, Erdreich um die Sonde (Wochenmittel)
+            NumericTimeSeries tempEintritt = new NumericTimeSeries();
+            NumericTimeSeries tempAustritt = new NumericTimeSeries();
+            NumericTimeSeries tempErdreich = new NumericTimeSeries();
+            tempEintritt.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramSondeEintrittVonWP;
+            tempAustritt.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramSondeAustrittZurWP;
+            tempErdreich.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramErdreichUmSonde;
+            DateTime runner = new DateTime(2000, 1, 15);
+            for (int i = 0; i < 52; i++)
+            {
+                string sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TSoleOutWp.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
+                tempEintritt.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
+                sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TSoleInWp.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
+                tempAustritt.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
+                sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TErdreichUmSonde.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
+                tempErdreich.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
+                runner = runner.AddDays(7);
+            }
+
+            Chart.LineChart.LineAppearances.Add(new LineAppearance());
+            Chart.LineChart.LineAppearances.Add(new LineAppearance());
+            Chart.LineChart.LineAppearances.Add(new LineAppearance());
+            Chart.LineChart.LineAppearances[0].LineStyle.DrawStyle = LineDrawStyle.DashDotDot;
+            Chart.LineChart.LineAppearances[0].Thickness = 5;
+            Chart.LineChart.LineAppearances[1].LineStyle.DrawStyle = LineDrawStyle.Dot;
+            Chart.LineChart.LineAppearances[1].Thickness = 5;
+            Chart.LineChart.LineAppearances[2].LineStyle.DrawStyle = LineDrawStyle.Solid;
+            Chart.LineChart.LineAppearances[2].Thickness = 5;
+
+            Chart.Series.Add(tempEintritt);
+            Chart.Series.Add(tempAustritt);
+            Chart.Series.Add(tempErdreich);
+            Chart.LineChart.TreatDateTimeAsString = false;
+            Chart.Legend.Visible = true;
+            _nrSeries = 1;
+            _isLegendItem = false;
+            Chart.ChartDrawItem += new ChartDrawItemEventHandler(Temp_ChartDrawItem);
+            return GetBitmap(Chart);
         }
 
         /// <summary>
