@@ -264,7 +264,7 @@ static void finish(Var *v)
 #define LAMBDA_INS 0.04      /* W/(m K) insulation */
 #define U_PIPE 0.25          /* W/(m K) insulated pipe */
 #define R_BORE 0.10          /* m K/W borehole resistance */
-#define R_GROUND 0.12        /* m K/W ground resistance (long-term) */
+#define R_GROUND 0.35        /* m K/W ground resistance (long-term) */
 
 typedef struct {
 	int brine, mode, betriebsweise, dhw, zirk, coll, kombi, twwSp, puffer, radiatoren;
@@ -344,7 +344,8 @@ static void read_system(Input *in, System *s, int heatPump)
 	for (int i = 0; i < in->ntp; i++)
 		if (in->tp[i].nenn && in->tp[i].el > 0) { tq = in->tp[i].tQ; ts = in->tp[i].tS; cop = in->tp[i].heiz / in->tp[i].el; }
 	s->tSrcNom = tq - 273.15;
-	s->etaCarnot = ts > tq && cop > 0 ? cop / (ts / (ts - tq)) : 0.45;
+	ts += s->dtCond / 2; /* condensing temperature, as in cop_at */
+	s->etaCarnot = ts > tq + 10 && cop > 0 ? cop / (ts / (ts - tq)) : 0.45;
 }
 
 static double cop_at(System *s, double tSrc, double tSink)
@@ -376,11 +377,11 @@ static double plane_irradiance(double G, int hour, double lat, double tilt, doub
 	return gb * rb + gd * (1 + cos(tilt)) / 2 + 0.2 * G * (1 - cos(tilt)) / 2;
 }
 
-/* Heating shape: load in W per watt of heat load at hour h. */
+/* Heating shape: load in W per watt of heat load at hour h (full load at the design outdoor temperature). */
 static double shape(System *s, Meteo *m, int h)
 {
-	double tn = m->tNorm < s->ti - 1 ? m->tNorm : -12;
-	return m->T[h] < s->thg ? (s->ti - m->T[h]) / (s->ti - tn) : 0;
+	double tn = m->tNorm < s->thg - 1 ? m->tNorm : -12;
+	return m->T[h] < s->thg ? (s->thg - m->T[h]) / (s->thg - tn) : 0;
 }
 
 /* Hourly space heat (W) for all hours; returns the annual sum (J) and the heat load (W) in *load. */
@@ -421,7 +422,7 @@ static int simulate(System *s, Meteo *m, Var *v, Messages *ms, SimCallback cb)
 	static double qh[HOURS];
 	double load, srcMin = 1e9;
 	heat_demand(s, m, qh, &load);
-	double L = s->nBohr * s->tiefe, qAvg = 0, tau = 30 * 24.0;
+	double L = s->nBohr * s->tiefe, qAvg = 0, qRun = 0, tau = 30 * 24.0;
 	int fwd = (int)(s->fwdSec / 86400);
 	double eSto = 0, capSto = (s->volTww + s->volKombi + s->volHzg) * 1000 * RHO_C_WATER * 30;
 	double zusHzg = 0, zusTww = 0, hzg = 0, tww = 0;
@@ -462,10 +463,12 @@ static int simulate(System *s, Meteo *m, Var *v, Messages *ms, SimCallback cb)
 			double rest = q + qTww + qZirk + wvSp + wvP - qKK, restTww = qTww + qZirk + wvSp > qKK ? qTww + qZirk + wvSp - qKK : 0;
 			double tSrc = ta, tRad = ta;
 			if (s->brine) {
+				/* ground around the probe follows the mean extraction; the brine is colder by the extraction while running */
 				tRad = s->tErd - (L > 0 ? qAvg / L * R_GROUND : 0);
-				tSrc = tRad - (L > 0 ? qAvg / L * R_BORE : 0);
+				tSrc = tRad - (L > 0 ? qRun / L * R_BORE : 0);
 			}
-			double tSinkH = s->trlHT + (tHeat - s->trlHT) * (load > 0 ? (q / load > 1 ? 1 : q / load) : 1);
+			/* heating curve: flow temperature from room temperature at no load to the design flow at full load */
+			double tSinkH = s->ti + (tHeat - s->ti) * (load > 0 ? (q / load > 1 ? 1 : q / load) : 1);
 			double copH = cop_at(s, tSrc, tSinkH), copW = cop_at(s, tSrc, s->tSoll + 5);
 			double cap = s->qNenn * (1 + 0.03 * (tSrc - s->tSrcNom)); if (cap < 0.3 * s->qNenn) cap = 0.3 * s->qNenn;
 			int wpOn = !(s->wpAus && ta < s->tWpAus), zusOn = s->betriebsweise == 2 && !(s->zusAus && ta > s->tZusAus);
@@ -479,7 +482,7 @@ static int simulate(System *s, Meteo *m, Var *v, Messages *ms, SimCallback cb)
 			double aux = s->pAux * run, cold = qWp - el, tIn = tSrc, tOut = tSrc;
 			if (run > 0 && s->vAux > 0) tOut = tIn - cold / run / ((s->brine ? RHO_C_BRINE : RHO_C_AIR) * s->vAux / 3.6e6);
 			if (!s->brine && run > 0 && s->vAux <= 0) tOut = tIn - 5 * run;
-			if (s->brine) qAvg += (cold - qAvg) / tau;
+			if (s->brine) { qAvg += (cold - qAvg) / tau; qRun = run > 0 ? cold / run : 0; }
 			if (!rec) continue;
 			if (run > 0 && tOut < srcMin) srcMin = tOut;
 			zusHzg += qZ * (1 - wShare); zusTww += qZ * wShare; hzg += q; tww += qTww + qZirk;
@@ -570,7 +573,8 @@ static int main_info(System *s, Meteo *m, int heatPump, MainValue *mi)
 	mi[n++] = (MainValue){ "WaermebedarfJaehrlich", year };
 	double jaz = 0;
 	if (heatPump && s->etaCarnot > 0) {
-		double src = s->brine ? s->tErd - 3 : (srcN > 0 ? srcSum / srcN : ty), sink = s->anteilNT * (s->tvlNT + s->trlNT) / 2 + (1 - s->anteilNT) * (s->tvlHT + s->trlHT) / 2;
+		/* source: ground a few kelvin below undisturbed (brine) or the mean air temperature of the heating hours; sink: design flow */
+		double src = s->brine ? s->tErd - 5 : (srcN > 0 ? srcSum / srcN : ty), sink = s->anteilNT * s->tvlNT + (1 - s->anteilNT) * s->tvlHT;
 		double qW = s->dhw ? s->vDhw * 365 * RHO_C_WATER * (s->tSoll - (s->tkwF + s->tkwA) / 2) : 0, qH = year;
 		double copH = cop_at(s, src, sink), copW = cop_at(s, src, s->tSoll + 5);
 		jaz = qH + qW > 0 ? (qH + qW) / (qH / copH + qW / copW) : copH;

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using QuareTix.GeoTSol.Simulation;
+using Xunit;
+
+namespace QuareTix.GeoTSol.Tests.Simulation
+{
+    /// <summary>
+    /// The yearly run as the results page starts it: SimulationProgressPresenter writes the input from the model,
+    /// checks it, runs the engine on its worker, counts the days and maps the result file onto the model.
+    /// </summary>
+    public class SimulationRunTests
+    {
+        /// <summary>
+        /// Stands in for the dialog. The worker's progress and completion run at once on the worker (as a
+        /// synchronization context), so the test sees each day in order; ShowDialog returns once the completion
+        /// handler, which closes the dialog, has run to its end.
+        /// </summary>
+        private sealed class ProgressView : SynchronizationContext, ISimulationProgressView
+        {
+            private readonly ManualResetEventSlim _finished = new ManualResetEventSlim();
+            private bool _closed;
+            public int CancelAtDay = int.MaxValue, Days, LastDay;
+
+            public SimulationProgressPresenter Presenter { get; set; }
+
+            public void Initialize(int numOfSimulationDays, bool forwardSimulationVisible)
+            {
+                Days = numOfSimulationDays;
+            }
+
+            public void SetProgress(int dayOfSimulation, bool forwardSimulation)
+            {
+                LastDay = dayOfSimulation;
+                if (dayOfSimulation >= CancelAtDay)
+                    Presenter.CancelSimulation();
+            }
+
+            public DialogResult ShowDialog()
+            {
+                Assert.True(_finished.Wait(TimeSpan.FromMinutes(1)));
+                return DialogResult.OK;
+            }
+
+            public void Close()
+            {
+                _closed = true;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                d(state);
+                if (_closed)
+                    _finished.Set();
+            }
+        }
+
+        private static IProject NewProject()
+        {
+            TSolInterface.ExecutionPath = AppDomain.CurrentDomain.BaseDirectory;
+            var manager = new ProjectManager();
+            manager.LoadDefault();
+            return manager.Project;
+        }
+
+        private static bool Run(IProject project, ProgressView view)
+        {
+            var presenter = new SimulationProgressPresenter(view, project);
+            Assert.True(presenter.CheckSimulationPreconditions(), project.Model.SimulationOutput.SimulationErrorMessage);
+            SynchronizationContext old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(view);
+            try
+            {
+                presenter.Activate();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(old);
+            }
+            return presenter.SimulationRunSuccessful;
+        }
+
+        [Fact]
+        public void TheRunMapsTheResultsOntoTheModelAndFollowsTheInput()
+        {
+            IProject project = NewProject();
+            var view = new ProgressView();
+
+            Assert.True(Run(project, view));
+
+            SimulationOutput output = project.Model.SimulationOutput;
+            Assert.True(project.HasValidSimulationResults);
+            Assert.Equal(365, view.Days);
+            Assert.Equal(365, view.LastDay);
+            Assert.InRange(output.JAZ.YearlyValue, 2, 7);
+            Assert.Equal(12, output.EnergieGeliefertVonWP.MonthlyValues.Length);
+            double heizung = output.EnergieHKHT.YearlyValue + output.EnergieHKNT.YearlyValue;
+            Assert.True(heizung > 0);
+
+            project.Model.HeizungInfo.Heizlast.SetValue(2 * project.Model.HeizungInfo.Heizlast.GetValue());
+            Assert.True(Run(project, new ProgressView()));
+            Assert.Equal(2 * heizung, project.Model.SimulationOutput.EnergieHKHT.YearlyValue + project.Model.SimulationOutput.EnergieHKNT.YearlyValue, 0);
+        }
+
+        [Fact]
+        public void CancelStopsTheRun()
+        {
+            IProject project = NewProject();
+            var view = new ProgressView { CancelAtDay = 20 };
+
+            Assert.False(Run(project, view));
+
+            Assert.Equal(20, view.LastDay);
+            Assert.False(project.HasValidSimulationResults);
+        }
+    }
+}
