@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using QuareTix.GeoTSol.Database;
 using QuareTix.GeoTSol.Simulation;
 
 namespace QuareTix.GeoTSol.Tests.Pages
@@ -33,19 +34,31 @@ namespace QuareTix.GeoTSol.Tests.Pages
             public void Translate() { }
         }
 
+        private static string _datenbank;
         private readonly Fenster _fenster = new Fenster();
         public readonly MainPresenter Main;
 
         public PageHarness()
         {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "pages-user"));
+            Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
             Preferences.Init(AppDomain.CurrentDomain.BaseDirectory, new string[0]);
-            // The options are read before the language lookup, which ends at the hidden language table.
+            // The options are read before the language lookup, which ends at the hidden language table;
+            // the dialogs only need a help file name.
             try { Preferences.InitOptions(); } catch (KeyNotFoundException) { }
+            Preferences.Localization = new Localization { HelpFile = string.Empty };
             // The engine as Program loads it (the heating, hot-water and heat-pump pages call it)
             var dir = Preferences.ProgramFolder;
             TSolInterface.ExecutionPath = dir;
             TSolInterface.LoadTSolInterfaceLibrary(Path.Combine(dir, "Lib64", "tsol-simulation.dll"));
             TSolInterface.LoadLibraries(dir, Path.Combine(dir, "Lib64", "tsol-visual.dll"), Path.Combine(dir, "Export"), Preferences.MeteoFolder, Path.Combine(dir, "Import"));
+            // The product database as Program opens it, on a copy of the built one
+            if (_datenbank == null)
+            {
+                _datenbank = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N") + ".sdf");
+                File.Copy(Path.Combine(dir, "GeoTSol.sdf"), _datenbank);
+                GeoTSolDatabaseFacade.Init(_datenbank);
+            }
             Main = new MainPresenter(_fenster, null);
             // As after loading a project: the model is checked before a page shows it.
             Main.CheckModel();

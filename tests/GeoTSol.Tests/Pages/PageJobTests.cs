@@ -130,6 +130,36 @@ namespace QuareTix.GeoTSol.Tests.Pages
         }
 
         [Fact]
+        public void Waermepumpe_ProductChosenInTheSelectionDialog()
+        {
+            using (var h = new PageHarness())
+            {
+                var page = h.Show(WaermepumpenauswahlPageID);
+                var vorher = h.Model.WaermepumpeInfo.WpWerte;
+                h.Model.WpAnlageInfo.Werte.JazVdi4650 = 0;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<DbProductSelectionView>().FirstOrDefault();
+                    if (dialog == null) return;
+                    timer.Stop();
+                    var grid = (DataGridView)PageHarness.Find(dialog, "GRID_Products");
+                    // The dialog opens on the current product's maker; its first product is taken.
+                    var row = grid.Rows[0];
+                    dialog.SelectedProductID = new Guid(row.Cells["ID"].Value.ToString());
+                    PageHarness.Raise(PageHarness.Find(dialog, "BTN_Ok"), "OnClick", EventArgs.Empty);
+                };
+                timer.Start();
+                PageHarness.Raise(PageHarness.Find(page, "BT_SelectWaermepumpe"), "OnClick", EventArgs.Empty);
+
+                var gewaehlt = h.Model.WaermepumpeInfo.WpWerte;
+                Assert.NotSame(vorher, gewaehlt);
+                Assert.Equal(gewaehlt.Name, PageHarness.Find(page, "LBL_WP_Produkt").Text);
+                Assert.True(h.Model.WpAnlageInfo.Werte.JazVdi4650 > 1);
+            }
+        }
+
+        [Fact]
         public void Erdwaermesonde_BoreholeDiameterAndBrinePump()
         {
             using (var h = new PageHarness())
