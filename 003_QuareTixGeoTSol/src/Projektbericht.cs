@@ -6,8 +6,8 @@ namespace QuareTix.GeoTSol
   using System.Linq;
   using System.Windows.Forms;
   using Database;
-  using Database.Model.Common;
-  using Database.Model.Heatpump;
+  using QuareTix.Database.Model.Common;
+  using QuareTix.Database.Model.Heatpump;
   using Properties;
   using QuareTix.Common.UnitConversion;
   using QuareTix.GeoTSol.Report;
