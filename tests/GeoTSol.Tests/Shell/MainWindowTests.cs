@@ -77,6 +77,12 @@ namespace QuareTix.GeoTSol.Tests.Shell
 
             Assert.EndsWith(" - Geoeffnet", _form.Text);
             Assert.Equal(path, Preferences.Options.LetzteProjekte.First());
+            // The Datei menu lists it after "Neues Projekt" and keeps open, save and save as.
+            _presenter.DateiMenuDropDownRequest();
+            var datei = ((MenuStrip)_form.Controls["MenuStrip_MainMenu"]).Items["MNU_Datei"] as ToolStripMenuItem;
+            Assert.Equal(path, datei.DropDownItems[1].Name);
+            Assert.NotNull(datei.DropDownItems["projektOeffnenToolStripMenuItem"]);
+            Assert.NotNull(datei.DropDownItems["projektSpeichernUnterToolStripMenuItem"]);
             // The open project is held: another writer is refused.
             Assert.Throws<IOException>(() => File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Close());
         }
