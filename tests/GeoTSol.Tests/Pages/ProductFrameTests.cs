@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using QuareTix.Database.Model.Heatpump;
+using QuareTix.GeoTSol.Database;
 using Xunit;
 
 namespace QuareTix.GeoTSol.Tests.Pages
@@ -36,6 +37,40 @@ namespace QuareTix.GeoTSol.Tests.Pages
             foreach (var frame in frames.Skip(1))
                 frame.ShowProduct();
             return frames;
+        }
+
+        [Fact]
+        public void ProductDialog_UserCopyEditedInItsThreeTabsIsSaved()
+        {
+            using (var h = new PageHarness())
+            {
+                var repository = GeoTSolDatabaseFacade.Facade.HeatpumpRepository;
+                var original = (Waermepumpe)repository.GetProductByID(h.Model.WaermepumpeInfo.WpWerte.ID.ToString());
+                repository.InitializeCollectionsOf(original);
+                var kopie = (Waermepumpe)original.CopyWithName("Kopie", true);
+                repository.SaveOrUpdateProduct(kopie);
+
+                var configurator = new WaermepumpeDialogConfigurator { Repository = repository, Product = repository.GetProductByID(kopie.ID.ToString()) };
+                var view = new DbProductView();
+                new DbProductPresenter(view, configurator);
+                view.Show();
+                var frames = view.Controls.Find("GRD_Pruefpunkte", true);
+                var grid = (DataGridView)frames.Single();
+                grid.Rows[0].Cells[1].Value = (12.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
+                PageHarness.Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(1, 0));
+                // The limits tab asks for at least four limit points
+                for (int nr = kopie.Einsatzgrenzen.Count + 1; nr <= 4; nr++)
+                {
+                    PageHarness.Find(view, "TXT_TGrenzQuelle_" + nr).Text = (10 * nr).ToString();
+                    PageHarness.Enter(view, "TXT_TGrenzSenke_" + nr, "55");
+                }
+                PageHarness.Raise(PageHarness.Find(view, "BTN_Ok"), "OnClick", EventArgs.Empty);
+
+                var gespeichert = (Waermepumpe)repository.GetProductByID(kopie.ID.ToString());
+                repository.InitializeCollectionsOf(gespeichert);
+                Assert.Equal(12500, gespeichert.Pruefpunkte.OrderBy(p => p.Idx).First().Heizleistung, 6);
+                Assert.Equal(Math.Max(4, original.Einsatzgrenzen.Count), gespeichert.Einsatzgrenzen.Count);
+            }
         }
 
         [Fact]
