@@ -60,8 +60,8 @@ namespace QuareTix.GeoTSol.Tests.Pages
                 GeoTSolDatabaseFacade.Init(_datenbank);
             }
             Main = new MainPresenter(_fenster, null);
-            // As after loading a project: the model is checked before a page shows it.
-            Main.CheckModel();
+            // As the main window does when it opens: the model is checked and the start page shown.
+            Main.ViewOpeningRequest();
         }
 
         private static object Get(object o, string name)
