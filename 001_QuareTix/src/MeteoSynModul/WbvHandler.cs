@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QuareTix.Inspektor;
 using log4net;
 using Newtonsoft.Json;
 using mnd_pvsol;
