@@ -131,5 +131,42 @@ namespace QuareTix.GeoTSol.Tests.Shell
             Assert.True(_form.IsDisposed);
             File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Close();
         }
+
+        [Fact]
+        public void QuitAsksAboutUnsavedChangesCancelKeepsTheWindowNoClosesIt()
+        {
+            // A new project for air source differs from the default (brine) at once, so it is unsaved.
+            Preferences.Options.SelectedMedium = WpMedienTyp.LuftWasser;
+            _presenter.NewProjectRequest();
+            Preferences.Options.SelectedMedium = WpMedienTyp.SoleWasser;
+            var asked = new List<string>();
+            // The box's buttons are Yes, No, Cancel.
+            var answer = 2;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList())
+                {
+                    asked.Add(box.Text);
+                    All(box).OfType<Button>().ElementAt(answer).PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                _form.Close();
+                Assert.Equal(new[] { Preferences.ProgramNameGui }, asked);
+                Assert.False(_form.IsDisposed);
+
+                answer = 1;
+                _form.Close();
+                Assert.Equal(2, asked.Count);
+                Assert.True(_form.IsDisposed);
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
     }
 }
