@@ -2,8 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using QuareTix.Database.Helper;
 using QuareTix.Database.Repositories;
+using QuareTix.GeoTSol.Database;
 
 namespace QuareTix.GeoTSol.Tests.ProductDialogs
 {
@@ -24,11 +24,11 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             Preferences.Init(AppDomain.CurrentDomain.BaseDirectory, new string[0]);
             // The language table behind InitOptions is a hidden string; the dialogs only need a help file name.
             Preferences.Localization = new Localization { HelpFile = string.Empty };
-            string file = Path.Combine(Folder, "geotsol.sdf");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GeoTSol.sdf"), file);
-            var sessions = new NHibernateSessionHelper(file, "geotsol");
-            Heatpumps = new HeatpumpRepository { SessionFactory = sessions };
-            Collectors = new CollectorRepository { SessionFactory = sessions };
+            // As the program starts: the built database copied into the user folder, opened by the facade.
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GeoTSol.sdf"), Preferences.DatabasePath);
+            GeoTSolDatabaseFacade.Init(Preferences.DatabasePath);
+            Heatpumps = GeoTSolDatabaseFacade.Facade.HeatpumpRepository;
+            Collectors = GeoTSolDatabaseFacade.Facade.CollectorRepository;
         }
 
         protected static T Find<T>(Control parent, string name) where T : Control
