@@ -62,6 +62,10 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             Assert.Equal(4, copy.Einsatzgrenzen.Count);
             Assert.Equal(2, copy.Pruefpunkte.Count);
             Assert.True(_presenter.FavoriteExists(copy.ID));
+
+            Find<CheckBox>(_view, "CHK_OnlyUserDefinedProducts").Checked = true;
+            var grid = Find<DataGridView>(_view, "GRID_Products");
+            Assert.Equal(copy.ID.ToString(), grid.Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value);
         }
 
         [Fact]
