@@ -12,12 +12,18 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
     /// </summary>
     public abstract class ProductDialogFixture : IDisposable
     {
-        protected readonly string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        // The folders stay until the next run: the facade is static and other tests may still read its database.
+        private static readonly string Root = Path.Combine(Path.GetTempPath(), "productdialog-tests");
+        private static bool _cleaned;
+        protected readonly string Folder = Path.Combine(Root, Guid.NewGuid().ToString());
         protected readonly HeatpumpRepository Heatpumps;
         protected readonly CollectorRepository Collectors;
 
         protected ProductDialogFixture()
         {
+            if (!_cleaned && Directory.Exists(Root))
+                Directory.Delete(Root, true);
+            _cleaned = true;
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
             Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
@@ -63,7 +69,6 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
-            Directory.Delete(Folder, true);
         }
     }
 }
