@@ -32,23 +32,23 @@ namespace QuareTix.GeoTSol
 				BackColor = Color.Transparent
 			};
 			string kWh = Unit.Kilowattstunde.Symbol, prozent = Unit.Prozent.Symbol;
-			LBL_Jaz = AddRow(Resources.RS_ErgebnisseJahressimulationJAZ_WP, Unit.Dimensionlos.Symbol, out _);
-			LBL_JazErzeugungsteilsystem = AddRow(Resources.RS_ErgebnisseJahressimulationJAZErzeugungsteilsystem, Unit.Dimensionlos.Symbol, out _);
-			LBL_EnergieGeliefertVonWP = AddRow(Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieWaermepumpe, kWh, out _);
-			LBL_EnergieverbrauchVerdichter = AddRow(Resources.RS_ErgebnisseJahressimulationStromverbrauchWaermepumpe, kWh, out _);
-			LBL_Hilfsenergie = AddRow(Resources.RS_ErgebnisseJahressimulationStromverbrauchHilfsenergie, kWh, out _);
-			LBL_EnergieverbrauchZusatzheizer = AddRow(Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieHeizstab, kWh, out _);
-			LBL_EnergieHeizung = AddRow(Resources.RS_ErgebnisseJahressimulationEnergiebedarfHeizung, kWh, out _);
-			LBL_EnergieTWW = AddRow(Resources.RS_ErgebnisseJahressimulationEnergiebedarfTrinkwarmwasser, kWh, out _);
-			LBL_VerlusteZirkulation = AddRow(Resources.RS_ErgebnisseJahressimulationZirkulationsverluste, kWh, out _);
-			LBL_VerlusteSpeicher = AddRow(Resources.RS_ErgebnisseJahressimulationSpeicherverluste, kWh, out _);
-			LBL_EinstrahlungKollektorflaeche = AddRow(Resources.RS_ErgebnisseJahressimulationEinstrahlungKollektorbezugsfläche, kWh, out LBL_Unit_EinstrahlungKollektorflaeche);
-			LBL_AbgegebeneEnergieKollektoren = AddRow(Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieKollektoren, kWh, out LBL_Unit_AbgegebeneEnergieKollektoren);
-			LBL_VerlusteRohreInnen = AddRow(Resources.RS_ErgebnisseJahressimulationRohrleitungsverlusteKollektorkreis, kWh, out _);
-			LBL_VerlusteRohreAussen = AddRow(Resources.RS_ErgebnisseJahressimulationRohrleitungsverlusteKollektorkreis, kWh, out _);
-			LBL_EnergieGeliefertVonKollektorkreis = AddRow(Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieKollektorkreis, kWh, out _);
-			LBL_SolareDeckung = AddRow(Resources.RS_ErgebnisseJahressimulationSolarerDeckungsanteil, prozent, out LBL_Unit_SolareDeckung);
-			LBL_Systemnutzungsgrad = AddRow(Resources.RS_ErgebnisseJahressimulationKollektorkreisnutzungsgrad, prozent, out LBL_Unit_Systemnutzungsgrad);
+			LBL_Jaz = AddRow("LBL_Jaz", Resources.RS_ErgebnisseJahressimulationJAZ_WP, Unit.Dimensionlos.Symbol, out _);
+			LBL_JazErzeugungsteilsystem = AddRow("LBL_JazErzeugungsteilsystem", Resources.RS_ErgebnisseJahressimulationJAZErzeugungsteilsystem, Unit.Dimensionlos.Symbol, out _);
+			LBL_EnergieGeliefertVonWP = AddRow("LBL_EnergieGeliefertVonWP", Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieWaermepumpe, kWh, out _);
+			LBL_EnergieverbrauchVerdichter = AddRow("LBL_EnergieverbrauchVerdichter", Resources.RS_ErgebnisseJahressimulationStromverbrauchWaermepumpe, kWh, out _);
+			LBL_Hilfsenergie = AddRow("LBL_Hilfsenergie", Resources.RS_ErgebnisseJahressimulationStromverbrauchHilfsenergie, kWh, out _);
+			LBL_EnergieverbrauchZusatzheizer = AddRow("LBL_EnergieverbrauchZusatzheizer", Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieHeizstab, kWh, out _);
+			LBL_EnergieHeizung = AddRow("LBL_EnergieHeizung", Resources.RS_ErgebnisseJahressimulationEnergiebedarfHeizung, kWh, out _);
+			LBL_EnergieTWW = AddRow("LBL_EnergieTWW", Resources.RS_ErgebnisseJahressimulationEnergiebedarfTrinkwarmwasser, kWh, out _);
+			LBL_VerlusteZirkulation = AddRow("LBL_VerlusteZirkulation", Resources.RS_ErgebnisseJahressimulationZirkulationsverluste, kWh, out _);
+			LBL_VerlusteSpeicher = AddRow("LBL_VerlusteSpeicher", Resources.RS_ErgebnisseJahressimulationSpeicherverluste, kWh, out _);
+			LBL_EinstrahlungKollektorflaeche = AddRow("LBL_EinstrahlungKollektorflaeche", Resources.RS_ErgebnisseJahressimulationEinstrahlungKollektorbezugsfläche, kWh, out LBL_Unit_EinstrahlungKollektorflaeche);
+			LBL_AbgegebeneEnergieKollektoren = AddRow("LBL_AbgegebeneEnergieKollektoren", Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieKollektoren, kWh, out LBL_Unit_AbgegebeneEnergieKollektoren);
+			LBL_VerlusteRohreInnen = AddRow("LBL_VerlusteRohreInnen", Resources.RS_ErgebnisseJahressimulationRohrleitungsverlusteKollektorkreis, kWh, out _);
+			LBL_VerlusteRohreAussen = AddRow("LBL_VerlusteRohreAussen", Resources.RS_ErgebnisseJahressimulationRohrleitungsverlusteKollektorkreis, kWh, out _);
+			LBL_EnergieGeliefertVonKollektorkreis = AddRow("LBL_EnergieGeliefertVonKollektorkreis", Resources.RS_ErgebnisseJahressimulationAbgegebeneEnergieKollektorkreis, kWh, out _);
+			LBL_SolareDeckung = AddRow("LBL_SolareDeckung", Resources.RS_ErgebnisseJahressimulationSolarerDeckungsanteil, prozent, out LBL_Unit_SolareDeckung);
+			LBL_Systemnutzungsgrad = AddRow("LBL_Systemnutzungsgrad", Resources.RS_ErgebnisseJahressimulationKollektorkreisnutzungsgrad, prozent, out LBL_Unit_Systemnutzungsgrad);
 
 			var buttons = new FlowLayoutPanel { Location = new Point(20, 520), AutoSize = true, BackColor = Color.Transparent };
 			buttons.Controls.Add(NewButton("BTN_ShowProjektbericht", Resources.RS_Projektbericht, (s, e) => _presenter.ShowProjektbericht()));
@@ -62,10 +62,10 @@ namespace QuareTix.GeoTSol
 			Controls.Add(buttons);
 		}
 
-		private Label AddRow(string caption, string unit, out Label unitLabel)
+		private Label AddRow(string name, string caption, string unit, out Label unitLabel)
 		{
 			int row = _table.RowCount++;
-			var value = new Label { AutoSize = true, TextAlign = ContentAlignment.MiddleRight, Anchor = AnchorStyles.Right, Text = "---" };
+			var value = new Label { Name = name, AutoSize = true, TextAlign = ContentAlignment.MiddleRight, Anchor = AnchorStyles.Right, Text = "---" };
 			unitLabel = new Label { AutoSize = true, Text = unit };
 			_table.Controls.Add(new Label { AutoSize = true, Text = caption }, 0, row);
 			_table.Controls.Add(value, 1, row);

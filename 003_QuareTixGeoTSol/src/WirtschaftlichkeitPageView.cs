@@ -30,24 +30,24 @@ namespace QuareTix.GeoTSol
 			_table = new TableLayoutPanel { Location = new Point(20, 70), AutoSize = true, ColumnCount = 3, BackColor = Color.Transparent };
 			string prozent = Unit.Prozent.Symbol;
 			Heading(Resources.RS_WirtschaftlichkeitAllgemeineParameter);
-			NUM_Lebensdauer = AddNumber(Resources.RS_WirtschaftlichkeitLebensdauer);
-			TXT_Zinsfuss = AddInput(Resources.RS_WirtschaftlichkeitKalkulatorischerZinssatz, prozent, out _);
-			TXT_Preissteigerungsrate = AddInput(Resources.RS_WirtschaftlichkeitPreissteigerungsrate, prozent, out _);
-			TXT_Strompreis = AddInput(Resources.RS_WirtschaftlichkeitStrompreis, "", out LBL_Unit_Strompreis);
+			NUM_Lebensdauer = AddNumber("NUM_Lebensdauer", Resources.RS_WirtschaftlichkeitLebensdauer);
+			TXT_Zinsfuss = AddInput("TXT_Zinsfuss", Resources.RS_WirtschaftlichkeitKalkulatorischerZinssatz, prozent, out _);
+			TXT_Preissteigerungsrate = AddInput("TXT_Preissteigerungsrate", Resources.RS_WirtschaftlichkeitPreissteigerungsrate, prozent, out _);
+			TXT_Strompreis = AddInput("TXT_Strompreis", Resources.RS_WirtschaftlichkeitStrompreis, "", out LBL_Unit_Strompreis);
 			Heading(Resources.RS_WirtschaftlichkeitFinanzierung);
-			TXT_GesamtInvestitionen = AddInput(Resources.RS_WirtschaftlichkeitInvestitionGesamt, "", out LBL_Unit_GesamtInvestitionen);
-			TXT_Foerderung = AddInput(Resources.RS_WirtschaftlichkeitFörderung, "", out LBL_Unit_Foerderung);
-			TXT_Kredit = AddInput(Resources.RS_WirtschaftlichkeitKredit, "", out LBL_Unit_Kredit);
-			NUM_KreditRueckzahlungJahre = AddNumber(Resources.RS_WirtschaftlichkeitLaufzeitKredit);
-			TXT_Kreditzins = AddInput(Resources.RS_WirtschaftlichkeitZinssatzKredit, prozent, out _);
+			TXT_GesamtInvestitionen = AddInput("TXT_GesamtInvestitionen", Resources.RS_WirtschaftlichkeitInvestitionGesamt, "", out LBL_Unit_GesamtInvestitionen);
+			TXT_Foerderung = AddInput("TXT_Foerderung", Resources.RS_WirtschaftlichkeitFörderung, "", out LBL_Unit_Foerderung);
+			TXT_Kredit = AddInput("TXT_Kredit", Resources.RS_WirtschaftlichkeitKredit, "", out LBL_Unit_Kredit);
+			NUM_KreditRueckzahlungJahre = AddNumber("NUM_KreditRueckzahlungJahre", Resources.RS_WirtschaftlichkeitLaufzeitKredit);
+			TXT_Kreditzins = AddInput("TXT_Kreditzins", Resources.RS_WirtschaftlichkeitZinssatzKredit, prozent, out _);
 			Heading(Resources.RS_WirtschaftlichkeitWeitereKosten);
-			TXT_WartungskostenProJahr = AddInput(Resources.RS_WirtschaftlichkeitWartungskosten, "", out LBL_Unit_WartungskostenProJahr);
-			TXT_SonstBetriebskostenProJahr = AddInput(Resources.RS_WirtschaftlichkeitSonstigeBetriebskosten, "", out LBL_Unit_SonstBetriebskostenProJahr);
+			TXT_WartungskostenProJahr = AddInput("TXT_WartungskostenProJahr", Resources.RS_WirtschaftlichkeitWartungskosten, "", out LBL_Unit_WartungskostenProJahr);
+			TXT_SonstBetriebskostenProJahr = AddInput("TXT_SonstBetriebskostenProJahr", Resources.RS_WirtschaftlichkeitSonstigeBetriebskosten, "", out LBL_Unit_SonstBetriebskostenProJahr);
 			Heading(Resources.RS_WirtschaftlichkeitErgebnisse);
-			LBL_Waermepreis = AddResult(Resources.RS_WirtschaftlichkeitWaermepreis, out LBL_Unit_Waermepreis);
-			LBL_StromkostenWaermepumpe = AddResult(Resources.RS_WirtschaftlichkeitStromkostenWaermepumpe, out LBL_Unit_StromkostenWaermepumpe);
-			LBL_StromkostenZusatzheizer = AddResult(Resources.RS_WirtschaftlichkeitStromkostenHeizstab, out LBL_Unit_StromkostenZusatzheizer);
-			LBL_StromkostenHilfsenergie = AddResult(Resources.RS_WirtschaftlichkeitStromkostenHilfsenergie, out LBL_Unit_StromkostenHilfsenergie);
+			LBL_Waermepreis = AddResult("LBL_Waermepreis", Resources.RS_WirtschaftlichkeitWaermepreis, out LBL_Unit_Waermepreis);
+			LBL_StromkostenWaermepumpe = AddResult("LBL_StromkostenWaermepumpe", Resources.RS_WirtschaftlichkeitStromkostenWaermepumpe, out LBL_Unit_StromkostenWaermepumpe);
+			LBL_StromkostenZusatzheizer = AddResult("LBL_StromkostenZusatzheizer", Resources.RS_WirtschaftlichkeitStromkostenHeizstab, out LBL_Unit_StromkostenZusatzheizer);
+			LBL_StromkostenHilfsenergie = AddResult("LBL_StromkostenHilfsenergie", Resources.RS_WirtschaftlichkeitStromkostenHilfsenergie, out LBL_Unit_StromkostenHilfsenergie);
 
 			var buttons = new FlowLayoutPanel { Location = new Point(20, 560), AutoSize = true, BackColor = Color.Transparent };
 			var show = new Button { Name = "BTN_ShowProjektbericht", Text = Resources.RS_Projektbericht, AutoSize = true };
@@ -76,9 +76,9 @@ namespace QuareTix.GeoTSol
 				_table.Controls.Add(unit, 2, row);
 		}
 
-		private TextBox AddInput(string caption, string unit, out Label unitLabel)
+		private TextBox AddInput(string name, string caption, string unit, out Label unitLabel)
 		{
-			var text = new TextBox { Width = 100, TextAlign = HorizontalAlignment.Right };
+			var text = new TextBox { Name = name, Width = 100, TextAlign = HorizontalAlignment.Right };
 			text.Leave += TextboxesLeaveEventHandler;
 			text.KeyUp += EnterEventHandler;
 			unitLabel = new Label { AutoSize = true, Text = unit, Anchor = AnchorStyles.Left };
@@ -86,9 +86,9 @@ namespace QuareTix.GeoTSol
 			return text;
 		}
 
-		private NumericUpDown AddNumber(string caption)
+		private NumericUpDown AddNumber(string name, string caption)
 		{
-			var number = new NumericUpDown { Width = 100, Minimum = 0, Maximum = 100, TextAlign = HorizontalAlignment.Right };
+			var number = new NumericUpDown { Name = name, Width = 100, Minimum = 0, Maximum = 100, TextAlign = HorizontalAlignment.Right };
 			number.Leave += TextboxesLeaveEventHandler;
 			number.KeyUp += EnterEventHandler;
 			number.ValueChanged += TextboxesLeaveEventHandler;
@@ -96,9 +96,9 @@ namespace QuareTix.GeoTSol
 			return number;
 		}
 
-		private Label AddResult(string caption, out Label unitLabel)
+		private Label AddResult(string name, string caption, out Label unitLabel)
 		{
-			var value = new Label { AutoSize = true, Anchor = AnchorStyles.Right };
+			var value = new Label { Name = name, AutoSize = true, Anchor = AnchorStyles.Right };
 			unitLabel = new Label { AutoSize = true, Anchor = AnchorStyles.Left };
 			AddRow(caption, value, unitLabel);
 			return value;

@@ -484,7 +484,7 @@ static int simulate(System *s, Meteo *m, Var *v, Messages *ms, SimCallback cb)
 			if (!s->brine && run > 0 && s->vAux <= 0) tOut = tIn - 5 * run;
 			if (s->brine) { qAvg += (cold - qAvg) / tau; qRun = run > 0 ? cold / run : 0; }
 			if (!rec) continue;
-			if (run > 0 && tOut < srcMin) srcMin = tOut;
+			if (run > 0 && tIn < srcMin) srcMin = tIn;
 			zusHzg += qZ * (1 - wShare); zusTww += qZ * wShare; hzg += q; tww += qTww + qZirk;
 			add(&v[V_GHOR], h, m->G[h]); add(&v[V_EWP], h, qWp); add(&v[V_ELEK], h, el); add(&v[V_AUX], h, aux);
 			add(&v[V_ZUS], h, qZ); add(&v[V_TWW], h, qTww); add(&v[V_HT], h, qHT); add(&v[V_NT], h, qNT);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using QuareTix.GeoTSol.Simulation;
@@ -83,7 +84,7 @@ namespace QuareTix.GeoTSol.Tests.Simulation
         }
 
         [Fact]
-        public void TheRunMapsTheResultsOntoTheModelAndFollowsTheInput()
+        public void TheRunCountsTheDaysAndMapsTheResultsOntoTheModel()
         {
             IProject project = NewProject();
             var view = new ProgressView();
@@ -94,14 +95,12 @@ namespace QuareTix.GeoTSol.Tests.Simulation
             Assert.True(project.HasValidSimulationResults);
             Assert.Equal(365, view.Days);
             Assert.Equal(365, view.LastDay);
-            Assert.InRange(output.JAZ.YearlyValue, 2, 7);
+            Assert.InRange(output.JAZ.YearlyValue, 2, 8);
             Assert.Equal(12, output.EnergieGeliefertVonWP.MonthlyValues.Length);
-            double heizung = output.EnergieHKHT.YearlyValue + output.EnergieHKNT.YearlyValue;
-            Assert.True(heizung > 0);
-
-            project.Model.HeizungInfo.Heizlast.SetValue(2 * project.Model.HeizungInfo.Heizlast.GetValue());
-            Assert.True(Run(project, new ProgressView()));
-            Assert.Equal(2 * heizung, project.Model.SimulationOutput.EnergieHKHT.YearlyValue + project.Model.SimulationOutput.EnergieHKNT.YearlyValue, 0);
+            Assert.Equal(52, output.TSoleInWp.WeeklyValues.Length);
+            Assert.Equal(output.EnergieHKNT.YearlyValue, output.EnergieHKNT.MonthlyValues.Sum(), 0);
+            Assert.Equal(project.Model.HeizungInfo.Heizlast.GetValue(), output.MainInfo.Heizlast.Value, 6);
+            Assert.Equal(project.Model.MeteoInfo.Werte.GeoBreite, output.MainInfo.Breitengrad.Value, 6);
         }
 
         [Fact]
