@@ -40,5 +40,22 @@ namespace QuareTix.GeoTSol.Tests.Simulation
                 Assert.NotEqual(heizung, Text(ergebnisse, "LBL_EnergieHeizung"));
             }
         }
+
+        [Fact]
+        public void AHeatPumpTooSmallForMonovalentOperationStopsTheRunWithTheEngineMessage()
+        {
+            using (var h = new PageHarness())
+            {
+                h.Model.WpAnlageInfo.Werte.Betriebsweise = WpBetriebsweise.Monovalent;
+                PageHarness.Enter(h.Show(HeizungPageID), "TXT_Heizlast", "12");
+
+                h.Show(SimulationsergebnissePageID);
+
+                string fehler = h.Model.SimulationOutput.SimulationErrorMessage;
+                Assert.NotEqual("", fehler);
+                Assert.Contains(fehler, h.Messages);
+                Assert.Equal(0, h.Model.SimulationOutput.EnergieGeliefertVonWP.YearlyValue);
+            }
+        }
     }
 }
