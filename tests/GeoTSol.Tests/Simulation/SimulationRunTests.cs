@@ -58,12 +58,12 @@ namespace QuareTix.GeoTSol.Tests.Simulation
             }
         }
 
-        private static IProject NewProject()
+        private static ProjectManager NewProject()
         {
             TSolInterface.ExecutionPath = AppDomain.CurrentDomain.BaseDirectory;
             var manager = new ProjectManager();
             manager.LoadDefault();
-            return manager.Project;
+            return manager;
         }
 
         private static bool Run(IProject project, ProgressView view)
@@ -86,33 +86,39 @@ namespace QuareTix.GeoTSol.Tests.Simulation
         [Fact]
         public void TheRunCountsTheDaysAndMapsTheResultsOntoTheModel()
         {
-            IProject project = NewProject();
-            var view = new ProgressView();
+            using (ProjectManager manager = NewProject())
+            {
+                IProject project = manager.Project;
+                var view = new ProgressView();
 
-            Assert.True(Run(project, view));
+                Assert.True(Run(project, view));
 
-            SimulationOutput output = project.Model.SimulationOutput;
-            Assert.True(project.HasValidSimulationResults);
-            Assert.Equal(365, view.Days);
-            Assert.Equal(365, view.LastDay);
-            Assert.InRange(output.JAZ.YearlyValue, 2, 8);
-            Assert.Equal(12, output.EnergieGeliefertVonWP.MonthlyValues.Length);
-            Assert.Equal(52, output.TSoleInWp.WeeklyValues.Length);
-            Assert.Equal(output.EnergieHKNT.YearlyValue, output.EnergieHKNT.MonthlyValues.Sum(), 0);
-            Assert.Equal(project.Model.HeizungInfo.Heizlast.GetValue(), output.MainInfo.Heizlast.Value, 6);
-            Assert.Equal(project.Model.MeteoInfo.Werte.GeoBreite, output.MainInfo.Breitengrad.Value, 6);
+                SimulationOutput output = project.Model.SimulationOutput;
+                Assert.True(project.HasValidSimulationResults);
+                Assert.Equal(365, view.Days);
+                Assert.Equal(365, view.LastDay);
+                Assert.InRange(output.JAZ.YearlyValue, 2, 8);
+                Assert.Equal(12, output.EnergieGeliefertVonWP.MonthlyValues.Length);
+                Assert.Equal(52, output.TSoleInWp.WeeklyValues.Length);
+                Assert.Equal(output.EnergieHKNT.YearlyValue, output.EnergieHKNT.MonthlyValues.Sum(), 0);
+                Assert.Equal(project.Model.HeizungInfo.Heizlast.GetValue(), output.MainInfo.Heizlast.Value, 6);
+                Assert.Equal(project.Model.MeteoInfo.Werte.GeoBreite, output.MainInfo.Breitengrad.Value, 6);
+            }
         }
 
         [Fact]
         public void CancelStopsTheRun()
         {
-            IProject project = NewProject();
-            var view = new ProgressView { CancelAtDay = 20 };
+            using (ProjectManager manager = NewProject())
+            {
+                IProject project = manager.Project;
+                var view = new ProgressView { CancelAtDay = 20 };
 
-            Assert.False(Run(project, view));
+                Assert.False(Run(project, view));
 
-            Assert.Equal(20, view.LastDay);
-            Assert.False(project.HasValidSimulationResults);
+                Assert.Equal(20, view.LastDay);
+                Assert.False(project.HasValidSimulationResults);
+            }
         }
     }
 }
