@@ -5,12 +5,13 @@ using Xunit;
 namespace QuareTix.GeoTSol.Tests.Simulation
 {
     /// <summary>
-    /// The results and economics pages as the user opens them: the results page starts the simulation (the progress
-    /// dialog runs the engine), both pages show its figures, and they follow a changed input.
+    /// The pages that call the engine, as the user opens them: the results page starts the simulation (the progress
+    /// dialog runs the engine), the results and economics pages show its figures and follow a changed input; the
+    /// hot-water page takes its main-info values.
     /// </summary>
-    public class ErgebnisseSeitenTests
+    public class SimulationPageTests
     {
-        private const int HeizungPageID = 3, SimulationsergebnissePageID = 9, WirtschaftlichkeitPageID = 10;
+        private const int HeizungPageID = 3, TrinkwarmwasserPageID = 4, SimulationsergebnissePageID = 9, WirtschaftlichkeitPageID = 10;
 
         private static string Text(Control page, string name)
         {
@@ -55,6 +56,23 @@ namespace QuareTix.GeoTSol.Tests.Simulation
                 Assert.NotEqual("", fehler);
                 Assert.Contains(fehler, h.Messages);
                 Assert.Equal(0, h.Model.SimulationOutput.EnergieGeliefertVonWP.YearlyValue);
+            }
+        }
+
+        [Fact]
+        public void TheHotWaterPageTakesTheColdWaterTemperaturesOfTheSiteFromTheEngine()
+        {
+            using (var h = new PageHarness())
+            {
+                h.Main.NewSystemSelected("WPA 2", WpMedienTyp.SoleWasser);
+                TrinkWarmwasser werte = h.Model.TrinkWarmwasserInfo.Werte;
+                werte.T_KW_Berechnen = true;
+                werte.T_KW_Februar = werte.T_KW_August = 0;
+
+                h.Show(TrinkwarmwasserPageID);
+
+                Assert.InRange(werte.T_KW_Februar, 274, 290);
+                Assert.InRange(werte.T_KW_August, werte.T_KW_Februar + 1, 300);
             }
         }
     }
