@@ -66,7 +66,7 @@ namespace QuareTix.GeoTSol.Tests.Database
 
             Assert.Equal(9000, wp.Nennleistung);
             Assert.Equal(4.5, wp.JAZ);
-            Assert.Equal(2, wp.Einsatzgrenzen.Count);
+            Assert.Equal(4, wp.Einsatzgrenzen.Count);
             Assert.True(wp.IsStandard);
             Assert.IsType<LuftWasserWaermepumpe>(_heatpumps.GetProductByNameAndCompanyName("Luft/Wasser - 10", "Standard"));
             Assert.Equal(KollektorTyp.Flachkollektor, ((Kollektor)kollektor).KollektorTyp);
@@ -121,7 +121,7 @@ namespace QuareTix.GeoTSol.Tests.Database
             Assert.True(saved.Userdefined);
             Assert.Equal("Sole/Wasser -  9 (Kopie)", saved.Name);
             Assert.Equal(9000, saved.Nennleistung);
-            Assert.Equal(2, saved.Einsatzgrenzen.Count);
+            Assert.Equal(4, saved.Einsatzgrenzen.Count);
 
             saved.Pruefpunkte.Single(p => p.Nennleistungspunkt == true).Heizleistung = 9500;
             saved.Einsatzgrenzen.Remove(saved.Einsatzgrenzen.First());
@@ -129,7 +129,7 @@ namespace QuareTix.GeoTSol.Tests.Database
             _heatpumps.SaveOrUpdateProduct(saved);
             var edited = (Waermepumpe)_heatpumps.GetProductByID(copy.ID.ToString());
             Assert.Equal(9500, edited.Nennleistung);
-            Assert.Single(edited.Einsatzgrenzen);
+            Assert.Equal(3, edited.Einsatzgrenzen.Count);
             Assert.Equal(3, edited.Pruefpunkte.Count);
             Assert.Equal(9000, ((Waermepumpe)_heatpumps.GetProductByID(SoleWasser9.ToString())).Nennleistung);
 
@@ -141,7 +141,7 @@ namespace QuareTix.GeoTSol.Tests.Database
             {
                 var command = session.Connection.CreateCommand();
                 command.CommandText = "SELECT (SELECT count(*) FROM Heatpump_Pruefpunkte) + (SELECT count(*) FROM Heatpump_Einsatzgrenzen)";
-                Assert.Equal(24L, command.ExecuteScalar());
+                Assert.Equal(36L, command.ExecuteScalar());
             }
         }
 
@@ -161,7 +161,7 @@ namespace QuareTix.GeoTSol.Tests.Database
                 Assert.Equal(copy.Name, imported.Name);
                 Assert.IsType<SoleWasserWaermepumpe>(imported);
                 Assert.Equal(9000, imported.Nennleistung);
-                Assert.Equal(2, imported.Einsatzgrenzen.Count);
+                Assert.Equal(4, imported.Einsatzgrenzen.Count);
                 Assert.True(imported.IsStandard);
             }
             finally

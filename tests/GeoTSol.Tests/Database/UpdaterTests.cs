@@ -46,7 +46,7 @@ namespace QuareTix.GeoTSol.Tests.Database
                 heatpumps = new HeatpumpRepository { SessionFactory = new NHibernateSessionHelper(file, ProductDatabaseTests.Password) };
                 var kept = (Waermepumpe)heatpumps.GetProductByID(copy.ID.ToString());
                 Assert.Equal(9000, kept.Nennleistung);
-                Assert.Equal(2, kept.Einsatzgrenzen.Count);
+                Assert.Equal(4, kept.Einsatzgrenzen.Count);
                 Assert.IsType<SoleWasserWaermepumpe>(heatpumps.GetProductByNameAndCompanyName("Sole/Wasser - 16", "Nordtherm"));
             }
             finally

@@ -31,12 +31,6 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             WhenShown("DbProductView", form =>
             {
                 edit(form);
-                // The limits frame asks for at least four limit points; the standard product has two.
-                for (int nr = 3; nr <= 4; nr++)
-                {
-                    Find<TextBox>(form, "TXT_TGrenzQuelle_" + nr).Text = (5 * nr).ToString();
-                    Find<TextBox>(form, "TXT_TGrenzSenke_" + nr).Text = "60";
-                }
                 Find<Button>(form, "BTN_Ok").PerformClick();
             });
             _presenter.NewProductRequest();
