@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuareTix.Common;
+using QuareTix.GeoTSol.Tests.Pages;
 using QuareTix.MeteoSynModul;
 using Xunit;
 
@@ -118,7 +119,38 @@ namespace QuareTix.GeoTSol.Tests.Meteo
             Assert.Equal("CHE", new MeteoSynApi().GetSelectedCountry());
         }
 
+        [Fact]
+        public void ProjektdatenPageTakesTheChosenStation()
+        {
+            using (var h = new PageHarness())
+            {
+                var page = h.Show(1); // the Projektdaten page
+                var button = PageHarness.Find(page, "BT_KlimadatenAuswahl");
+                Func<string> click = () => { PageHarness.Raise(button, "OnClick", EventArgs.Empty); return null; };
+                RunDialog(click,
+                    d => Select(d, "cbCountry", "CHE"),
+                    d => ChooseRow(d, "Zürich"),
+                    d => Find<Label>(d, "SelectedWbv").Text == "Zürich" && Click(d, "btnOK"));
+
+                var meteo = h.Model.MeteoInfo.Werte;
+                Assert.Equal("Zürich", meteo.Standort);
+                Assert.Equal("Zürich", PageHarness.Find(page, "LBL_Klimadaten").Text);
+                Assert.Equal(47.38 * Math.PI / 180, meteo.GeoBreite, 9);
+                Assert.Equal(-8.57 * Math.PI / 180, meteo.GeoLaenge, 9);
+                Assert.Equal(global::QuareTix.GeoTSol.Meteo.ConvertFileToBase64(Path.Combine(_meteo, "_userfiles", "CHE", "Zürich.wbv")), meteo.MeteoDatenBase64);
+
+                RunDialog(click, d => Select(d, "cbCountry", "AUT"), d => ChooseRow(d, "Innsbruck"), d => Click(d, "btnCancel"));
+                Assert.Same(meteo, h.Model.MeteoInfo.Werte);
+                Assert.Equal("Zürich", meteo.Standort);
+            }
+        }
+
         private static string RunDialog(params Func<Form, bool>[] steps)
+        {
+            return RunDialog(() => MeteoPresenter.ShowMapDlg(""), steps);
+        }
+
+        private static string RunDialog(Func<string> open, params Func<Form, bool>[] steps)
         {
             int step = 0;
             var watch = Stopwatch.StartNew();
@@ -135,7 +167,7 @@ namespace QuareTix.GeoTSol.Tests.Meteo
                         step++;
                 };
                 timer.Start();
-                string result = MeteoPresenter.ShowMapDlg("");
+                string result = open();
                 Assert.Equal(steps.Length, step);
                 return result;
             }
