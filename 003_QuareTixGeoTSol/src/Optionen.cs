@@ -31,8 +31,12 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public string Firmenlogo { get; set; }
 
+        // Zeilentrenner der mehrzeiligen Texte: nicht gespeichert, da XML ein reines "\n" als leeren Text zurückliest.
+        [System.Xml.Serialization.XmlIgnore]
         public string UnternehmenLinefeed { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
         public string KundeLinefeed { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
         public string AnlagenstandortLineFeed { get; set; }
 
         public bool BerichtMitTitelseite { get; set; }

@@ -12,6 +12,7 @@ namespace QuareTix.GeoTSol.Tests.Licensing
     {
         public static void Init()
         {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "geotsol-test-user"));
             Preferences.Init(AppDomain.CurrentDomain.BaseDirectory, new string[0]);
             Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
             Directory.CreateDirectory(Preferences.GeoTSOLAllUsersFolder);
