@@ -15,7 +15,6 @@ namespace QuareTix.GeoTSol.Tests.Licensing
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "geotsol-test-user"));
             Preferences.Init(AppDomain.CurrentDomain.BaseDirectory, new string[0]);
             Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
-            Directory.CreateDirectory(Preferences.GeoTSOLAllUsersFolder);
             if (!File.Exists(Preferences.DatabasePath))
             {
                 File.Copy(Preferences.InstallationDatabasePath, Preferences.DatabasePath);
