@@ -77,6 +77,12 @@ namespace QuareTix.GeoTSol.Tests.Shell
 
             Assert.EndsWith(" - Geoeffnet", _form.Text);
             Assert.Equal(path, Preferences.Options.LetzteProjekte.First());
+            // The Datei menu lists it after "Neues Projekt" and keeps open, save and save as.
+            _presenter.DateiMenuDropDownRequest();
+            var datei = ((MenuStrip)_form.Controls["MenuStrip_MainMenu"]).Items["MNU_Datei"] as ToolStripMenuItem;
+            Assert.Equal(path, datei.DropDownItems[1].Name);
+            Assert.NotNull(datei.DropDownItems["projektOeffnenToolStripMenuItem"]);
+            Assert.NotNull(datei.DropDownItems["projektSpeichernUnterToolStripMenuItem"]);
             // The open project is held: another writer is refused.
             Assert.Throws<IOException>(() => File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Close());
         }
@@ -124,6 +130,43 @@ namespace QuareTix.GeoTSol.Tests.Shell
 
             Assert.True(_form.IsDisposed);
             File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read).Close();
+        }
+
+        [Fact]
+        public void QuitAsksAboutUnsavedChangesCancelKeepsTheWindowNoClosesIt()
+        {
+            // A new project for air source differs from the default (brine) at once, so it is unsaved.
+            Preferences.Options.SelectedMedium = WpMedienTyp.LuftWasser;
+            _presenter.NewProjectRequest();
+            Preferences.Options.SelectedMedium = WpMedienTyp.SoleWasser;
+            var asked = new List<string>();
+            // The box's buttons are Yes, No, Cancel.
+            var answer = 2;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList())
+                {
+                    asked.Add(box.Text);
+                    All(box).OfType<Button>().ElementAt(answer).PerformClick();
+                }
+            };
+            timer.Start();
+            try
+            {
+                _form.Close();
+                Assert.Equal(new[] { Preferences.ProgramNameGui }, asked);
+                Assert.False(_form.IsDisposed);
+
+                answer = 1;
+                _form.Close();
+                Assert.Equal(2, asked.Count);
+                Assert.True(_form.IsDisposed);
+            }
+            finally
+            {
+                timer.Stop();
+            }
         }
     }
 }
