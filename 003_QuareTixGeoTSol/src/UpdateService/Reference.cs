@@ -158,6 +158,42 @@ namespace QuareTix.GeoTSol.UpdateService {
         }
     }
     
+#if REFERENCE_LICENSEVALIDATIONCODE // a second copy of UpdateService/LicenseValidationCode.cs (other members, none used); that one is built
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseValidationCode", Namespace="http://schemas.datacontract.org/2004/07/LicenseManagement.Server")]
+    public enum LicenseValidationCode {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Valid,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Deactivated,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Expired,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Invalid,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        InvalidProduct,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LimitedIterations,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MaximumDeactivationsReached,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MaximumInstallationsReached,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NonActivated,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OutdatedClient,
+    }
+#endif
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="UpdateService.IUpdateService")]
     public interface IUpdateService {
