@@ -304,74 +304,10 @@ namespace QuareTix.GeoTSol
 
         public static Bitmap TemperaturenSoleWasserWp(Model model)
         {
-            System.Drawing.Font mFont = new System.Drawing.Font("Arial", 18);
-            Infragistics.Win.UltraWinChart.UltraChart Chart = CreateLineChartTemplate();
-
-            Chart.TitleLeft.Visible = true;
-            Chart.TitleLeft.Orientation = TextOrientation.Horizontal;
-            Chart.TitleLeft.HorizontalAlign = System.Drawing.StringAlignment.Center;
-            Chart.TitleLeft.Text = QuareTix.Common.UnitConversion.Unit.Celsius.Symbol;
-            Chart.TitleLeft.ClipText = false;
-
-            //x - Achse
-            Chart.Axis.X.Labels.Orientation = TextOrientation.VerticalRightFacing;
-            Chart.Axis.X.TickmarkStyle = AxisTickStyle.DataInterval;
-            Chart.Axis.X.TickmarkPercentage = _tickmarkPercentage;
-            Chart.Axis.X.Labels.LabelStyle.Dx = 15;
-            Chart.Axis.X.MajorGridLines.Visible = false;
-            Chart.Axis.X.Labels.Font = mFont;
-            Chart.Axis.X.Labels.ItemFormatString = "<DATA_VALUE18>";
-
-            System.Collections.Hashtable labelHash = new System.Collections.Hashtable();
-            labelHash.Add("LabelRendererXAxis", new MonthLabelRenderer());
-            Chart.LabelHash = labelHash;
-
-            //y - Achse
-            Chart.Axis.Y.TickmarkStyle = AxisTickStyle.Smart;
-            Chart.Axis.Y.Labels.ItemFormat = AxisItemLabelFormat.Custom;
-            Chart.Axis.Y.Labels.ItemFormatString = "#,##0.0";
-            Chart.Axis.Y.MajorGridLines.Visible = false;
-            Chart.Axis.Y.Labels.Font = mFont;
-            Chart.Axis.Y.Extent = 50;
-
             // Sole von der Sonde zur WP, Sole von der WP zur Sonde, Erdreich um die Sonde (Wochenmittel)
-            NumericTimeSeries tempEintritt = new NumericTimeSeries();
-            NumericTimeSeries tempAustritt = new NumericTimeSeries();
-            NumericTimeSeries tempErdreich = new NumericTimeSeries();
-            tempEintritt.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramSondeEintrittVonWP;
-            tempAustritt.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramSondeAustrittZurWP;
-            tempErdreich.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramErdreichUmSonde;
-            DateTime runner = new DateTime(2000, 1, 15);
-            for (int i = 0; i < 52; i++)
-            {
-                string sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TSoleOutWp.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
-                tempEintritt.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
-                sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TSoleInWp.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
-                tempAustritt.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
-                sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TErdreichUmSonde.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
-                tempErdreich.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
-                runner = runner.AddDays(7);
-            }
-
-            Chart.LineChart.LineAppearances.Add(new LineAppearance());
-            Chart.LineChart.LineAppearances.Add(new LineAppearance());
-            Chart.LineChart.LineAppearances.Add(new LineAppearance());
-            Chart.LineChart.LineAppearances[0].LineStyle.DrawStyle = LineDrawStyle.DashDotDot;
-            Chart.LineChart.LineAppearances[0].Thickness = 5;
-            Chart.LineChart.LineAppearances[1].LineStyle.DrawStyle = LineDrawStyle.Dot;
-            Chart.LineChart.LineAppearances[1].Thickness = 5;
-            Chart.LineChart.LineAppearances[2].LineStyle.DrawStyle = LineDrawStyle.Solid;
-            Chart.LineChart.LineAppearances[2].Thickness = 5;
-
-            Chart.Series.Add(tempEintritt);
-            Chart.Series.Add(tempAustritt);
-            Chart.Series.Add(tempErdreich);
-            Chart.LineChart.TreatDateTimeAsString = false;
-            Chart.Legend.Visible = true;
-            _nrSeries = 1;
-            _isLegendItem = false;
-            Chart.ChartDrawItem += new ChartDrawItemEventHandler(Temp_ChartDrawItem);
-            return GetBitmap(Chart);
+            return Temperaturen(
+                new[] { QuareTix.GeoTSol.Properties.Resources.RS_DiagramSondeEintrittVonWP, QuareTix.GeoTSol.Properties.Resources.RS_DiagramSondeAustrittZurWP, QuareTix.GeoTSol.Properties.Resources.RS_DiagramErdreichUmSonde },
+                new[] { model.SimulationOutput.TSoleOutWp, model.SimulationOutput.TSoleInWp, model.SimulationOutput.TErdreichUmSonde });
         }
 
         /// <summary>
@@ -381,6 +317,19 @@ namespace QuareTix.GeoTSol
         /// <returns>Das Diagramm</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Bitmap TemperaturenLuftWasserWp(Model model)
+        {
+            return Temperaturen(
+                new[] { QuareTix.GeoTSol.Properties.Resources.RS_DiagramVentilatorEintritt, QuareTix.GeoTSol.Properties.Resources.RS_DiagramVentilatorAustritt },
+                new[] { model.SimulationOutput.TLuftInWp, model.SimulationOutput.TLuftOutWp });
+        }
+
+        /// <summary>
+        /// Erstellt ein Temperaturdiagramm mit je einer Wochenmittel-Linie pro Ausgabewert
+        /// </summary>
+        /// <param name="labels">Die Legendentexte</param>
+        /// <param name="werte">Die Ausgabewerte, in derselben Reihenfolge</param>
+        /// <returns>Das Diagramm</returns>
+        private static Bitmap Temperaturen(string[] labels, OutputValue[] werte)
         {
             System.Drawing.Font mFont = new System.Drawing.Font("Arial", 18);
             Infragistics.Win.UltraWinChart.UltraChart Chart = CreateLineChartTemplate();
@@ -412,32 +361,24 @@ namespace QuareTix.GeoTSol
             Chart.Axis.Y.Labels.Font = mFont;
             Chart.Axis.Y.Extent = 50;
 
-            NumericTimeSeries tempAustritt = new NumericTimeSeries();
-            NumericTimeSeries tempEintritt = new NumericTimeSeries();
-            tempEintritt.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramVentilatorEintritt;
-            tempAustritt.Label = QuareTix.GeoTSol.Properties.Resources.RS_DiagramVentilatorAustritt;
-            DateTime runner = new DateTime(2000, 1, 15);
-            for (int i = 0; i < 52; i++)
+            // One line appearance per series, in the order the series are added: DashDotDot, Dot, Solid.
+            LineDrawStyle[] stile = { LineDrawStyle.DashDotDot, LineDrawStyle.Dot, LineDrawStyle.Solid };
+            for (int n = 0; n < werte.Length; n++)
             {
-                string sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TLuftInWp.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
-                tempEintritt.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
-                sTmp = UnitConvert.ToUserValueWithDecimalPlaces(model.SimulationOutput.TLuftOutWp.WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
-                tempAustritt.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
-                runner = runner.AddDays(7);
+                NumericTimeSeries reihe = new NumericTimeSeries();
+                reihe.Label = labels[n];
+                DateTime runner = new DateTime(2000, 1, 15);
+                for (int i = 0; i < 52; i++)
+                {
+                    string sTmp = UnitConvert.ToUserValueWithDecimalPlaces(werte[n].WeeklyValues[i], Quantity.Temperatur, 2, System.Globalization.CultureInfo.CurrentCulture);
+                    reihe.Points.Add(new NumericTimeDataPoint(runner, double.Parse(sTmp, System.Globalization.CultureInfo.CurrentCulture), runner.ToString(), false));
+                    runner = runner.AddDays(7);
+                }
+                Chart.LineChart.LineAppearances.Add(new LineAppearance());
+                Chart.LineChart.LineAppearances[n].LineStyle.DrawStyle = stile[n];
+                Chart.LineChart.LineAppearances[n].Thickness = 5;
+                Chart.Series.Add(reihe);
             }
-
-            // Two line appearances are needed, one per series in the order they are added below:
-            // inlet first, outlet second.
-            Chart.LineChart.LineAppearances.Add(new LineAppearance());
-
-            Chart.LineChart.LineAppearances.Add(new LineAppearance());
-            Chart.LineChart.LineAppearances[0].LineStyle.DrawStyle = LineDrawStyle.DashDotDot;
-            Chart.LineChart.LineAppearances[0].Thickness = 5;
-            Chart.LineChart.LineAppearances[1].LineStyle.DrawStyle = LineDrawStyle.Dot;
-            Chart.LineChart.LineAppearances[1].Thickness = 5;
-
-            Chart.Series.Add(tempEintritt);
-            Chart.Series.Add(tempAustritt);
             // Dates are treated as time values so the points are spaced by date on the x axis.
             Chart.LineChart.TreatDateTimeAsString = false;
             Chart.Legend.Visible = true;
