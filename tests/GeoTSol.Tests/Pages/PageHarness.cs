@@ -91,6 +91,23 @@ namespace QuareTix.GeoTSol.Tests.Pages
             return root.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// Acts on the next modal form of the given type name as soon as it shows.
+        /// </summary>
+        public static void WhenShown(string formType, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == formType && f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+        }
+
         public static void Raise(Control control, string onEvent, EventArgs args)
         {
             control.GetType().GetMethod(onEvent, Any, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });

@@ -77,12 +77,8 @@ namespace QuareTix.GeoTSol.Tests.Pages
             using (var h = new PageHarness())
             {
                 var page = h.Show(HeizungPageID);
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                PageHarness.WhenShown("MonatsWerteEingabeView", dialog =>
                 {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MonatsWerteEingabeView");
-                    if (dialog == null) return;
-                    timer.Stop();
                     var grid = (DataGridView)PageHarness.Find(dialog, "GRID_Erzeugerabgabe");
                     var cellEndEdit = dialog.GetType().GetMethod("GRID_Erzeugerabgabe_CellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     for (int i = 0; i < 12; i++)
@@ -91,8 +87,7 @@ namespace QuareTix.GeoTSol.Tests.Pages
                         cellEndEdit.Invoke(dialog, new object[] { grid, new DataGridViewCellEventArgs(1, i) });
                     }
                     PageHarness.Raise(PageHarness.Find(dialog, "BT_Ok"), "OnClick", EventArgs.Empty);
-                };
-                timer.Start();
+                });
                 PageHarness.Raise(PageHarness.Find(page, "BT_ErzeugerMonatswerte"), "OnClick", EventArgs.Empty);
 
                 var werte = h.Model.HeizungInfo.Werte;
@@ -137,19 +132,15 @@ namespace QuareTix.GeoTSol.Tests.Pages
                 var page = h.Show(WaermepumpenauswahlPageID);
                 var vorher = h.Model.WaermepumpeInfo.WpWerte;
                 h.Model.WpAnlageInfo.Werte.JazVdi4650 = 0;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                PageHarness.WhenShown("DbProductSelectionView", form =>
                 {
-                    var dialog = Application.OpenForms.OfType<DbProductSelectionView>().FirstOrDefault();
-                    if (dialog == null) return;
-                    timer.Stop();
+                    var dialog = (DbProductSelectionView)form;
                     var grid = (DataGridView)PageHarness.Find(dialog, "GRID_Products");
                     // The dialog opens on the current product's maker; its first product is taken.
                     var row = grid.Rows[0];
                     dialog.SelectedProductID = new Guid(row.Cells["ID"].Value.ToString());
                     PageHarness.Raise(PageHarness.Find(dialog, "BTN_Ok"), "OnClick", EventArgs.Empty);
-                };
-                timer.Start();
+                });
                 PageHarness.Raise(PageHarness.Find(page, "BT_SelectWaermepumpe"), "OnClick", EventArgs.Empty);
 
                 var gewaehlt = h.Model.WaermepumpeInfo.WpWerte;

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using QuareTix.Database.Repositories;
 using QuareTix.GeoTSol.Database;
 
+using QuareTix.GeoTSol.Tests.Pages;
+
 namespace QuareTix.GeoTSol.Tests.ProductDialogs
 {
     /// <summary>
@@ -42,26 +44,9 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>
-        /// Acts on the next modal form of the given type name as soon as it shows.
-        /// </summary>
-        protected static void WhenShown(string formType, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == formType && f.Visible);
-                if (form == null)
-                    return;
-                timer.Stop();
-                act(form);
-            };
-            timer.Start();
-        }
-
         protected static void AnswerMessageBox(DialogResult answer)
         {
-            WhenShown("MessageBoxForm", box => box.DialogResult = answer);
+            PageHarness.WhenShown("MessageBoxForm", box => box.DialogResult = answer);
         }
 
         public void Dispose()

@@ -6,6 +6,8 @@ using QuareTix.Database.Model.Common;
 using QuareTix.Database.Model.Heatpump;
 using Xunit;
 
+using QuareTix.GeoTSol.Tests.Pages;
+
 namespace QuareTix.GeoTSol.Tests.ProductDialogs
 {
     /// <summary>
@@ -28,7 +30,7 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
 
         private Waermepumpe CopyWithDialog(Action<Form> edit)
         {
-            WhenShown("DbProductView", form =>
+            PageHarness.WhenShown("DbProductView", form =>
             {
                 edit(form);
                 Find<Button>(form, "BTN_Ok").PerformClick();
@@ -66,7 +68,7 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
         public void CancelledCopyIsDeleted()
         {
             int count = Heatpumps.GetProducts().Count;
-            WhenShown("DbProductView", form => Find<Button>(form, "BTN_Cancel").PerformClick());
+            PageHarness.WhenShown("DbProductView", form => Find<Button>(form, "BTN_Cancel").PerformClick());
             _presenter.NewProductRequest();
             Assert.Equal(count, Heatpumps.GetProducts().Count);
         }
@@ -85,7 +87,7 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
         public void AddsEditsAndRemovesACompany()
         {
             var companies = Find<TreeView>(_view, "TREE_Companies");
-            WhenShown("DbCompanyView", form =>
+            PageHarness.WhenShown("DbCompanyView", form =>
             {
                 Find<TextBox>(form, "TXT_Name").Text = "Erdwerk";
                 Find<Button>(form, "BTN_Ok").PerformClick();
@@ -96,7 +98,7 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             Assert.Contains(companies.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "Erdwerk");
 
             _view.SelectedCompanyId = company.ID;
-            WhenShown("DbCompanyView", form =>
+            PageHarness.WhenShown("DbCompanyView", form =>
             {
                 Find<TextBox>(form, "TXT_Name").Text = "Erdwerk GmbH";
                 Find<Button>(form, "BTN_Ok").PerformClick();
