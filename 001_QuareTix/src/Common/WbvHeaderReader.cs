@@ -12,14 +12,14 @@ namespace QuareTix.Common
 
         private byte[] _bytestream = new byte[Headersize];
 
-        /// <summary>
-        /// Rethrowing inside these catch blocks resets the stack trace; any other exception passes
-        /// through unchanged.
-        /// </summary>
         public WbvHeaderReader()
         {
         }
 
+        /// <summary>
+        /// Rethrowing inside these catch blocks resets the stack trace; any other exception passes
+        /// through unchanged.
+        /// </summary>
         public WbvHeaderReader(string file)
         {
             try
