@@ -156,7 +156,6 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
         {
             if (!key)
                 continue;
-            strcpy(buf, lines[i]);
             if (key_of(buf, &k, &v) && strcasecmp(k, key) == 0)
             {
                 if (val && !done)
