@@ -61,11 +61,7 @@ namespace QuareTix.GeoTSol.Simulation
 		/// </summary>
 		public double ToSIvalue(Unit tsolUnit)
 		{
-			if (tsolUnit.Symbol == Unit.Celsius.Symbol)
-				return Value + 273.15;
-			if (tsolUnit.Symbol == Unit.Wattstunden.Symbol)
-				return Value * 3600.0;
-			return Value;
+			return UnitConvert.ToSIvalue(Value, tsolUnit.Symbol);
 		}
 	}
 
