@@ -143,7 +143,8 @@ namespace QuareTix.GeoTSol
 
         private bool EinsatzTemperaturenValid()
         {
-            return Grenzpunkte.Count >= 4 && Grenzpunkte.Count <= 6;
+            int anzahl = Wp.Einsatzgrenzen.Count;
+            return anzahl >= 4 && anzahl <= 6;
         }
 
         public override bool Validate()
