@@ -47,9 +47,9 @@ namespace QuareTix.GeoTSol
         private void CalculateHeatingOutput()
         {
 // Aufruf von TSol
-            InputDocumentBuilder.BuildMainInfoWithComponentConfigInputFile(_project.Model, Path.Combine(_project.TempFolder, Resources.RS_InputAusgabenInfos_standard_xml));
-
             MainInfoParameters mainInfoParameters = InputStructureBuilder.BuildMainInfoParameters(_project);
+
+            InputDocumentBuilder.BuildMainInfoWithComponentConfigInputFile(_project.Model, mainInfoParameters.SystemConfiguration);
 
             TSolReturnState mainInfoReturnState = TSolInterface.BuildInitializedMainInfo(mainInfoParameters);
             // If the call fails, the error code is shown and the model keeps its earlier heat load
@@ -62,7 +62,7 @@ namespace QuareTix.GeoTSol
 
             // The results are read from this fixed output file name, so a file left over from an
             // earlier run would also be read if the call did not rewrite it.
-            string outputFile = Path.Combine(_project.TempFolder, "tsol_hmdata.dll_tout.var");
+            string outputFile = mainInfoParameters.ResultFile;
 
             SimulationResults annualValues = SimulationResultMapper.Load(outputFile);
 

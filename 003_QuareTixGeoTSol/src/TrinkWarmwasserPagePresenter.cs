@@ -54,8 +54,8 @@ namespace QuareTix.GeoTSol
 
             // The input file is written first because the output file read below is produced from
             // it by the simulation interface.
-            InputDocumentBuilder.BuildMainInfoInputFile(_project.Model, Path.Combine(_project.TempFolder, global::QuareTix.GeoTSol.Properties.Resources.RS_InputAusgabenInfos_standard_xml));
             MainInfoParameters mainInfoParameters = InputStructureBuilder.BuildMainInfoParameters(_project);
+            InputDocumentBuilder.BuildMainInfoInputFile(_project.Model, mainInfoParameters.SystemConfiguration);
             TSolReturnState state = TSolInterface.BuildInitializedMainInfo(mainInfoParameters);
             if (!state.IsValid())
             {
@@ -65,7 +65,7 @@ namespace QuareTix.GeoTSol
                 return;
             }
 
-            String mainInfoOutputFilepath = Path.Combine(_project.TempFolder, TSolInterface.TSolResultFileXmlName);
+            String mainInfoOutputFilepath = mainInfoParameters.ResultFile;
             SimulationResults results = SimulationResultMapper.Load(mainInfoOutputFilepath);
             SystemParameter systemParameter = new SystemParameter();
             SimulationResultMapper.MapMainInfoValues(results, systemParameter);

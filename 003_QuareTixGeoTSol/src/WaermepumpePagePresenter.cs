@@ -123,16 +123,16 @@ namespace QuareTix.GeoTSol
         /// </summary>
         private void CalculateJazVdi4650()
         {
-            // The input file is written first, before the parameters are built from the project.
-            InputDocumentBuilder.BuildMainInfoWithCompleteModel(_project.Model, System.IO.Path.Combine(_project.TempFolder, Properties.Resources.RS_InputAusgabenInfos_standard_xml));
+            // The input file is written to the path the parameters name, before the engine is called.
             MainInfoParameters parameters = InputStructureBuilder.BuildMainInfoParameters(_project);
+            InputDocumentBuilder.BuildMainInfoWithCompleteModel(_project.Model, parameters.SystemConfiguration);
             var state = TSolInterface.BuildInitializedMainInfo(parameters);
             if (!state.IsValid())
             {
                 SimpleMessageBox.Show(Properties.Resources.RS_InternerFehler +  state.Code, Properties.Resources.RS_Fehler, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
-            string tempSimulationOutputFile = System.IO.Path.Combine(_project.TempFolder, TSolInterface.TSolResultFileXmlName);
+            string tempSimulationOutputFile = parameters.ResultFile;
             // The output is read from a fixed file in the project's temp folder, so this relies on
             // that file being present after the build above.
             SimulationResults simulationResult = SimulationResultMapper.Load(tempSimulationOutputFile);
