@@ -80,11 +80,10 @@ namespace QuareTix.GeoTSol.Tests.Pages
                 PageHarness.WhenShown("MonatsWerteEingabeView", dialog =>
                 {
                     var grid = (DataGridView)PageHarness.Find(dialog, "GRID_Erzeugerabgabe");
-                    var cellEndEdit = dialog.GetType().GetMethod("GRID_Erzeugerabgabe_CellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     for (int i = 0; i < 12; i++)
                     {
                         grid.Rows[i].Cells[1].Value = "500";
-                        cellEndEdit.Invoke(dialog, new object[] { grid, new DataGridViewCellEventArgs(1, i) });
+                        PageHarness.Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(1, i));
                     }
                     PageHarness.Raise(PageHarness.Find(dialog, "BT_Ok"), "OnClick", EventArgs.Empty);
                 });

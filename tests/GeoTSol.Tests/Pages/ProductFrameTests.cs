@@ -54,8 +54,7 @@ namespace QuareTix.GeoTSol.Tests.Pages
                 var view = new DbProductView();
                 new DbProductPresenter(view, configurator);
                 view.Show();
-                var frames = view.Controls.Find("GRD_Pruefpunkte", true);
-                var grid = (DataGridView)frames.Single();
+                var grid = (DataGridView)PageHarness.Find(view, "GRD_Pruefpunkte");
                 grid.Rows[0].Cells[1].Value = (12.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
                 PageHarness.Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(1, 0));
                 // The limits tab asks for at least four limit points
