@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -37,12 +38,12 @@ namespace QuareTix.GeoTSol
         }
 
         /// <summary>
-        /// Alle Favoriten der Produkttypen, die es in der Datenbank noch gibt.
+        /// Alle Favoriten der Produkttypen, die es in der Datenbank noch gibt, nach Namen geordnet.
         /// </summary>
         public IEnumerable<Product> GetAll()
         {
-            return _repository.GetProducts().Cast<Product>()
-                              .Where(p => _ids.Contains(p.ID) && _productTypes.Contains(p.ProductType)).ToList();
+            return _repository.GetProductsByIDs(new ArrayList(_ids)).Cast<Product>()
+                              .Where(p => _productTypes.Contains(p.ProductType)).OrderBy(p => p.Name, StringComparer.Ordinal).ToList();
         }
 
         /// <summary>
