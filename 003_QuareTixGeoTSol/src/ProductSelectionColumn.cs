@@ -36,7 +36,7 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public string GetGuiText(double siValue)
         {
-            return UnitConvert.ToUserValueWithDecimalPlaces(siValue, GuiUnit, Places, CultureInfo.CurrentCulture);
+            return UnitConvert.ToUserValueWithDecimalPlaces(siValue, Quantity, Places, CultureInfo.CurrentCulture);
         }
     }
 }
