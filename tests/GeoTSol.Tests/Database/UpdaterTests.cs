@@ -13,7 +13,7 @@ namespace QuareTix.GeoTSol.Tests.Database
 {
     public class UpdaterTests
     {
-        private const string Script =
+        internal const string Script =
             "INSERT INTO Common_Products VALUES (X'00000000000000000000000000000040', 1, 'Sole/Wasser - 16', NULL, '2026-02-01 00:00:00', 0, 0, NULL, X'00000000000000000000000000000002')\nGO\n" +
             "INSERT INTO Heatpump_Waermepumpen (ID, EHPAQualityLabelErteiltAm) VALUES (X'00000000000000000000000000000040', '2020-01-01 00:00:00')\nGO\n" +
             "INSERT INTO Heatpump_SoleWasserWaermepumpen (ID) VALUES (X'00000000000000000000000000000040')\nGO\n" +

@@ -30,11 +30,7 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             using (var zip = new ZipFile(package))
             {
                 zip.AddEntry("schedule.txt", "01_produkte.sql\n");
-                zip.AddEntry("01_produkte.sql",
-                    "INSERT INTO Common_Products VALUES (X'00000000000000000000000000000040', 1, 'Sole/Wasser - 16', NULL, '2026-02-01 00:00:00', 0, 0, NULL, X'00000000000000000000000000000002')\nGO\n" +
-                    "INSERT INTO Heatpump_Waermepumpen (ID, EHPAQualityLabelErteiltAm) VALUES (X'00000000000000000000000000000040', '2020-01-01 00:00:00')\nGO\n" +
-                    "INSERT INTO Heatpump_SoleWasserWaermepumpen (ID) VALUES (X'00000000000000000000000000000040')\nGO\n" +
-                    "UPDATE DatabaseUpdates SET MostRecentProductUpdateAt = '2026-02-01 00:00:00'\nGO\n");
+                zip.AddEntry("01_produkte.sql", Database.UpdaterTests.Script);
                 zip.Save();
             }
             var updater = new DatabaseUpdater(Folder);
