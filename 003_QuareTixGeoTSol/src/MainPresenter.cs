@@ -135,7 +135,6 @@ namespace QuareTix.GeoTSol
             _currentPage = page;
             page.IsActive = true;
             page.Activate();
-            page.Update();
             _view.ShowPage(page.View.Display);
             _view.SetHelpTopicID(page.HelpTopicID);
 
