@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using QuareTix.Common;
@@ -210,7 +209,7 @@ namespace QuareTix.GeoTSol
         public void NewSystemSelected(string id, WpMedienTyp medium)
         {
             var model = Model;
-            var standard = LadeStandardModel();
+            var standard = ProjectManager.LoadDefaultModel();
 
             model.WpAnlageInfo = WpAnlagenRepository.CreateAnlage(id, model.WpAnlageInfo.Werte);
             model.WpAnlageInfo.Medium = medium;
@@ -258,14 +257,6 @@ namespace QuareTix.GeoTSol
         {
             Model.KollektorInfo.Werte = (Kollektor)product;
             CheckModel();
-        }
-
-        private static Model LadeStandardModel()
-        {
-            using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(Preferences.DefaultProjectPath))
-            {
-                return ProjectManager.LoadModel(stream);
-            }
         }
 
         #endregion

@@ -216,14 +216,19 @@ namespace QuareTix.GeoTSol
             return model;
         }
 
+        public static Model LoadDefaultModel()
+        {
+            using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(Preferences.DefaultProjectPath))
+            {
+                return LoadModel(stream);
+            }
+        }
+
         public void LoadDefault()
         {
             UnloadCurrentProject();
 
-            using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(Preferences.DefaultProjectPath))
-            {
-                _currentProject = new Project(LoadModel(stream));
-            }
+            _currentProject = new Project(LoadDefaultModel());
         }
 
         /// <summary>
