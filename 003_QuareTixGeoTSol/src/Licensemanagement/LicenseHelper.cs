@@ -33,25 +33,13 @@ namespace QuareTix.GeoTSol.Licensemanagement
         {
             try
             {
-                Required(silent);
+                Halte(SecureLicenseManager.Validate(this, typeof(LicenseHelper), Info(silent)));
                 return true;
             }
             catch (SecureLicenseException)
             {
-                return false;
-            }
-        }
-
-        private void Required(bool silent)
-        {
-            try
-            {
-                Halte(SecureLicenseManager.Validate(this, typeof(LicenseHelper), Info(silent)));
-            }
-            catch (SecureLicenseException)
-            {
                 Halte(null);
-                throw;
+                return false;
             }
         }
 
