@@ -17,7 +17,6 @@ namespace combit.ListLabel14
     internal static class Layout
     {
         private const int Left = 70, Right = LlCore.PageWidth - 70, Breite = Right - Left;
-        private static readonly Font Titel = new Font("Arial", 30, FontStyle.Bold, GraphicsUnit.Pixel);
         private static readonly Font Ueberschrift = new Font("Arial", 22, FontStyle.Bold, GraphicsUnit.Pixel);
         private static readonly Font Zwischen = new Font("Arial", 17, FontStyle.Bold, GraphicsUnit.Pixel);
         private static readonly Font Normal = new Font("Arial", 14, FontStyle.Regular, GraphicsUnit.Pixel);
