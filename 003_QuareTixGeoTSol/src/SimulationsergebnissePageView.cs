@@ -24,6 +24,7 @@ namespace QuareTix.GeoTSol
 		public SimulationsergebnissePageView()
 		{
 			Name = "SimulationsergebnissePageView";
+			AutoScroll = true;
 			_table = new TableLayoutPanel
 			{
 				Location = new Point(20, 70),

@@ -27,6 +27,7 @@ namespace QuareTix.GeoTSol
 		public WirtschaftlichkeitPageView()
 		{
 			Name = "WirtschaftlichkeitPageView";
+			AutoScroll = true;
 			_table = new TableLayoutPanel { Location = new Point(20, 70), AutoSize = true, ColumnCount = 3, BackColor = Color.Transparent };
 			string prozent = Unit.Prozent.Symbol;
 			Heading(Resources.RS_WirtschaftlichkeitAllgemeineParameter);
