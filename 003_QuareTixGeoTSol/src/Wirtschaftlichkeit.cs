@@ -7,8 +7,8 @@ namespace QuareTix.GeoTSol
     public class Wirtschaftlichkeit : IModelCopyable<Wirtschaftlichkeit>
     {
         public int Lebensdauer { get; set; } //Jahre;
-        public double Zinsfuss { get; set; }  // %
-        public double Preissteigerungsrate { get; set; } // %
+        public double Zinsfuss { get; set; }  // Anteil (0.10 = 10 %)
+        public double Preissteigerungsrate { get; set; } // Anteil (0.02 = 2 %)
         /// <summary>
         /// Per watt-second, so it can multiply the simulation energies directly.
         /// </summary>
@@ -17,7 +17,7 @@ namespace QuareTix.GeoTSol
         public double Foerderung { get; set; } // Euro
         public double Kredit { get; set; } // Euro
         public int KreditRueckzahlungJahre { get; set; } 
-        public double Kreditzins { get; set; } // %
+        public double Kreditzins { get; set; } // Anteil (0.10 = 10 %)
         public double WartungskostenProJahr { get; set; } // Euro
         public double SonstBetriebskostenProJahr { get; set; } // Euro
         public string Waehrungssymbol { get; set; }
