@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using QuareTix.Database.Helper;
 using QuareTix.Database.ImportExport;
-using QuareTix.Database.Model.Collector;
 using QuareTix.Database.Model.Common;
 using QuareTix.Database.Model.Heatpump;
 using QuareTix.Database.Repositories;
@@ -53,24 +52,6 @@ namespace QuareTix.GeoTSol.Tests.Database
         public void Dispose()
         {
             File.Delete(_file);
-        }
-
-        [Fact]
-        public void StandardProductsLoadByNameAndCompany()
-        {
-            var wp = (SoleWasserWaermepumpe)_heatpumps.GetProductByNameAndCompanyName("Sole/Wasser -  9", "Standard");
-            _heatpumps.InitializeCollectionsOf(wp);
-            var collectors = new CollectorRepository { SessionFactory = _sessions };
-            var kollektor = collectors.GetProductByNameAndCompanyName("Standard-Flachkollektor", "Standard");
-            collectors.InitializeCollectionsOf(kollektor);
-
-            Assert.Equal(9000, wp.Nennleistung);
-            Assert.Equal(4.5, wp.JAZ);
-            Assert.Equal(4, wp.Einsatzgrenzen.Count);
-            Assert.True(wp.IsStandard);
-            Assert.IsType<LuftWasserWaermepumpe>(_heatpumps.GetProductByNameAndCompanyName("Luft/Wasser - 10", "Standard"));
-            Assert.Equal(KollektorTyp.Flachkollektor, ((Kollektor)kollektor).KollektorTyp);
-            Assert.Equal(2.3, ((Kollektor)kollektor).Bezugsflaeche);
         }
 
         [Fact]

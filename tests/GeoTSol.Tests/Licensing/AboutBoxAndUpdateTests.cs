@@ -1,40 +1,39 @@
 using System.Collections.Generic;
-using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using QuareTix.GeoTSol.Licensemanagement;
+using QuareTix.GeoTSol.Tests.Pages;
 using Xunit;
 
 namespace QuareTix.GeoTSol.Tests.Licensing
 {
     public class AboutBoxAndUpdateTests
     {
-        private class AboutBox : IAboutBoxView
-        {
-            public readonly List<LicenseInfos> Infos = new List<LicenseInfos>();
-            public void SetPresenter(AboutBoxPresenter presenter) { }
-            public void SetPage(AboutBoxSeite page) { }
-            public string ProgrammName { set { } }
-            public Bitmap ProgrammIcon { set { } }
-            public Bitmap Firmenlogo { set { } }
-            public string Copyright { set { } }
-            public IDictionary<string, string> DateiInfos { set { } }
-            public void RefreshRegistrierungsInfos(LicenseInfos infos) { Infos.Add(infos); }
-        }
-
         [Fact]
         public void AboutBoxLicenceActionsEndInTheRefusal()
         {
-            ProgramSetup.Init();
-            var view = new AboutBox();
-            var presenter = new AboutBoxPresenter(view, AboutBoxSeite.Registrieren);
+            using (var h = new PageHarness())
+            {
+                string geoeffnet = null, danach = null;
+                int fehler = 0;
+                PageHarness.WhenShown("AboutBoxView", box =>
+                {
+                    Label lizenz = PageHarness.All(box).OfType<Label>().Single(l => l.Text.Contains("\n"));
+                    geoeffnet = lizenz.Text;
+                    PageHarness.WhenShown("MessageBoxForm", meldung => { fehler++; meldung.Close(); });
+                    foreach (string text in new[] { "Registrierung ändern", "Registrierung löschen", "Aktivieren" })
+                        PageHarness.All(box).OfType<Button>().Single(b => b.Text == text).PerformClick();
+                    danach = lizenz.Text;
+                    box.Close();
+                });
 
-            presenter.RegistrierungAendern();
-            presenter.RegistrierungLoeschen();
-            List<string> boxes = ModalForms.Capture(presenter.Aktivieren);
+                h.Main.ShowAboutbox(AboutBoxSeite.Registrieren);
 
-            Assert.Single(boxes);
-            Assert.Equal(4, view.Infos.Count);
-            Assert.All(view.Infos, infos => Assert.True(infos.IsTrail && !infos.IsActivated && infos.SerialNumber == string.Empty));
-            Assert.False(Preferences.License.Check(true));
+                Assert.Equal(1, fehler);
+                Assert.Equal(geoeffnet, danach);
+                Assert.Equal(string.Empty, danach.Split('\n')[3]);
+                Assert.False(Preferences.License.Check(true));
+            }
         }
 
         [Fact]

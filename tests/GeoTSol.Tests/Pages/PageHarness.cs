@@ -86,6 +86,12 @@ namespace QuareTix.GeoTSol.Tests.Pages
             return Page(position).View.Display;
         }
 
+        /// <summary>The control and all controls below it, for controls without a name.</summary>
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         public static Control Find(Control root, string name)
         {
             return root.Controls.Find(name, true).Single();

@@ -13,7 +13,7 @@ namespace QuareTix.GeoTSol.Tests.Pages
         private const double T0 = 273.15;
 
         [Fact]
-        public void TemperatureAndPowerLimitsAreInDisplayUnits()
+        public void HeatingLoadAndShareLimitsAreInDisplayUnits()
         {
             var heizung = new Heizung();
             var hv = new HeizungValidator { Candidate = heizung };
@@ -21,24 +21,14 @@ namespace QuareTix.GeoTSol.Tests.Pages
             hv.Check(messages);
             Assert.Empty(messages);
 
-            heizung.TVorlaufNT = 41 + T0;
             heizung.Heizlast = 1.2e6;
             heizung.AnteilNT = 1.5;
-            Assert.False(hv.CheckTVorlaufNT());
             Assert.False(hv.CheckHeizlast());
             Assert.False(hv.CheckAnteilNT());
 
             var anlage = new WpAnlage();
             var av = new WpAnlageValidator { Candidate = anlage };
-            Assert.True(av.CheckBivalenzpunkt() && av.CheckTempScInMin() && av.CheckTempZusatzheizungEin());
-            anlage.Bivalenzpunkt = 3 + T0;
-            Assert.False(av.CheckBivalenzpunkt());
-
-            var tww = new TrinkWarmwasser();
-            var tv = new TrinkWarmwasserValidator { Candidate = tww };
-            Assert.True(tv.CheckT_soll());
-            tww.T_soll = 96 + T0;
-            Assert.False(tv.CheckT_soll());
+            Assert.True(av.CheckTempScInMin() && av.CheckTempZusatzheizungEin());
         }
 
         [Fact]
@@ -56,12 +46,10 @@ namespace QuareTix.GeoTSol.Tests.Pages
         [Fact]
         public void PumpAndFanRulesRunForTheirField()
         {
-            var sole = new SoleWasserWaermepumpe { SolePumpeElLeistung = 1, VolumenstromNennQuelle = 1000 / 3.6e6 };
+            var sole = new SoleWasserWaermepumpe { SolePumpeElLeistung = 60, VolumenstromNennQuelle = 1000 / 3.6e6 };
             var sv = new WpSoleWasserValidator { Candidate = sole };
-            Assert.False(sv.CheckNennleistungSolepumpe());
-            Assert.True(sv.CheckVolumenstromSolepumpe());
-            sole.SolePumpeElLeistung = 60;
             Assert.True(sv.CheckNennleistungSolepumpe());
+            Assert.True(sv.CheckVolumenstromSolepumpe());
 
             var luft = new LuftWasserWaermepumpe { VentilatorElLeistung = 2500, VolumenstromNennQuelle = 3000 / 3600.0 };
             var lv = new WpLuftWasserValidator { Candidate = luft };

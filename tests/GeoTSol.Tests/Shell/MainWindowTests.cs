@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QuareTix.Common;
 using QuareTix.GeoTSol.Database;
+using QuareTix.GeoTSol.Tests.Pages;
 using Xunit;
 
 namespace QuareTix.GeoTSol.Tests.Shell
@@ -55,16 +56,11 @@ namespace QuareTix.GeoTSol.Tests.Shell
             return path;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         [Fact]
         public void MainWindowOpensOnTheStartPage()
         {
             Assert.True(_form.Visible);
-            Assert.IsType<StartseitePageView>(All(_form).OfType<PageView>().Single());
+            Assert.IsType<StartseitePageView>(PageHarness.All(_form).OfType<PageView>().Single());
             Assert.Equal(Preferences.ProgramNameGui + " - " + "Neues Projekt", _form.Text);
         }
 
@@ -148,7 +144,7 @@ namespace QuareTix.GeoTSol.Tests.Shell
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList())
                 {
                     asked.Add(box.Text);
-                    All(box).OfType<Button>().ElementAt(answer).PerformClick();
+                    PageHarness.All(box).OfType<Button>().ElementAt(answer).PerformClick();
                 }
             };
             timer.Start();
@@ -167,6 +163,33 @@ namespace QuareTix.GeoTSol.Tests.Shell
             {
                 timer.Stop();
             }
+        }
+
+        [Fact]
+        public void OptionsTakenWithOkAreSavedAndShownAgainCancelKeepsNothing()
+        {
+            var menu = ((MenuStrip)_form.Controls["MenuStrip_MainMenu"]).Items["MNU_Optionen"] as ToolStripMenuItem;
+            var optionen = Path.Combine(Preferences.GeoTSOLUserFolder, "Optionen.xml");
+            string bearbeiter = "Bearbeiter " + Guid.NewGuid().ToString("N"), gezeigt = null;
+            PageHarness.WhenShown("OptionsView", form =>
+            {
+                PageHarness.All(form).OfType<TextBox>().First().Text = bearbeiter;
+                ((Button)form.AcceptButton).PerformClick();
+            });
+            menu.DropDownItems["MI_Benutzerdaten"].PerformClick();
+            Assert.Contains(bearbeiter, File.ReadAllText(optionen));
+
+            PageHarness.WhenShown("OptionsView", form =>
+            {
+                TextBox feld = PageHarness.All(form).OfType<TextBox>().First();
+                gezeigt = feld.Text;
+                feld.Text = "Verworfen";
+                ((Button)form.CancelButton).PerformClick();
+            });
+            menu.DropDownItems["MI_Benutzerdaten"].PerformClick();
+            Assert.Equal(bearbeiter, gezeigt);
+            Assert.Equal(bearbeiter, Preferences.Options.Bearbeiter);
+            Assert.DoesNotContain("Verworfen", File.ReadAllText(optionen));
         }
     }
 }
