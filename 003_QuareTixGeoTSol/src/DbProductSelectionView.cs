@@ -239,12 +239,13 @@ namespace QuareTix.GeoTSol
 			}
 			set
 			{
-				// Every row whose ID matches gets selected. Because MultiSelect is false, at most
-				// one row stays selected. If no row matches, the selection is left unchanged.
+				// The row whose ID matches gets selected and all others unselected: Mono keeps row 0
+				// selected despite MultiSelect false. If no row matches, the selection is left unchanged.
 				for (var idx = 0; idx < GRID_Products.Rows.Count; idx++)
 				{
 					if (value.Equals(new Guid(GRID_Products.Rows[idx].Cells["ID"].Value.ToString())))
 					{
+						GRID_Products.ClearSelection();
 						GRID_Products.Rows[idx].Selected = true;
 					}
 				}
@@ -1047,8 +1048,8 @@ namespace QuareTix.GeoTSol
 			resources.ApplyResources(splitContainer1, "splitContainer1");
 			splitContainer1.Name = "splitContainer1";
 			splitContainer1.Panel1.Controls.Add(splitContainer2);
-			splitContainer1.Panel2.Controls.Add(tableLayoutPanel2);
 			splitContainer1.Panel2.Controls.Add(GRID_Products);
+			splitContainer1.Panel2.Controls.Add(tableLayoutPanel2);
 			// 
 			// splitContainer2
 			// 

@@ -93,8 +93,8 @@ namespace QuareTix.GeoTSol
             for (int nr = 1; nr <= 6; nr++)
             {
                 bool vorhanden = nr <= punkte.Count;
-                _view.SetTGrenzQuelle(nr, vorhanden ? TemperaturAnzeige(punkte[nr - 1].TGrenzQuelle) : String.Empty);
-                _view.SetTGrenzSenke(nr, vorhanden ? TemperaturAnzeige(punkte[nr - 1].TGrenzSenke) : String.Empty);
+                _view.SetTGrenzQuelle(nr, vorhanden ? TemperaturAnzeige(punkte[nr - 1].TGrenzQuelle) : nr <= _view.AnzahlTGrenzPunkte ? _view.GetTGrenzQuelle(nr) : String.Empty);
+                _view.SetTGrenzSenke(nr, vorhanden ? TemperaturAnzeige(punkte[nr - 1].TGrenzSenke) : nr <= _view.AnzahlTGrenzPunkte ? _view.GetTGrenzSenke(nr) : String.Empty);
                 _view.SetTGrenzQuelle_Valid(nr, !(nr <= _view.AnzahlTGrenzPunkte) || vorhanden);
                 _view.SetTGrenzSenke_Valid(nr, !(nr <= _view.AnzahlTGrenzPunkte) || vorhanden);
             }

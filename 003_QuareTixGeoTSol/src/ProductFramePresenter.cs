@@ -69,6 +69,7 @@ namespace QuareTix.GeoTSol
 
         public override void ShowProduct()
         {
+            _view.SuspendEvents();
             _view.UserDefined = Product.Userdefined;
 
             _view.Name = Product.Name;
@@ -78,6 +79,7 @@ namespace QuareTix.GeoTSol
             _view.Company = Product.Company.ID;
             _view.CompanyInternetUrl = Product.Company.Webseite;
             _view.Description = Product.Description;
+            _view.ResumeEvents();
         }
 
         public override void ReadProduct()

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using QuareTix.Database.Model.Common;
 using QuareTix.Database.Model.Heatpump;
@@ -62,6 +63,19 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             Find<CheckBox>(_view, "CHK_OnlyUserDefinedProducts").Checked = true;
             var grid = Find<DataGridView>(_view, "GRID_Products");
             Assert.Equal(copy.ID.ToString(), grid.Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value);
+        }
+
+        [Fact]
+        public void CopySavedWithAFifthLimitPointTypedIn()
+        {
+            var copy = CopyWithDialog(form =>
+            {
+                Find<UltraNumericEditor>(form, "NUM_AnzahlTGrenzPunkte").Value = 5;
+                PageHarness.Enter(form, "TXT_TGrenzQuelle_5", "-8");
+                PageHarness.Enter(form, "TXT_TGrenzSenke_5", "58");
+            });
+            Heatpumps.InitializeCollectionsOf(copy);
+            Assert.Equal(5, copy.Einsatzgrenzen.Count);
         }
 
         [Fact]

@@ -12,6 +12,7 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
     public class ProductSelectionTests : ProductDialogFixture
     {
         private static readonly Guid SoleWasser9 = new Guid("00000000-0000-0000-0000-000000000010");
+        private static readonly Guid SoleWasser12 = new Guid("00000000-0000-0000-0000-000000000014");
 
         private DbProductSelectionView _view;
         private DbProductSelectionPresenter _presenter;
@@ -85,6 +86,15 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             _presenter.ViewCloseOkRequest();
             Assert.Equal(SoleWasser9, _presenter.SelectedProduct.ID);
             Assert.False(_view.Visible);
+        }
+
+        [Fact]
+        public void OpensOnTheChosenProductWithJustItsRowSelected()
+        {
+            // Not the first row of its company's list
+            OpenHeatpumps(SoleWasser12, true);
+            Assert.Equal(SoleWasser12.ToString(), Grid.SelectedRows.Cast<DataGridViewRow>().Single().Cells["ID"].Value);
+            Assert.True(Find<Control>(_view, "BTN_Ok").Enabled);
         }
     }
 }
