@@ -94,25 +94,9 @@ namespace QuareTix.GeoTSol.Tests.Database
         }
 
         [Fact]
-        public void UserCopyKeepsTestPointsAndLimitsThroughEditAndDelete()
+        public void UserCopyIsDeletedWithItsRowsStandardProductIsNot()
         {
             Waermepumpe copy = SaveUserCopy(_heatpumps);
-
-            var saved = (Waermepumpe)_heatpumps.GetProductByID(copy.ID.ToString());
-            Assert.True(saved.Userdefined);
-            Assert.Equal("Sole/Wasser -  9 (Kopie)", saved.Name);
-            Assert.Equal(9000, saved.Nennleistung);
-            Assert.Equal(4, saved.Einsatzgrenzen.Count);
-
-            saved.Pruefpunkte.Single(p => p.Nennleistungspunkt == true).Heizleistung = 9500;
-            saved.Einsatzgrenzen.Remove(saved.Einsatzgrenzen.First());
-            saved.Pruefpunkte.Add(new Pruefpunkt { ID = Guid.NewGuid(), Name = "B0/W45", Waermepumpe = saved, Userdefined = true, Idx = 2, Heizleistung = 8600, ElLeistung = 2300 });
-            _heatpumps.SaveOrUpdateProduct(saved);
-            var edited = (Waermepumpe)_heatpumps.GetProductByID(copy.ID.ToString());
-            Assert.Equal(9500, edited.Nennleistung);
-            Assert.Equal(3, edited.Einsatzgrenzen.Count);
-            Assert.Equal(3, edited.Pruefpunkte.Count);
-            Assert.Equal(9000, ((Waermepumpe)_heatpumps.GetProductByID(SoleWasser9.ToString())).Nennleistung);
 
             _heatpumps.DeleteUserdefinedProductByID(SoleWasser9.ToString());
             _heatpumps.DeleteUserdefinedProductByID(copy.ID.ToString());

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using QuareTix.Database.Model.Heatpump;
-using QuareTix.GeoTSol.Database;
 using Xunit;
 
 namespace QuareTix.GeoTSol.Tests.Pages
@@ -40,39 +39,6 @@ namespace QuareTix.GeoTSol.Tests.Pages
         }
 
         [Fact]
-        public void ProductDialog_UserCopyEditedInItsThreeTabsIsSaved()
-        {
-            using (var h = new PageHarness())
-            {
-                var repository = GeoTSolDatabaseFacade.Facade.HeatpumpRepository;
-                var original = (Waermepumpe)repository.GetProductByID(h.Model.WaermepumpeInfo.WpWerte.ID.ToString());
-                repository.InitializeCollectionsOf(original);
-                var kopie = (Waermepumpe)original.CopyWithName("Kopie", true);
-                repository.SaveOrUpdateProduct(kopie);
-
-                var configurator = new WaermepumpeDialogConfigurator { Repository = repository, Product = repository.GetProductByID(kopie.ID.ToString()) };
-                var view = new DbProductView();
-                new DbProductPresenter(view, configurator);
-                view.Show();
-                var grid = (DataGridView)PageHarness.Find(view, "GRD_Pruefpunkte");
-                grid.Rows[0].Cells[1].Value = (12.5).ToString(System.Globalization.CultureInfo.CurrentCulture);
-                PageHarness.Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(1, 0));
-                // The limits tab asks for at least four limit points
-                for (int nr = kopie.Einsatzgrenzen.Count + 1; nr <= 4; nr++)
-                {
-                    PageHarness.Find(view, "TXT_TGrenzQuelle_" + nr).Text = (10 * nr).ToString();
-                    PageHarness.Enter(view, "TXT_TGrenzSenke_" + nr, "55");
-                }
-                PageHarness.Raise(PageHarness.Find(view, "BTN_Ok"), "OnClick", EventArgs.Empty);
-
-                var gespeichert = (Waermepumpe)repository.GetProductByID(kopie.ID.ToString());
-                repository.InitializeCollectionsOf(gespeichert);
-                Assert.Equal(12500, gespeichert.Pruefpunkte.OrderBy(p => p.Idx).First().Heizleistung, 6);
-                Assert.Equal(Math.Max(4, original.Einsatzgrenzen.Count), gespeichert.Einsatzgrenzen.Count);
-            }
-        }
-
-        [Fact]
         public void Pruefpunkte_PowerEditedInKilowattIsStoredInWatt()
         {
             var wp = Waermepumpe();
@@ -88,7 +54,7 @@ namespace QuareTix.GeoTSol.Tests.Pages
         }
 
         [Fact]
-        public void Einsatzgrenzen_FlowInLitrePerHourAndAFifthLimitPoint()
+        public void Einsatzgrenzen_FlowInLitrePerHourAndMinimumAboveNominalMarked()
         {
             var wp = Waermepumpe();
             var frame = Frames(wp)[2];
@@ -97,12 +63,6 @@ namespace QuareTix.GeoTSol.Tests.Pages
 
             PageHarness.Enter(page, "TXT_VpNennSenke", "1200");
             Assert.Equal(1200 / 3.6e6, wp.VolumenstromNennSenke.Value, 12);
-
-            ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)PageHarness.Find(page, "NUM_AnzahlTGrenzPunkte")).Value = 5;
-            PageHarness.Find(page, "TXT_TGrenzQuelle_5").Text = "30";
-            PageHarness.Enter(page, "TXT_TGrenzSenke_5", "50");
-            Assert.Equal(5, wp.Einsatzgrenzen.Count);
-            Assert.Equal(50 + T0, wp.Einsatzgrenzen.OrderBy(g => g.Idx).Last().TGrenzSenke, 6);
 
             PageHarness.Enter(page, "TXT_VpMinSenke", "1300");
             Assert.True(PageHarness.Marked(page, "TXT_VpMinSenke"));

@@ -48,6 +48,10 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             {
                 tabs = Find<UltraTabControl>(form, "TABS_Frames").Tabs.Count;
                 Find<TextBox>(form, "TXT_VpNennQuelle").Text = "2500";
+                // A fifth limit point, typed field by field
+                Find<UltraNumericEditor>(form, "NUM_AnzahlTGrenzPunkte").Value = 5;
+                PageHarness.Enter(form, "TXT_TGrenzQuelle_5", "-8");
+                PageHarness.Enter(form, "TXT_TGrenzSenke_5", "58");
             });
 
             Assert.Equal(3, tabs);
@@ -56,26 +60,13 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             Assert.StartsWith("Sole-Medium/Wasser -  9 (", copy.Name);
             Heatpumps.InitializeCollectionsOf(copy);
             Assert.Equal(2500 / 3.6e6, copy.VolumenstromNennQuelle.Value, 9);
-            Assert.Equal(4, copy.Einsatzgrenzen.Count);
+            Assert.Equal(5, copy.Einsatzgrenzen.Count);
             Assert.Equal(2, copy.Pruefpunkte.Count);
             Assert.True(_presenter.FavoriteExists(copy.ID));
 
             Find<CheckBox>(_view, "CHK_OnlyUserDefinedProducts").Checked = true;
             var grid = Find<DataGridView>(_view, "GRID_Products");
             Assert.Equal(copy.ID.ToString(), grid.Rows.Cast<DataGridViewRow>().Single().Cells["ID"].Value);
-        }
-
-        [Fact]
-        public void CopySavedWithAFifthLimitPointTypedIn()
-        {
-            var copy = CopyWithDialog(form =>
-            {
-                Find<UltraNumericEditor>(form, "NUM_AnzahlTGrenzPunkte").Value = 5;
-                PageHarness.Enter(form, "TXT_TGrenzQuelle_5", "-8");
-                PageHarness.Enter(form, "TXT_TGrenzSenke_5", "58");
-            });
-            Heatpumps.InitializeCollectionsOf(copy);
-            Assert.Equal(5, copy.Einsatzgrenzen.Count);
         }
 
         [Fact]
