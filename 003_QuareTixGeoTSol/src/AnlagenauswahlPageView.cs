@@ -225,11 +225,12 @@ namespace QuareTix.GeoTSol
 
         /// <summary>
         /// The SelectedRows count can be zero, for example while the rows are cleared, so the guard
-        /// avoids indexing an empty collection.
+        /// avoids indexing an empty collection. Only the user's choice on the shown page counts: under
+        /// Mono the grid selects row 0 itself when the page leaves or enters the main window.
         /// </summary>
         private void DGV_Anlagen_SelectionChanged(object sender, EventArgs e)
         {
-            if (!EventsAllowed)
+            if (!EventsAllowed || Parent == null || ActiveControl != DGV_Anlagen)
                 return;
 
             if (DGV_Anlagen.SelectedRows.Count == 0)

@@ -159,8 +159,9 @@ namespace QuareTix.GeoTSol
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void RemoveMeteoFileNode(XmlDocument xmlDoc)
         {
+            // The old MeteoInfo goes with its file path; AddMeteoDataBase64 appended the new one.
             var meteodata = xmlDoc.DocumentElement.SelectSingleNode(TagMeteoinfo);
-            meteodata.RemoveChild(meteodata.SelectSingleNode(TagKlimadatenDateipfad));
+            xmlDoc.DocumentElement.RemoveChild(meteodata);
         }
 
         /// <summary>

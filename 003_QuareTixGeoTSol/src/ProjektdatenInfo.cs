@@ -76,13 +76,14 @@ namespace QuareTix.GeoTSol
         #endregion
 
         /// <summary>
-        /// Ordinal, case-sensitive comparison of every field; a null field on this side throws.
+        /// Ordinal, case-sensitive comparison of every field but the temp folder name, which is no
+        /// user input; a null field on this side throws.
         /// </summary>
         public bool UIEquals(ProjektdatenInfo other)
         {
             if (ReferenceEquals(null, other)) return false;
             if (ReferenceEquals(this, other)) return true;
-            return Werte.Projekttitel.Equals(other.Werte.Projekttitel) && Werte.Angebotsnummer.Equals(other.Werte.Angebotsnummer) && Werte.Kundenname.Equals(other.Werte.Kundenname) && Werte.Anlagenstandort.Equals(other.Werte.Anlagenstandort) && Werte.Projektbeschreibung.Equals(other.Werte.Projektbeschreibung) && Werte.Kundenadresse.Equals(other.Werte.Kundenadresse) && Werte.TempFoldername.Equals(other.Werte.TempFoldername);
+            return Werte.Projekttitel.Equals(other.Werte.Projekttitel) && Werte.Angebotsnummer.Equals(other.Werte.Angebotsnummer) && Werte.Kundenname.Equals(other.Werte.Kundenname) && Werte.Anlagenstandort.Equals(other.Werte.Anlagenstandort) && Werte.Projektbeschreibung.Equals(other.Werte.Projektbeschreibung) && Werte.Kundenadresse.Equals(other.Werte.Kundenadresse);
         }
     }
 

@@ -27,7 +27,12 @@ namespace QuareTix.GeoTSol.Tests.Pages
             public void AddNavigationButtons(NavigationButtons bp) { }
             public void SetLanguageMenu(IEnumerable<Localization> sprachen) { }
             public void SetLanguage(Localization locale) { }
-            public void ShowPage(UserControl page) { Controls.Add(page); }
+            public void ShowPage(UserControl page)
+            {
+                // As the main window: the former page leaves before the new one comes in.
+                Controls.OfType<PageView>().ToList().ForEach(Controls.Remove);
+                Controls.Add(page);
+            }
             public void SetMainFormText(string text) { }
             public void SetLetzteProjekte(List<string> projekte) { }
             public void SetHelpTopicID(string topicID) { }

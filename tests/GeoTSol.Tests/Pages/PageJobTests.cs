@@ -59,6 +59,37 @@ namespace QuareTix.GeoTSol.Tests.Pages
         }
 
         [Fact]
+        public void Anlagenauswahl_SystemChosenInTheListStaysWhenLeavingThePage()
+        {
+            using (var h = new PageHarness())
+            {
+                // List mode; the next harness reads the options anew.
+                Preferences.Options.ShowSystemsAsList = true;
+                try
+                {
+                    var page = h.Show(AnlagenauswahlPageID);
+                    // The window shows, so that the list can take the focus.
+                    page.FindForm().Show();
+                    var liste = (DataGridView)PageHarness.Find(page, "DGV_Anlagen");
+                    // A click focuses the list and selects the row.
+                    liste.Focus();
+                    liste.CurrentCell = liste[1, 4];
+                    Assert.Equal("WPA 5", h.Model.WpAnlageInfo.ID);
+
+                    h.Show(HeizungPageID);
+                    h.Show(AnlagenauswahlPageID);
+                    h.Show(HeizungPageID);
+
+                    Assert.Equal("WPA 5", h.Model.WpAnlageInfo.ID);
+                }
+                finally
+                {
+                    Preferences.Options.ShowSystemsAsList = false;
+                }
+            }
+        }
+
+        [Fact]
         public void Heizung_FlowTemperatureInKelvin()
         {
             using (var h = new PageHarness())

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 using QuareTix.Common;
 using QuareTix.GeoTSol.Database;
 using Xunit;
@@ -29,6 +32,7 @@ namespace QuareTix.GeoTSol.Tests.Shell
             Preferences.Localization = new Localization { TwoLetterCode = "de", HelpFile = "", ManualFile = "", LicensingprovisionsFile = "" };
             FileHelper.CopyIfNotExists(Preferences.InstallationDatabasePath, Preferences.DatabasePath);
             GeoTSolDatabaseFacade.Init(Preferences.DatabasePath);
+            typeof(Program).GetMethod("LoadTSolInterfaceLibraries", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 
             _form = (Form)Activator.CreateInstance(typeof(MainPresenter).Assembly.GetType("QuareTix.GeoTSol.MainView"), true);
             _presenter = new MainPresenter((IMainView)_form, null);
@@ -53,6 +57,22 @@ namespace QuareTix.GeoTSol.Tests.Shell
                 manager.SaveAs(path);
             }
             return path;
+        }
+
+        private ProjectManager Manager
+        {
+            get { return (ProjectManager)typeof(MainPresenter).GetField("_projectManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_presenter); }
+        }
+
+        /// <summary>Shows every page as the user does: the start page, then "Weiter" while it leads on.</summary>
+        private void ShowEveryPage()
+        {
+            var weiter = (Button)_form.Controls.Find("btnNext", true).Single();
+            ((Button)_form.Controls.Find("BTN_Startseite", true).Single()).PerformClick();
+            while (weiter.Enabled)
+            {
+                weiter.PerformClick();
+            }
         }
 
         private static IEnumerable<Control> All(Control parent)
@@ -88,6 +108,54 @@ namespace QuareTix.GeoTSol.Tests.Shell
         }
 
         [Fact]
+        public void OpenConvertsAVersion1ProjectWithItsClimateData()
+        {
+            // The climate file the project names: the default one under another location name
+            var klima = Convert.FromBase64String(ProjectManager.LoadDefaultModel().MeteoInfo.Werte.MeteoDatenBase64);
+            klima[0] = 9;
+            Encoding.ASCII.GetBytes("Sonnenweg").CopyTo(klima, 1);
+            var klimadatei = Path.Combine(_folder, "Sonnenweg.wbv");
+            File.WriteAllBytes(klimadatei, klima);
+            // A version-1 model: no version, a Vorauswahl, the heating type, the azimuth, the climate file's path, no currency
+            var doc = new XmlDocument();
+            using (var stream = typeof(MainPresenter).Assembly.GetManifestResourceStream(Preferences.DefaultProjectPath))
+            {
+                doc.Load(stream);
+            }
+            var model = doc.DocumentElement;
+            model.RemoveAttribute("version");
+            model.AppendChild(doc.CreateElement("Vorauswahl"));
+            var heizung = model["HeizungInfo"]["Werte"];
+            foreach (var tag in new[] { "AnteilNT", "TVorlaufNT", "TRuecklaufNT", "TVorlaufHT", "TRuecklaufHT" })
+            {
+                heizung.RemoveChild(heizung[tag]);
+            }
+            heizung.AppendChild(doc.CreateElement("HeizungsTyp")).InnerText = "NiederUndHochtemperatur";
+            var kollektorkreis = model["KollektorkreisInfo"]["Werte"];
+            kollektorkreis.RemoveChild(kollektorkreis["Ausrichtung"]);
+            kollektorkreis.AppendChild(doc.CreateElement("Azimut")).InnerText = "0.5";
+            var wirtschaftlichkeit = model["WirtschaftlichkeitInfo"]["Werte"];
+            wirtschaftlichkeit.RemoveChild(wirtschaftlichkeit["Waehrungssymbol"]);
+            model["MeteoInfo"].RemoveAll();
+            model["MeteoInfo"].AppendChild(doc.CreateElement("KlimadatenDateipfad")).InnerText = klimadatei;
+            var path = Path.Combine(_folder, "Version1" + Preferences.ProjectExtension);
+            using (var zip = new Ionic.Zip.ZipFile(path))
+            {
+                zip.AddEntry("model.xml", doc.OuterXml);
+                zip.Save();
+            }
+
+            _presenter.LoadProjectRequest(path);
+
+            Assert.EndsWith(" - Version1", _form.Text);
+            var geladen = Manager.Project.Model;
+            Assert.Equal(Convert.ToBase64String(klima), geladen.MeteoInfo.Werte.MeteoDatenBase64);
+            Assert.Equal("Sonnenweg", geladen.MeteoInfo.Werte.Standort);
+            Assert.Equal(0.8, geladen.HeizungInfo.Werte.AnteilNT, 6);
+            Assert.Equal(0.5 + Math.PI, geladen.KollektorkreisInfo.Werte.Ausrichtung, 6);
+        }
+
+        [Fact]
         public void SaveWritesTheOpenProjectBack()
         {
             var path = MakeProject("Gespeichert");
@@ -105,6 +173,33 @@ namespace QuareTix.GeoTSol.Tests.Shell
                 stream.Position = 0;
                 Assert.Equal(Preferences.CurrencySymbol, ProjectManager.LoadModel(stream).WirtschaftlichkeitInfo.Werte.Waehrungssymbol);
             }
+        }
+
+        [Fact]
+        public void ProjectSavedAsAndShownOnEveryPageWithoutInputIsNotUnsaved()
+        {
+            // Opened and shown on every page, where the simulation's results count as a change, then saved as
+            // (what Datei > Speichern unter does behind its dialog)
+            var path = MakeProject("Angesehen");
+            _presenter.LoadProjectRequest(path);
+            ShowEveryPage();
+            Manager.SaveAs(path);
+
+            ShowEveryPage();
+
+            // Quitting asks nothing; a question would be answered No.
+            var asked = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != _form && f.Visible).ToList().ForEach(box =>
+            {
+                asked.Add(box.Text);
+                All(box).OfType<Button>().ElementAt(1).PerformClick();
+            });
+            timer.Start();
+            _form.Close();
+            timer.Stop();
+            Assert.Empty(asked);
+            Assert.True(_form.IsDisposed);
         }
 
         [Fact]
