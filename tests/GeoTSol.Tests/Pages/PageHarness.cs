@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using QuareTix.Common;
 using QuareTix.GeoTSol.Database;
 using QuareTix.GeoTSol.Simulation;
 
@@ -39,13 +40,17 @@ namespace QuareTix.GeoTSol.Tests.Pages
             public void Translate() { }
         }
 
-        private static string _datenbank;
+        private static bool _begonnen;
         private readonly Fenster _fenster = new Fenster();
         public readonly MainPresenter Main;
 
         public PageHarness()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "pages-user"));
+            // Each run starts from an empty user folder.
+            var benutzer = Path.Combine(Path.GetTempPath(), "pages-user");
+            if (!_begonnen && Directory.Exists(benutzer))
+                Directory.Delete(benutzer, true);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", benutzer);
             Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
             Preferences.Init(AppDomain.CurrentDomain.BaseDirectory, new string[0]);
             // The options are read before the language lookup, which ends at the hidden language table;
@@ -57,12 +62,12 @@ namespace QuareTix.GeoTSol.Tests.Pages
             TSolInterface.ExecutionPath = dir;
             TSolInterface.LoadTSolInterfaceLibrary(Path.Combine(dir, "Lib64", "tsol-simulation.dll"));
             TSolInterface.LoadLibraries(dir, Path.Combine(dir, "Lib64", "tsol-visual.dll"), Path.Combine(dir, "Export"), Preferences.MeteoFolder, Path.Combine(dir, "Import"));
-            // The product database as Program opens it, on a copy of the built one
-            if (_datenbank == null)
+            // The product database placed in the user folder and opened as Program does at its start
+            if (!_begonnen)
             {
-                _datenbank = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N") + ".sdf");
-                File.Copy(Path.Combine(dir, "GeoTSol.sdf"), _datenbank);
-                GeoTSolDatabaseFacade.Init(_datenbank);
+                _begonnen = true;
+                FileHelper.CopyIfNotExists(Preferences.InstallationDatabasePath, Preferences.DatabasePath);
+                GeoTSolDatabaseFacade.Init(Preferences.DatabasePath);
             }
             Main = new MainPresenter(_fenster, null);
             // As the main window does when it opens: the model is checked and the start page shown.
