@@ -123,6 +123,8 @@ namespace QuareTix.GeoTSol
             DGV_Anlagen.Visible = false;
             PNL_AnlagenSymbole.Visible = true;
 
+            // Rebuilt from the top: rebuilt while scrolled, Mono lays all tiles into the first row.
+            PNL_AnlagenSymbole.AutoScrollPosition = Point.Empty;
             PNL_AnlagenSymbole.SuspendLayout();
             PNL_AnlagenSymbole.Controls.Clear();
 
