@@ -633,7 +633,7 @@ int CheckSystem(const char *tmpl, const char *cfg, const char *res, char *err)
 			rc = 6004; set_err(err, "Die Wärmepumpe ist für den monovalenten Betrieb zu klein.", NULL);
 		}
 		else if (!nenn) { rc = 6005; set_err(err, "Die Wärmepumpe hat keinen Nennleistungsprüfpunkt.", NULL); }
-		else if (s.anteilNT < 1 && !s.radiatoren) { rc = 6020; set_err(err, "Die Anlage ist nicht für Radiatoren geeignet: der Niedertemperaturanteil muss 100 % sein.", NULL); }
+		else if (s.anteilNT < 1 && !s.radiatoren) { rc = 6020; set_err(err, "Die Anlage ist nicht für Radiatoren geeignet: der Niedertemperaturanteil muss 100 %% sein.", NULL); }
 	}
 	uselocale(old);
 	return rc;
