@@ -174,7 +174,7 @@ namespace QuareTix.GeoTSol
                 // choice.
                 SuspendEvents();
 
-                DGV_Anlagen[IdColumnIndex, 0].Selected = false;
+                DGV_Anlagen.ClearSelection();
                 foreach (DataGridViewRow row in DGV_Anlagen.Rows)
                 {
                     if (row.Cells[IdColumnIndex].Value.Equals(_currentSystem.ID))
