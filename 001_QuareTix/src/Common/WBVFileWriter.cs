@@ -38,8 +38,7 @@ namespace QuareTix.Common
         }
 
         /// <summary>
-        /// Overwrites the file's first bytes with the whole 107637-byte buffer, not just the
-        /// header, so the hourly data is replaced as well.
+        /// Overwrites only the file's first 2517 header bytes, so the hourly data is kept.
         /// </summary>
         public void Write(string file, IWbvHeader header)
         {
@@ -47,7 +46,7 @@ namespace QuareTix.Common
 
             using (BinaryWriter b = new BinaryWriter(new FileStream(file, FileMode.Open)))
             {
-                b.Write(bHeader);
+                b.Write(bHeader, 0, HeaderSize);
             }
 
         }
