@@ -120,8 +120,13 @@ namespace QuareTix.MeteoSynModul {
         private void WbvCreated(object sender, RunWorkerCompletedEventArgs e) 
         {
             _splash.Visible = false;
+            if(e.Error != null)
+            {
+                log.Error("CreateWbvInBackground failed", e.Error);
+                DomainEvents.Raise(new Notice {Message = Properties.Resources.InterpolationPresenter_CreateWbvInBackground_Klimadaten_konnten_nicht_erzeugt_werden_});
+            }
             // The error flag is checked first, and reading it also resets it for the next run.
-            if(NoErrorOcurred() && _newLocation != null) 
+            if(NoErrorOcurred() && e.Error == null && _newLocation != null) 
             {
                 string country = _newLocation.Country;
                 SetSelectedCountry(country);
@@ -262,7 +267,7 @@ namespace QuareTix.MeteoSynModul {
 
         private void SearchSuccess(object sender, RunWorkerCompletedEventArgs e) 
         {
-            if (_postalCodeSearchResult != null) {
+            if (e.Error == null && _postalCodeSearchResult != null) {
                 // A fresh ID lets SelectedLocation find this result.
                 _postalCodeSearchResult.ID = Guid.NewGuid();
                 _foundLocations = new List<ILocation> {
@@ -320,7 +325,7 @@ namespace QuareTix.MeteoSynModul {
         {
             // _foundLocations holds the last city search, or a postal code result if that ran
             // later.
-            if(_foundLocations != null && _foundLocations.Count > 0) {
+            if(e.Error == null && _foundLocations != null && _foundLocations.Count > 0) {
                 _mapApi.RemoveAllMarker()
                        .SetMarkerFor(_foundLocations)
                        .CenterMap();
