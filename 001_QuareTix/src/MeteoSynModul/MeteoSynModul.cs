@@ -409,6 +409,14 @@ namespace QuareTix.MeteoSynModul
             ICitiesModel _cm = MeteoIoC.Resolve<ICitiesModel>();
             if (_cm.SelectedLocationsIsChanged) {
                 var loc = _cm.SelectedLocationHolder;
+                if (e.Error != null || !File.Exists(loc.FileName)) {
+                    if (e.Error != null) {
+                        log.Error("wbv creation failed", e.Error);
+                        MessageContainer.Text = e.Error.Message;
+                    }
+                    _splash.Close();
+                    return;
+                }
                 _meteoSynApi.WriteSelectedLocation(loc);
                 _meteoSynApi.SetLastSelectionOk();
                 _splash.Close();
