@@ -137,8 +137,8 @@ namespace QuareTix.MeteoSynModul
         public string GetDestinationFileName(string sourceFileName, string destinationPath)
         {
             var reader = new WbvHeaderReader();
-            reader.GetHeader(sourceFileName);
-            var location = WbvLocationMapper.WbvToLocation(reader);
+            var header = reader.GetHeader(sourceFileName);
+            var location = WbvLocationMapper.WbvToLocation(header);
             if (location.Country != null)
             {
                 var countryPath = Path.Combine(destinationPath, location.Country.ToUpper());
