@@ -44,7 +44,7 @@ namespace QuareTix.Database.Helper
 
         // Search for old column: updateFromServerAt
         var cmd = con.CreateCommand();
-        cmd.CommandText = "SELECT count(*) FROM INFORMATION_SCHEMA.columns where upper(table_name) = upper('DatabaseUpdate') and upper(column_name) = upper('updateFromServerAt')";
+        cmd.CommandText = "SELECT count(*) FROM INFORMATION_SCHEMA.columns where upper(table_name) = upper('DatabaseUpdates') and upper(column_name) = upper('updateFromServerAt')";
         var rs = cmd.ExecuteResultSet(ResultSetOptions.Scrollable);
         rs.ReadFirst();
         // Count is 1 only if the old column exists; then it is replaced by two datetime columns.
@@ -52,9 +52,9 @@ namespace QuareTix.Database.Helper
         rs.Close();
         if (!result) return; // Not migration
         // Drop and add new columns
-        DropColumns(con, "DatabaseUpdate", "updateFromServerAt");
-        AddColumns(con, "DatabaseUpdate", new[] { "LastUpdateRunAt" }, "datetime");
-        AddColumns(con, "DatabaseUpdate", new[] { "MostRecentProductUpdateAt" }, "datetime");
+        DropColumns(con, "DatabaseUpdates", "updateFromServerAt");
+        AddColumns(con, "DatabaseUpdates", new[] { "LastUpdateRunAt" }, "datetime");
+        AddColumns(con, "DatabaseUpdates", new[] { "MostRecentProductUpdateAt" }, "datetime");
         stdOut.WriteLine("Migration: DatabaseUpdate database table preprared for database version 6.");
       }
     }
