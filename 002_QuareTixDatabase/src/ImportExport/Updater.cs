@@ -185,7 +185,7 @@ namespace QuareTix.Database.ImportExport
         {
             using (SqlCeEngine engine = new SqlCeEngine(connectionString))
             {
-                engine.Compact(connectionString);
+                engine.Compact(null);
             }
         }
 
