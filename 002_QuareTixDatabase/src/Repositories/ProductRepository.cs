@@ -183,7 +183,9 @@ namespace QuareTix.Database.Repositories {
                 criteria.SetFetchMode("ProductGroupings", FetchMode.Eager);
                 criteria.SetFetchMode("ExclusiveAvailability", FetchMode.Eager);
                 criteria.SetFetchMode("NonAvailability", FetchMode.Eager);
-                criteria = criteria.Add(Restrictions.In("ID", productIDs));
+                var ids = new ArrayList();
+                foreach (object id in productIDs) ids.Add(id is string ? (object)new Guid((string)id) : id);
+                criteria = criteria.Add(Restrictions.In("ID", ids));
                 criteria = AddFilter(criteria);
                 criteria = AddAvailabilityFilter(criteria);
                 criteria.SetResultTransformer(new DistinctRootEntityResultTransformer());
