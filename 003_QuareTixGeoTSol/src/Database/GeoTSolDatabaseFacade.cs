@@ -111,12 +111,20 @@ namespace QuareTix.GeoTSol.Database
 
         void LoadDatabase()
         {
-            StandardLuftWasserWaermepumpe = GetStandardLuftWasserWaermepumpe();
-            StandardSoleWasserWaermepumpe = GetStandardSoleWasserWaermepumpe();
-            StandardKollektor = GetStandardKollektor();
-            // Cleared only after all three products have loaded. An exception in any loader leaves
-            // it set, so Facade waits out the 60 s and then throws.
-            _initInProgress = false;
+            try
+            {
+                StandardLuftWasserWaermepumpe = GetStandardLuftWasserWaermepumpe();
+                StandardSoleWasserWaermepumpe = GetStandardSoleWasserWaermepumpe();
+                StandardKollektor = GetStandardKollektor();
+                // Cleared after all three products have loaded. An exception in any loader removes
+                // the facade before clearing it, so Facade then throws.
+                _initInProgress = false;
+            }
+            catch (Exception)
+            {
+                if (_databaseFacade == this) _databaseFacade = null;
+                _initInProgress = false;
+            }
         }
 
         private SoleWasserWaermepumpe GetStandardSoleWasserWaermepumpe()

@@ -35,6 +35,22 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
         }
 
         [Fact]
+        public void AnEmptyDatabaseIsRefusedByTheFacadeWithoutEndingTheProgram()
+        {
+            string empty = Path.Combine(Folder, "leer.sdf");
+            File.WriteAllBytes(empty, new byte[0]);
+            GeoTSolDatabaseFacade.Init(empty);
+            try
+            {
+                Assert.Throws<Exception>(() => GeoTSolDatabaseFacade.Facade);
+            }
+            finally
+            {
+                GeoTSolDatabaseFacade.Init(Preferences.DatabasePath);
+            }
+        }
+
+        [Fact]
         public void UpdateRunsThePackageKeepsUserProductsAndListsTheNewOnes()
         {
             var copy = Database.ProductDatabaseTests.SaveUserCopy(Heatpumps);
@@ -57,5 +73,6 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             var row = grid.Rows.Cast<DataGridViewRow>().Single();
             Assert.Equal("Nordtherm Sole/Wasser - 16", row.Cells[1].Value + " " + row.Cells[2].Value);
         }
+
     }
 }
