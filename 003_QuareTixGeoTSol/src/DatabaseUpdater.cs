@@ -46,6 +46,11 @@ namespace QuareTix.GeoTSol
         private bool _updateInProgress;
 
         /// <summary>
+        /// Fehler, der beim Updaten im Thread aufgetreten ist.
+        /// </summary>
+        private Exception _updateError;
+
+        /// <summary>
         /// Initialisiert eine neue Instanz der <see cref="DatabaseUpdater"/>-Klasse.
         /// </summary>
         /// <param name="tempFolder">Temporärverzeichnis des Programms.</param>
@@ -117,6 +122,7 @@ namespace QuareTix.GeoTSol
             _databaseUpdater.UpdateFilename = filePath;
 
             _updateInProgress = true;
+            _updateError = null;
             foreach (Form form in Application.OpenForms)
             {
                 form.Enabled = false;
@@ -137,6 +143,11 @@ namespace QuareTix.GeoTSol
             foreach (Form form in Application.OpenForms)
             {
                 form.Enabled = true;
+            }
+
+            if (_updateError != null)
+            {
+                throw new InvalidOperationException(_updateError.Message, _updateError);
             }
         }
 
@@ -161,8 +172,18 @@ namespace QuareTix.GeoTSol
         /// </summary>
         private void UpdateDatabaseThreadFunc()
         {
-            _databaseUpdater.UpdateDatabase();
-            _updateInProgress = false;
+            try
+            {
+                _databaseUpdater.UpdateDatabase();
+            }
+            catch (Exception ex)
+            {
+                _updateError = ex;
+            }
+            finally
+            {
+                _updateInProgress = false;
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Ionic.Zip;
 using QuareTix.Database.Model.Collector;
@@ -74,5 +75,23 @@ namespace QuareTix.GeoTSol.Tests.ProductDialogs
             Assert.Equal("Nordtherm Sole/Wasser - 16", row.Cells[1].Value + " " + row.Cells[2].Value);
         }
 
+        [Fact]
+        public void AFaultyPackageEndsTheUpdateWithItsErrorAndTheWindowsUsable()
+        {
+            string package = Path.Combine(Folder, "ohne-ablauf.zip");
+            using (var zip = new ZipFile(package))
+            {
+                zip.AddEntry("01_produkte.sql", Script);
+                zip.Save();
+            }
+            var owner = new Form();
+            owner.Show();
+
+            var e = Assert.Throws<InvalidOperationException>(() => new DatabaseUpdater(Folder).Update(package));
+
+            Assert.Equal(514, ((COMException)e.InnerException).ErrorCode);
+            Assert.True(owner.Enabled);
+            Assert.Equal("6", new DatabaseUpdater(Folder).SchemaVersion);
+        }
     }
 }
