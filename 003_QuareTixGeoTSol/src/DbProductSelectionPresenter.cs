@@ -495,7 +495,7 @@ namespace QuareTix.GeoTSol
             if (result != DialogResult.OK)
                 return;
             // Favourites are reloaded so that edited values show there as well.
-            if (_favorites.Contains(_view.SelectedProductID))
+            if (_favorites.Contains(id))
             {
                 _favorites.Load();
                 PutFavoritesIntoView();
