@@ -343,7 +343,7 @@ namespace QuareTix.GeoTSol
 			// resulting SelectionChanged reaches the presenter and updates the buttons.
 			ResumeEvents();
 
-			switch (sortOrder)
+			switch (GRID_Products.Columns.Contains(sortedColumn) ? sortOrder : SortOrder.None)
 			{
 				case SortOrder.Ascending:
 					GRID_Products.Sort(GRID_Products.Columns[sortedColumn], ListSortDirection.Ascending);
@@ -668,8 +668,8 @@ namespace QuareTix.GeoTSol
 		{
 			if (_eventsAllowed)
 			{
-				_presenter.SuchkriterienGeaendertRequest();
 				_selectedTreeView = SelectedTreeView.CompaniesTreeview;
+				_presenter.SuchkriterienGeaendertRequest();
 			}
 		}
 
