@@ -59,12 +59,13 @@ namespace QuareTix.GeoTSol
                 TSolUnit = Unit.Radiant
             };
 
-            // Ausrichtung sets no TSolUnit, unlike Aufstellwinkel, though both are angles checked
+            // Ausrichtung sets TSolUnit like Aufstellwinkel, as both are angles checked
             // in radians.
             Ausrichtung = new ModelValue<Kollektorkreis>(instance, x => x.Ausrichtung, (x, y) => x.Ausrichtung = y)
             {
                 Quantity = Quantity.Winkel,
-                Places = 0
+                Places = 0,
+                TSolUnit = Unit.Radiant
             };
 
             RohrlaengeInnen = new ModelValue<Kollektorkreis>(instance, x => x.RohrlaengeInnen, (x, y) => x.RohrlaengeInnen = y)
