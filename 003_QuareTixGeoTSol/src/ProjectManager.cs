@@ -158,6 +158,10 @@ namespace QuareTix.GeoTSol
             {
                 return true;
             }
+            catch (UnauthorizedAccessException)
+            {
+                return true;
+            }
         }
 
         public void ReleaseProjectFile()
