@@ -129,13 +129,22 @@ namespace QuareTix.GeoTSol
         {
             // While the flag is set, further clicks are ignored so the presenter is not asked for
             // a second climate data choice. Only ResetKlimadatenauswahl clears the flag; this view
-            // never sets it.
+            // sets it when a choice starts and clears it when the choice ends in any way.
             if (_klimadatenauswahlAktiv)
                 return;
 
+            _klimadatenauswahlAktiv = true;
+
             // _presenter must be set through SetPresenter before any button is clicked; the click
             // handlers do not check for null.
-            _presenter.MeteodatenAuswaehlen();
+            try
+            {
+                _presenter.MeteodatenAuswaehlen();
+            }
+            finally
+            {
+                ResetKlimadatenauswahl();
+            }
         }
 
         private void BT_LoadProjektabbildung_Click(object sender, EventArgs e)

@@ -142,6 +142,8 @@ namespace QuareTix.GeoTSol.Tests.Meteo
                 RunDialog(click, d => Select(d, "cbCountry", "AUT"), d => ChooseRow(d, "Innsbruck"), d => Click(d, "btnCancel"));
                 Assert.Same(meteo, h.Model.MeteoInfo.Werte);
                 Assert.Equal("Zürich", meteo.Standort);
+                // After a cancelled choice the button opens the picker again.
+                RunDialog(click, d => Click(d, "btnCancel"));
             }
         }
 
