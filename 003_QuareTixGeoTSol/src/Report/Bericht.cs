@@ -480,7 +480,10 @@ namespace QuareTix.GeoTSol.Report
         /// </summary>
         public void Dispose()
         {
-            _ll.Dispose();
+            if (_ll != null)
+            {
+                _ll.Dispose();
+            }
             System.IO.File.Delete(System.IO.Path.Combine(_tempFolder, _LlFilename));
 
             foreach (var item in _daten)
