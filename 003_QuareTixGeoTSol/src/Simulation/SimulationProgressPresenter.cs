@@ -130,8 +130,7 @@ namespace QuareTix.GeoTSol.Simulation
       {
         SimulationResults simulationResult = null;
         string fullname = Path.Combine(_project.TempFolder, TSolInterface.TSolResultFileXmlName);
-        // Without a result file, simulationResult stays null while SimulationRunSuccessful may
-        // still be true from the return code.
+        // Without a result file, simulationResult stays null and the run counts as unsuccessful.
         if (File.Exists(fullname) == true)
         {
           simulationResult = SimulationResultMapper.Load(fullname);
@@ -149,6 +148,11 @@ namespace QuareTix.GeoTSol.Simulation
             if (DebugMode.IsActive == true)
               Process.Start(SystemTextEditor, fullname);
           }
+        }
+        else
+        {
+          SimulationRunSuccessful = false;
+          _project.HasValidSimulationResults = false;
         }
 
         // Mapping happens only if the return code was 0 and the result file reported no missing or
