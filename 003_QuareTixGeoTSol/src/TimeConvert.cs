@@ -9,7 +9,7 @@ namespace QuareTix.GeoTSol
     {
         public static int DateTimeToUnix(DateTime date)
         {
-            return (int)(date - new DateTime(1970, 1, 1).ToLocalTime()).TotalSeconds;
+            return (int)(date.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
         }
     }
 }
