@@ -28,10 +28,10 @@ namespace QuareTix.GeoTSol
 
         public TrinkWarmwasserInfo()
         {
-            // This assigns the field, not the Werte property, so InitModelValues does not run here
-            // and the five ModelValue properties stay null until Werte is assigned, for example by
-            // XML deserialization.
-            myWerte = new TrinkWarmwasser();
+            // This assigns through the Werte property, so InitModelValues binds the five ModelValue
+            // properties here; a later assignment of Werte, for example by XML deserialization,
+            // binds them again.
+            Werte = new TrinkWarmwasser();
             Validator = new TrinkWarmwasserValidator();
             Validator.Candidate = Werte; 
         }
