@@ -69,9 +69,9 @@ namespace QuareTix.GeoTSol
             double zinsfuss = 1 + _w.Zinsfuss;
             for (int jahr = 1; jahr <= _w.KreditRueckzahlungJahre; jahr++)
             {
-                // Each year's instalment plus interest on the remaining balance is scaled by an
+                // Each year's instalment plus interest on the remaining balance is discounted by an
                 // interest factor that compounds year by year.
-                kreditkosten += (zinsfuss * (jaehrlicheTilgung + _w.Kreditzins * kreditToErstatten));
+                kreditkosten += ((jaehrlicheTilgung + _w.Kreditzins * kreditToErstatten) / zinsfuss);
                 zinsfuss *= (1 + _w.Zinsfuss);
                 kreditToErstatten -= jaehrlicheTilgung;
             }
