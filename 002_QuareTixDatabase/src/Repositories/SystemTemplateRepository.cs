@@ -316,9 +316,10 @@ namespace QuareTix.Database.Repositories
             using (ISession session = SessionFactory.OpenSession())
             {
                 ICriteria criteria = session.CreateCriteria<SystemTemplate>();
-                // The IDs are passed to the IN restriction as given, so their element type must
-                // match the mapped ID type.
-                criteria = criteria.Add(Restrictions.In("ID", templateIDs));
+                // String IDs, as COM clients pass them, become the mapped Guid type.
+                var ids = new ArrayList();
+                foreach (object id in templateIDs) ids.Add(id is string ? (object)new Guid((string)id) : id);
+                criteria = criteria.Add(Restrictions.In("ID", ids));
                 criteria = AddModulCriteria(criteria);
                 criteria = AddAvailabilityFilter(criteria);
                 criteria.SetResultTransformer(new DistinctRootEntityResultTransformer());
