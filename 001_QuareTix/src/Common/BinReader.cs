@@ -171,18 +171,18 @@ namespace QuareTix.Common
         public String ReadString(int l)
         {
             String str = "";
-            int strArrayStart = _position + l;
+            int slotEnd = _position + l;
             var len = Convert.ToUInt16(_bytestream[_position]);
-            int strLen = _position+ len;
+            int lastCharPosition = _position+ len;
             _position = _position + 1;
                 // Reads len bytes after the length byte, then jumps to the end of the slot
                 // whatever len was.
-                while (!(_position > strLen))
+                while (!(_position > lastCharPosition))
                 {
                     str += Convert.ToChar(this._bytestream[_position]);
                     _position = _position + 1;
                 }
-                _position = strArrayStart;
+                _position = slotEnd;
                 // Quotes are removed and whitespace is trimmed, so a round trip may not preserve
                 // the exact original text.
                 str = str.Replace("\"", "").Trim();
@@ -196,10 +196,10 @@ namespace QuareTix.Common
         public String ReadString()
         {
             String str = "";
-            int strArrayStart = _position + 255;
+            int slotEnd = _position + 255;
             var len = Convert.ToUInt16(_bytestream[_position]);
             _position = _position + 1;
-            while (_position < strArrayStart)
+            while (_position < slotEnd)
             {
                 str += Convert.ToChar(_bytestream[_position]);
                 _position = _position + 1;

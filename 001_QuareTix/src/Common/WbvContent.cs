@@ -37,14 +37,14 @@ namespace QuareTix.Common
         {
             get
             {
-                double tmean = 0;
+                double tSum = 0;
                 try
                 {
                     foreach (var step in TimeSteps)
                     {
-                        tmean += step.T;
+                        tSum += step.T;
                     }
-                    _TMean = (tmean / 8760);
+                    _TMean = (tSum / 8760);
                 }
                 catch (Exception)
                 {

@@ -62,8 +62,8 @@ namespace QuareTix.MeteoSynModul
                 this.SelectedLocationHolder = location;
             }
 
-            // The setter at 64 marks a non-null pick as changed, so the flag is reset here. The
-            // initial selection made while loading never counts as a user change.
+            // The SelectedLocationHolder setter marks a non-null pick as changed, so the flag is
+            // reset here. The initial selection made while loading never counts as a user change.
             this.SelectedLocationsIsChanged = false;
 
             #endregion Code 

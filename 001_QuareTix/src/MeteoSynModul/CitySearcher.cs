@@ -18,7 +18,7 @@ namespace QuareTix.MeteoSynModul
         /// Returns null on any failure, whether network, timeout or bad JSON, so callers must tell
         /// null apart from an empty list.
         /// </summary>
-        public IList<ILocation> SearchLocationFor(string country, string plz)
+        public IList<ILocation> SearchLocationFor(string country, string city)
         {
             var webClient = new ProxyfiedWebClient();
             // Only this overload sets a timeout and UTF-8 decoding.
@@ -26,10 +26,9 @@ namespace QuareTix.MeteoSynModul
             webClient.Encoding = Encoding.UTF8;
             try
             {
-                var jsonStr = webClient.DownloadString(GetCountryCodeSearchUri(country, plz));
+                var jsonStr = webClient.DownloadString(GetCountryCodeSearchUri(country, city));
                 var result = JsonConvert.DeserializeObject<CitySearchResult>(jsonStr);
-                var locations = GetLocationsFromResult(result);
-                return locations;
+                return GetLocationsFromResult(result);
             }
             catch (Exception)
             {
@@ -37,12 +36,12 @@ namespace QuareTix.MeteoSynModul
             }            
         }
 
-        private IList<ILocation> GetLocationsFromResult(CitySearchResult loc)
+        private IList<ILocation> GetLocationsFromResult(CitySearchResult searchResult)
         {
             IList<ILocation> result = new List<ILocation>();
-            foreach (var geonames in loc.geonames)
+            foreach (var geoname in searchResult.geonames)
             {
-                result.Add(new CitySearchToLocationAdapter(geonames));
+                result.Add(new CitySearchToLocationAdapter(geoname));
             }
             return result;
         }
@@ -53,8 +52,7 @@ namespace QuareTix.MeteoSynModul
         public Uri GetCountryCodeSearchUri(string country,string city)
         {
             const string urltemplate = "http://ws.geonames.net/searchJSON?country={0}&name={1}&maxRows=10&style=SHORT&username=YOUR_GEONAMES_USERNAME";
-            var uri = new Uri(String.Format(urltemplate, country, city));
-            return uri;
+            return new Uri(String.Format(urltemplate, country, city));
         }
 
         public delegate void CityCodeSearchResultHandler(Location loc);

@@ -13,7 +13,7 @@ namespace QuareTix.MeteoSynModul
     /// </summary>
     class GuiConfigurator : QuareTix.Common.IGuiConfigurator
     {
-        static GuiConfigurator cc;
+        static GuiConfigurator _instance;
 
         public GuiConfigurator() { }
 
@@ -26,11 +26,11 @@ namespace QuareTix.MeteoSynModul
         {
             get
             {
-                if (cc == null)
+                if (_instance == null)
                 {
-                    cc = new GuiConfigurator();
+                    _instance = new GuiConfigurator();
                 }
-                return cc;
+                return _instance;
             }
         }
 
@@ -41,7 +41,7 @@ namespace QuareTix.MeteoSynModul
         {
             get
             {
-                return cc;
+                return _instance;
             }
         }
 
@@ -53,8 +53,7 @@ namespace QuareTix.MeteoSynModul
         {
             get
             {
-                Font f = new Font("Tahoma", 8);
-                return f;
+                return new Font("Tahoma", 8);
             }
         }
 
@@ -62,8 +61,7 @@ namespace QuareTix.MeteoSynModul
         {
             get
             {
-                Font f = new Font("Tahoma", 8, FontStyle.Bold);
-                return f;
+                return new Font("Tahoma", 8, FontStyle.Bold);
             }
         }
 
@@ -79,8 +77,7 @@ namespace QuareTix.MeteoSynModul
         {
             get
             {
-                Font f = new Font("Tahoma", 7);
-                return f;
+                return new Font("Tahoma", 7);
             }
         }
 

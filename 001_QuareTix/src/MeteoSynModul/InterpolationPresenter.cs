@@ -128,8 +128,7 @@ namespace QuareTix.MeteoSynModul {
             // The error flag is checked first, and reading it also resets it for the next run.
             if(NoErrorOcurred() && e.Error == null && _newLocation != null) 
             {
-                string country = _newLocation.Country;
-                SetSelectedCountry(country);
+                SetSelectedCountry(_newLocation.Country);
                 DomainEvents.Raise(new CountryIsUpdated { CountryCode = _newLocation.Country });
                 DomainEvents.Raise(new LocationIsSelected {Location = _newLocation});
 
@@ -236,7 +235,7 @@ namespace QuareTix.MeteoSynModul {
             return CountryModel.AllCountries;
         }
 
-        public void PostalCodeSearch(Country _country, string text) 
+        public void PostalCodeSearch(Country country, string text) 
         {
             // Clears any earlier message before a new search.
             DomainEvents.Raise(new Notice {Message = ""});
@@ -249,7 +248,7 @@ namespace QuareTix.MeteoSynModul {
                     // Runs on a worker thread; the result comes back through
                     // _postalCodeSearchResult and SearchSuccess.
                     worker.DoWork += (s, e) =>                    
-                        SearchLocation(_country, text);
+                        SearchLocation(country, text);
 
                     worker.RunWorkerCompleted += SearchSuccess;
                     worker.RunWorkerAsync();
@@ -298,7 +297,7 @@ namespace QuareTix.MeteoSynModul {
             _postalCodeSearchResult = postalCodeSearch.SearchLocationFor(country.wmo2,text);
         }
 
-        public void CitySearch(Country _country, string text) 
+        public void CitySearch(Country country, string text) 
         {
             DomainEvents.Raise(new Notice {Message = ""});
             _mapApi.RemoveAllMarker();
@@ -306,7 +305,7 @@ namespace QuareTix.MeteoSynModul {
                 if (text.Length > 1) { 
                     var worker = new BackgroundWorker();
                     worker.DoWork += (s, e) =>
-                        SearchCity(_country, text);
+                        SearchCity(country, text);
 
                     worker.RunWorkerCompleted += CitysearchSuccess;
                     worker.RunWorkerAsync();
@@ -386,10 +385,10 @@ namespace QuareTix.MeteoSynModul {
             _mapApi.SetBounds(bound);
         }
 
-        public void NewMapLocation(string newloc) 
+        public void NewMapLocation(string locationJson) 
         {
             // The map sends a JSON location, of which at least Lat and Lon are used.
-            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<Location>(newloc);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<Location>(locationJson);
 
             //get the country via webservice
             ProxyfiedWebClient client = new ProxyfiedWebClient();

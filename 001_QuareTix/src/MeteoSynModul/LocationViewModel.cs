@@ -7,9 +7,9 @@ namespace QuareTix.MeteoSynModul
     {
         private readonly Location inner;
         
-        public LocationViewModel(Location outer)
+        public LocationViewModel(Location location)
         {
-            this.inner = outer;
+            this.inner = location;
         }
 
         public string Name

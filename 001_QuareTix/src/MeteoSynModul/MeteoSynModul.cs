@@ -100,8 +100,8 @@ namespace QuareTix.MeteoSynModul
 
         #region IMessageView
 
-        private ICitiesModel cm;
-        private ICountryModel _cm;
+        private ICitiesModel _citiesModel;
+        private ICountryModel _countryModel;
         private CultureInfo _ci;
         private string _helpId;
 
@@ -143,7 +143,7 @@ namespace QuareTix.MeteoSynModul
         }
 
         private void SetSelectedLocation(Location loc) {
-            cm.SelectedLocationHolder = loc;//model
+            _citiesModel.SelectedLocationHolder = loc;//model
             
             if (loc != null){
                 // Event handlers may run off the UI thread, so control updates go through
@@ -227,7 +227,7 @@ namespace QuareTix.MeteoSynModul
             try {
                 _webHelper = MeteoIoC.Resolve<WebHelper>();
                 _meteoSynApi = MeteoIoC.Resolve<IMeteoSynApi>();
-                cm = MeteoIoC.Resolve<ICitiesModel>();
+                _citiesModel = MeteoIoC.Resolve<ICitiesModel>();
                 // The last selection is marked failed up front. Closing the window without OK or
                 // Cancel leaves it that way, because FormClosing does nothing.
                 _meteoSynApi.SetLastSelectionFalse();
@@ -245,8 +245,8 @@ namespace QuareTix.MeteoSynModul
                 }
                 _splash.Close();
                 tabControl1.Enabled = true;
-                if(cm.SelectedLocationHolder != null) {
-                    SelectedWbv.Text = cm.SelectedLocationHolder.Name;
+                if(_citiesModel.SelectedLocationHolder != null) {
+                    SelectedWbv.Text = _citiesModel.SelectedLocationHolder.Name;
                     _meteoSynApi.SetLastSelectionOk();
                 }
             } catch (Exception ex) {
@@ -263,11 +263,11 @@ namespace QuareTix.MeteoSynModul
 
         public void SetSelectedCountry() {
             try {
-                _cm = MeteoIoC.Resolve<ICountryModel>();
+                _countryModel = MeteoIoC.Resolve<ICountryModel>();
                 string countryCode = _meteoSynApi.GetSelectedCountry();
                 // An empty or missing stored country defaults to "DEU".
                 if (string.IsNullOrEmpty(countryCode)) countryCode="DEU";
-                _cm.SetSelectedCountryHolder(countryCode);
+                _countryModel.SetSelectedCountryHolder(countryCode);
                 btnOK.Enabled = true;
             } catch (Exception ex) {
                 log.Error("setSelectedCountry failed", ex);
@@ -315,10 +315,10 @@ namespace QuareTix.MeteoSynModul
                     // meteo installation is missing.
                     Maintenance.RemoveNewFileIndikator();
 
-                    cm = MeteoIoC.Resolve<ICitiesModel>();
+                    _citiesModel = MeteoIoC.Resolve<ICitiesModel>();
                     // On a fresh database, the first match for a fixed default city is stored as
                     // the selection, so a valid location exists from the start.
-                    List<Location> locations = cm.GetCity("DEU", "Berlin");
+                    List<Location> locations = _citiesModel.GetCity("DEU", "Berlin");
                     if (locations.Count > 0) {
                         _meteoSynApi = MeteoIoC.Resolve<IMeteoSynApi>();
                         _meteoSynApi.SetLastSelectionOk();
@@ -358,9 +358,9 @@ namespace QuareTix.MeteoSynModul
             // created in the background and the dialog closes in WmoCreated. If the file exists,
             // the choice is saved and the dialog closes. If nothing changed, only the success flag
             // is set, based on whether the file exists.
-            if (cm.SelectedLocationsIsChanged) {
+            if (_citiesModel.SelectedLocationsIsChanged) {
                 log.Debug("selection changed");
-                var location = cm.SelectedLocationHolder;
+                var location = _citiesModel.SelectedLocationHolder;
                 if (!File.Exists(location.FileName)) {
                     log.Debug("file not exist");
                     // Only an exactly empty WmoId skips file creation; a null WmoId does not. If
@@ -393,7 +393,7 @@ namespace QuareTix.MeteoSynModul
             }
             else {
                 log.Debug("selection not changed");
-                if (cm.SelectedLocationHolder!=null && File.Exists(cm.SelectedLocationHolder.FileName)) {
+                if (_citiesModel.SelectedLocationHolder!=null && File.Exists(_citiesModel.SelectedLocationHolder.FileName)) {
                     _meteoSynApi.SetLastSelectionOk();
                 }
                 else {
@@ -406,9 +406,9 @@ namespace QuareTix.MeteoSynModul
         private void WmoCreated(object sender, RunWorkerCompletedEventArgs e)
         {
             log.Debug("write selected location");
-            ICitiesModel _cm = MeteoIoC.Resolve<ICitiesModel>();
-            if (_cm.SelectedLocationsIsChanged) {
-                var loc = _cm.SelectedLocationHolder;
+            ICitiesModel citiesModel = MeteoIoC.Resolve<ICitiesModel>();
+            if (citiesModel.SelectedLocationsIsChanged) {
+                var loc = citiesModel.SelectedLocationHolder;
                 if (e.Error != null || !File.Exists(loc.FileName)) {
                     if (e.Error != null) {
                         log.Error("wbv creation failed", e.Error);
@@ -440,9 +440,7 @@ namespace QuareTix.MeteoSynModul
             location.GStart = 1981;
             location.GEnd = 2000;
             location.DSource = "Meteonorm 6.1";
-            int i = 0;
-            worker.ReportProgress(i, "");
-            i += 20;
+            worker.ReportProgress(0, "");
             location.FileName = wbvCreator.CreateWbv(location);
             // The location model is updated only if the creator actually produced the file.
             if (File.Exists(location.FileName)) {
@@ -499,12 +497,12 @@ namespace QuareTix.MeteoSynModul
             string path = Path.GetDirectoryName(Application.ExecutablePath);
             // The help file follows the UI language, e.g. "de" gives help\MeteoSyn_de.chm next to
             // the executable.
-            string helFile = string.Format(@"help\MeteoSyn_{0}.chm", Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
-            helFile = Path.Combine(path, helFile);
+            string helpFile = string.Format(@"help\MeteoSyn_{0}.chm", Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
+            helpFile = Path.Combine(path, helpFile);
             // A new form with a created handle serves as owner of the help window.
             Form f = new Form();
             f.CreateControl();
-            Help.ShowHelp(f,helFile,HelpNavigator.TopicId, id); 
+            Help.ShowHelp(f,helpFile,HelpNavigator.TopicId, id); 
         }
 
         private void btnHelp_Click(object sender, EventArgs e)

@@ -44,13 +44,11 @@ namespace QuareTix.MeteoSynModul
         var iso3 = new StringBuilder(loc.Country);
         StringBuilder von,
             bis;
-        int start = loc.GStart;
-        von = new StringBuilder(start.ToString());
+        von = new StringBuilder(loc.GStart.ToString());
         bis = new StringBuilder(loc.GEnd.ToString());
-        double gm = loc.Gm;
-        var mGm = new StringBuilder(gm.ToString());
+        var gm = new StringBuilder(loc.Gm.ToString());
         var tm = new StringBuilder(loc.Tm.ToString());
-        writeWbv(pathOut ,city,plz,bundesland,iso3,von,bis,datasource,mGm,tm);
+        writeWbv(pathOut ,city,plz,bundesland,iso3,von,bis,datasource,gm,tm);
     }
 
         /// <summary>
@@ -137,27 +135,27 @@ namespace QuareTix.MeteoSynModul
                 //create directory of not exist
                 Directory.CreateDirectory(newFolder);
                 //create new path
-                var newFileToMvsTo = Path.Combine(newFolder, fileName);
+                var newFileToMoveTo = Path.Combine(newFolder, fileName);
 
-                if (newFileToMvsTo != file)
+                if (newFileToMoveTo != file)
                 {
                     if (overwrite)
                     {
-                        if (File.Exists(newFileToMvsTo))
+                        if (File.Exists(newFileToMoveTo))
                         {
-                            File.Delete(newFileToMvsTo);
+                            File.Delete(newFileToMoveTo);
                         }
                     }else 
                     {
-                        while(File.Exists(newFileToMvsTo))
+                        while(File.Exists(newFileToMoveTo))
                         {
                             fileName = "_" + Path.GetFileName(fileName);
-                            newFileToMvsTo = Path.Combine(newFolder, fileName);
+                            newFileToMoveTo = Path.Combine(newFolder, fileName);
                         }
                     }
-                    File.Move(file, newFileToMvsTo);
+                    File.Move(file, newFileToMoveTo);
                 }
-                return newFileToMvsTo;
+                return newFileToMoveTo;
             }
             catch (Exception)
             {

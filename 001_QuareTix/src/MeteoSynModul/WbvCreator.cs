@@ -13,11 +13,11 @@ namespace QuareTix.MeteoSynModul
         public WbvCreator(
                           ConfigObj configObj,
                           IMeteoSynRepository meteoSynRepository,
-                          WbvContent wbvWbvContent,
+                          WbvContent wbvContent,
                           IWBVFileWriter writer)
         {
             _writer = writer;
-            _wbvContent = wbvWbvContent;
+            _wbvContent = wbvContent;
             _MeteoSynRepository = meteoSynRepository;
             _configObj = configObj;
         }

@@ -18,26 +18,26 @@ namespace QuareTix.MeteoSynModul
         public String LastMessage { get; private set; }
         public string LastImportedCountry { get; private set; }
 
-        private readonly IRepository<Location> rep;
+        private readonly IRepository<Location> _repository;
 
         /// <summary>
         /// Takes the repository as a parameter so a different one can be supplied.
         /// </summary>
-        public WbvLocationModel(IRepository<Location> _rep)
+        public WbvLocationModel(IRepository<Location> repository)
         {
-            rep = _rep;
+            _repository = repository;
         }
 
         public WbvLocationModel()
         {
-            rep = new MeteoRepository<Location>();
+            _repository = new MeteoRepository<Location>();
         }
 
         public void UpdateLocation(Location location)
         {
             using (UnitOfWork.Start())
             {
-                rep.Update(location);
+                _repository.Update(location);
                 UnitOfWork.CurrentSession.Flush();
             }
         }
@@ -50,7 +50,7 @@ namespace QuareTix.MeteoSynModul
             {
                 foreach (var location in locations)
                 {
-                    rep.Save(location);
+                    _repository.Save(location);
                     lastLocation = location;
                 }
                 UnitOfWork.CurrentSession.Flush();
@@ -174,16 +174,16 @@ namespace QuareTix.MeteoSynModul
                     if (!string.IsNullOrEmpty(loc.FileName) & !File.Exists(loc.FileName))
                     {
                         loc.FileName = "";
-                        rep.Update(loc);
+                        _repository.Update(loc);
                     }
                 }
                 // remove Locations without wmo
                 var deleteUs = UnitOfWork.CurrentSession.CreateCriteria(typeof (Location)).Add(Restrictions.IsNull("WmoId")).List<Location>();
                 foreach (var loc in deleteUs)
                 {
-                    rep.Delete(loc);
+                    _repository.Delete(loc);
                 }
-                var debug = "";
+                var lastProcessed = "";
                 foreach (var wbv in wbvFiles)
                 {
                     try
@@ -191,14 +191,14 @@ namespace QuareTix.MeteoSynModul
                         var reader = new WbvHeaderReader();
                         var header = reader.GetHeader(wbv.FullName);
                         var loc = WbvLocationMapper.WbvToLocation(header);
-                        debug = wbv.FullName;
+                        lastProcessed = wbv.FullName;
                         loc.FileName = wbv.FullName;
                         // Only files with a name, without a WmoId and not from the two listed
                         // sources are saved. The station entries are already kept above.
                         if (loc.Name != null && string.IsNullOrEmpty(loc.WmoId) && loc.DSource != "WMO" && loc.DSource != "Meteonorm 6.1")
                         {
-                            debug = loc.Name;
-                            rep.Save(loc);
+                            lastProcessed = loc.Name;
+                            _repository.Save(loc);
                         }
                     }
                     catch (Exception e)
@@ -206,9 +206,9 @@ namespace QuareTix.MeteoSynModul
                         _log.Error("recreate database failed", e);
                         // A failing file is reported and skipped. The message is the last path or
                         // name reached.
-                        DomainEvents.Raise(new ErrorOccured() { Message = debug });
+                        DomainEvents.Raise(new ErrorOccured() { Message = lastProcessed });
                     }
-                    yield return debug;
+                    yield return lastProcessed;
                 }
                 UnitOfWork.CurrentSession.Flush();
             }
@@ -230,10 +230,10 @@ namespace QuareTix.MeteoSynModul
                 {
                     using (UnitOfWork.Start())
                     {
-                        var loca = rep.Get(loc.ID);
-                        if (loca != null)
+                        var storedLocation = _repository.Get(loc.ID);
+                        if (storedLocation != null)
                         {
-                            rep.Delete(loca);
+                            _repository.Delete(storedLocation);
                             UnitOfWork.CurrentSession.Flush();
                         }
                     }
