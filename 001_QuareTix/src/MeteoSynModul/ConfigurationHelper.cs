@@ -26,8 +26,7 @@ namespace QuareTix.MeteoSynModul
         public static IniFileHelper GetIniFileHelper()
         {
             var path = GetVesConfigPath();
-            var ini = new IniFileHelper(path);
-            return ini;
+            return new IniFileHelper(path);
         }
 
         /// <summary>

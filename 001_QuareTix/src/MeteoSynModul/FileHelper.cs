@@ -124,8 +124,7 @@ namespace QuareTix.MeteoSynModul
         {
             string regexSearch = new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars());
             Regex r = new Regex(String.Format("[{0}]", Regex.Escape(regexSearch)));
-            string retVal = r.Replace(illegal, "");
-            return retVal;
+            return r.Replace(illegal, "");
         }
 
     }

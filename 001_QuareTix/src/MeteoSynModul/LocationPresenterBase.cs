@@ -74,8 +74,7 @@ namespace QuareTix.MeteoSynModul {
                 return CityModel.Cities;
 
             // An empty or null state means no state filter.
-            var citiesForState = new CitiesForState(CityModel.Cities, state);
-            return citiesForState;
+            return new CitiesForState(CityModel.Cities, state);
         }
 
         public string GetDisplayMember() 

@@ -12,7 +12,7 @@ namespace QuareTix.MeteoSynModul
 		public string WBVPath
 		{
 			get { return ((string)(this["WBVPath"])); }
-			set { this["WBVPath"] = (string)value; }
+			set { this["WBVPath"] = value; }
 		}
 
 		[UserScopedSetting()]
@@ -20,7 +20,7 @@ namespace QuareTix.MeteoSynModul
 		public bool UpgradeRequired
 		{
 			get { return ((bool)(this["UpgradeRequired"])); }
-			set { this["UpgradeRequired"] = (bool)value; }
+			set { this["UpgradeRequired"] = value; }
 		}
 
 
@@ -29,7 +29,7 @@ namespace QuareTix.MeteoSynModul
 		public string LastSelectedCountry
 		{
 			get { return ((string)(this["LastSelectedCountry"])); }
-			set { this["LastSelectedCountry"] = (string)value; }
+			set { this["LastSelectedCountry"] = value; }
 		}
 
 		[DefaultSettingValue(@"hibernate.cfg.xml")]
@@ -37,7 +37,7 @@ namespace QuareTix.MeteoSynModul
 		public string HibernatConfigFile
 		{
 			get { return ((string)(this["HibernatConfigFile"])); }
-			set { this["HibernatConfigFile"] = (string)value; }
+			set { this["HibernatConfigFile"] = value; }
 		}
 		
 		/// <summary>
