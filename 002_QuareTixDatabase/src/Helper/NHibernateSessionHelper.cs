@@ -13,7 +13,7 @@ namespace QuareTix.Database.Helper
 	/// </summary>
 	public class NHibernateSessionHelper
 	{
-		private const string ResouecePathSeparator = ".";
+		private const string ResourcePathSeparator = ".";
 		private const string AssemblyResourcePath = "QuareTix.Database";
 		private const string ConfigurationFile = "Config.tsoldb.cfg.xml";
 
@@ -104,7 +104,7 @@ namespace QuareTix.Database.Helper
 
 		private static string CombineResources(string resourcePath, string combineWith)
 		{
-			return resourcePath + ResouecePathSeparator + combineWith;
+			return resourcePath + ResourcePathSeparator + combineWith;
 		}
 	}
 

@@ -28,8 +28,7 @@ namespace QuareTix.Database.Repositories {
         public virtual Company CreateUserdefinedCompany() {
             // Gets a fresh Guid and the Userdefined flag so the delete methods, which only remove
             // user-defined rows, can later remove it; nothing is saved here.
-            var company = new Company{ID = Guid.NewGuid(), Userdefined = true, UpdatedAt = DateTime.Now};
-            return company;
+            return new Company{ID = Guid.NewGuid(), Userdefined = true, UpdatedAt = DateTime.Now};
         }
 
         /// <summary>
@@ -48,9 +47,9 @@ namespace QuareTix.Database.Repositories {
                 if (_filterCountryIDs != null && _filterCountryIDs.Count > 0) query = BuildQueryWithAvailabilityFilter("p.Company");
                 else query = BuildQueryWithOutAvailabilityFilter("p.Company");
 
-                IQuery namedQuery = session.CreateQuery(query);
-                if (_filterCountryIDs != null && _filterCountryIDs.Count > 0) namedQuery.SetParameterList("countryIDs", _filterCountryIDs);
-                return new ArrayList(namedQuery.List());
+                IQuery hqlQuery = session.CreateQuery(query);
+                if (_filterCountryIDs != null && _filterCountryIDs.Count > 0) hqlQuery.SetParameterList("countryIDs", _filterCountryIDs);
+                return new ArrayList(hqlQuery.List());
             }
         }
 
@@ -79,10 +78,10 @@ namespace QuareTix.Database.Repositories {
                 if (_filterCountryIDs != null && _filterCountryIDs.Count > 0) query = BuildQueryWithAvailabilityFilter("p.Company.Name as Name, p.Company.ID as ID, p.Company.Userdefined as Userdefined");
                 else query = BuildQueryWithOutAvailabilityFilter("p.Company.Name as Name, p.Company.ID as ID, p.Company.Userdefined as Userdefined");
 
-                IQuery namedQuery = session.CreateQuery(query);
-                if (_filterCountryIDs != null && _filterCountryIDs.Count > 0) namedQuery.SetParameterList("countryIDs", _filterCountryIDs);
-                namedQuery.SetResultTransformer(new AliasToBeanResultTransformer(typeof(Company)));
-                return new ArrayList(namedQuery.List());
+                IQuery hqlQuery = session.CreateQuery(query);
+                if (_filterCountryIDs != null && _filterCountryIDs.Count > 0) hqlQuery.SetParameterList("countryIDs", _filterCountryIDs);
+                hqlQuery.SetResultTransformer(new AliasToBeanResultTransformer(typeof(Company)));
+                return new ArrayList(hqlQuery.List());
             }
         }
 

@@ -106,9 +106,9 @@ namespace QuareTix.Database.Repositories
       var wp = (QuareTix.Database.Model.Heatpump.Waermepumpe)domainObject;
       using (var session = SessionFactory.OpenSession())
       {
-        foreach (var grenze in wp.Pruefpunkte)
+        foreach (var pruefpunkt in wp.Pruefpunkte)
         {
-          session.Delete(grenze);
+          session.Delete(pruefpunkt);
         }
         wp.Pruefpunkte = new HashSet<QuareTix.Database.Model.Heatpump.Pruefpunkt>();
         session.SaveOrUpdate(wp);

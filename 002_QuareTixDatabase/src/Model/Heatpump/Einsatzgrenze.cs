@@ -39,13 +39,13 @@ namespace QuareTix.Database.Model.Heatpump
         /// </summary>
         public virtual Einsatzgrenze CopyWithWaermepumpe(Waermepumpe waermepumpe, bool userdefined)
         {
-            Einsatzgrenze clonedInsulationLimit = ObjectCloner.Clone(this);
-            clonedInsulationLimit.ID = Guid.NewGuid();
-            clonedInsulationLimit.Version = 0;
-            clonedInsulationLimit.Userdefined = userdefined;
-            clonedInsulationLimit.Waermepumpe = waermepumpe;
+            Einsatzgrenze copy = ObjectCloner.Clone(this);
+            copy.ID = Guid.NewGuid();
+            copy.Version = 0;
+            copy.Userdefined = userdefined;
+            copy.Waermepumpe = waermepumpe;
 
-            return clonedInsulationLimit;
+            return copy;
         }
 
         /// <summary>
