@@ -49,10 +49,10 @@ namespace QuareTix.Database.ImportExport
         [XmlArrayItem(typeof(QuareTix.Database.Model.Collector.Roehrenkollektor))]
         public virtual Product[] ProductSerialized
         {
-            get => _products == null ? (Product[]) null : CollectionHelper.ToArray(_products);
+            get => _products == null ? null : CollectionHelper.ToArray(_products);
             // Deserialization copies the array into a new List, so Products stays mutable after
             // import; a null array leaves Products null.
-            set => _products = value == null ? (IList<Product>) null : (IList<Product>) new List<Product>((IEnumerable<Product>) value);
+            set => _products = value == null ? null : new List<Product>(value);
         }
     }
 }

@@ -32,8 +32,7 @@ namespace QuareTix.Database.ImportExport
             if (overwrite && File.Exists(Filename)) File.Delete(Filename);
 
             // Export runs on a fresh instance built from the same Filename.
-            var marshaller = new Marshaller(Filename);
-            marshaller.ExportUserdefiniedProducts(new ProductRepository<Product> { SessionFactory = sessionFactory });
+            new Marshaller(Filename).ExportUserdefiniedProducts(new ProductRepository<Product> { SessionFactory = sessionFactory });
         }
 
         public Marshaller(string filename)
@@ -158,8 +157,7 @@ namespace QuareTix.Database.ImportExport
 
             try
             {
-                var marshaller = new Marshaller(Filename);
-                marshaller.ImportUserdefiniedProducts(new ProductRepository<Product> { SessionFactory = sessionFactory });
+                new Marshaller(Filename).ImportUserdefiniedProducts(new ProductRepository<Product> { SessionFactory = sessionFactory });
             }
             catch (Exception ex)
             {

@@ -196,8 +196,7 @@ namespace QuareTix.Database.ImportExport
 		/// </summary>
 		private void RunDatabaseUpdate(NHibernateSessionHelper sessionFactory)
 		{
-			Marshaller marshaller = new Marshaller(UserDataFile); 
-            marshaller.SaveUserData(sessionFactory, true);
+            new Marshaller(UserDataFile).SaveUserData(sessionFactory, true);
 
 			using (var conn = new SqlCeConnection(sessionFactory.GetConnectionString()))
             {

@@ -129,10 +129,9 @@ namespace QuareTix.Database.Repositories {
                 ICriteria criteria = session.CreateCriteria<T>();
                 criteria = AddFilter(criteria);
                 criteria = AddAvailabilityFilter(criteria);
-                var guidEmpty = Guid.Empty;
                 // An all-zero Guid skips the company restriction and returns products of every
                 // company.
-                if (!guidEmpty.Equals(new Guid(companyID))) criteria.CreateCriteria("Company").Add(Restrictions.Eq("ID", new Guid(companyID)));
+                if (!Guid.Empty.Equals(new Guid(companyID))) criteria.CreateCriteria("Company").Add(Restrictions.Eq("ID", new Guid(companyID)));
                 criteria.SetResultTransformer(new DistinctRootEntityResultTransformer());
                 return new ArrayList(criteria.List());
             }
@@ -171,7 +170,7 @@ namespace QuareTix.Database.Repositories {
                 criteria.SetResultTransformer(new DistinctRootEntityResultTransformer());
                 // Several products may share a name; this returns the first in database order, or
                 // null.
-                return (Product)CollectionHelper.FirstOrDefault(criteria.List<T>());
+                return CollectionHelper.FirstOrDefault(criteria.List<T>());
             }
         }
 

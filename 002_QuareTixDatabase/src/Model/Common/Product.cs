@@ -264,10 +264,9 @@ namespace QuareTix.Database.Model.Common
         /// </summary>
         public virtual string GetPropertyValueAsString(string propertyName)
         {
-            Type type = GetType();
             // GetProperty resolves on the runtime type, so names declared only on a subclass are
             // found.
-            PropertyInfo pi = type.GetProperty(propertyName);
+            PropertyInfo pi = GetType().GetProperty(propertyName);
             if (pi == null)
                 return string.Empty;
 
@@ -287,8 +286,7 @@ namespace QuareTix.Database.Model.Common
         /// </summary>
         public virtual object GetPropertyValue(string propertyName)
         {
-            Type type = GetType();
-            PropertyInfo pi = type.GetProperty(propertyName);
+            PropertyInfo pi = GetType().GetProperty(propertyName);
             if (pi == null)
                 return null;
 
@@ -301,8 +299,7 @@ namespace QuareTix.Database.Model.Common
         /// </summary>
         public virtual void SetPropertyValue(string propertyName, object value)
         {
-            Type type = GetType();
-            PropertyInfo pi = type.GetProperty(propertyName);
+            PropertyInfo pi = GetType().GetProperty(propertyName);
             if (pi == null)
                 return;
 
