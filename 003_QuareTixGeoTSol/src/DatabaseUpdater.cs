@@ -94,11 +94,11 @@ namespace QuareTix.GeoTSol
             var filePath = Path.Combine(_tempFolder, Path.GetFileName(databaseUrl));
             File.Delete(filePath);
 
-            var securityQueryDialoge = new DownloadFileDlg();
-            securityQueryDialoge.DownloadUrl = databaseUrl;
-            securityQueryDialoge.FilePath = filePath;
-            result = securityQueryDialoge.ShowDialog();
-            securityQueryDialoge.Dispose();
+            var downloadDialog = new DownloadFileDlg();
+            downloadDialog.DownloadUrl = databaseUrl;
+            downloadDialog.FilePath = filePath;
+            result = downloadDialog.ShowDialog();
+            downloadDialog.Dispose();
 
             if (result != DialogResult.OK)
             {

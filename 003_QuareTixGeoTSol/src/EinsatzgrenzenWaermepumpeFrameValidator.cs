@@ -38,24 +38,22 @@ namespace QuareTix.GeoTSol
             _candidate = wp;
 
             string displayUnit;
-            double greaterUnitLimit;
-            double lowerUnitLimit;
+            double minLimit;
+            double maxLimit;
 
             // The pump subtype only chooses the display unit here; both branches use the same
             // numeric bounds of 100 and 100000.
             if (wp is SoleWasserWaermepumpe)
             {
                 displayUnit = UnitLiterPerHour;
-                greaterUnitLimit = 100;
-                // greaterUnitLimit feeds GreaterThanOrEqualTo and so acts as the minimum (100);
-                // lowerUnitLimit feeds LessThanOrEqualTo and acts as the maximum (100000).
-                lowerUnitLimit = 100000;
+                minLimit = 100;
+                maxLimit = 100000;
             }
             else if (wp is LuftWasserWaermepumpe)
             {
                 displayUnit = QubicmetersPerHour;
-                greaterUnitLimit = 100;
-                lowerUnitLimit = 100000;
+                minLimit = 100;
+                maxLimit = 100000;
             }
             else
             {
@@ -66,9 +64,9 @@ namespace QuareTix.GeoTSol
             // Only the source-side nominal flow uses the type-dependent unit; all sink-side rules
             // use l/h.
             RuleFor(x => (double)x.VolumenstromNennQuelle).
-                GreaterThanOrEqualTo(greaterUnitLimit, displayUnit,
+                GreaterThanOrEqualTo(minLimit, displayUnit,
                 Resources.RS_WPNennvolumenstromQuellenseiteGroesserGleich, "").
-                LessThanOrEqualTo(lowerUnitLimit, displayUnit,
+                LessThanOrEqualTo(maxLimit, displayUnit,
                 Resources.RS_WPNennvolumenstromQuellenseiteKleinerGleich, "");
 
             RuleFor(x => (double)x.VolumenstromMaxSenke).

@@ -74,11 +74,11 @@ namespace QuareTix.GeoTSol
       {
         // Converts the orientation to an azimuth in whole degrees for the site's latitude; the
         // sign of the latitude also picks the hemisphere label below.
-        int i = (int)Math.Round(_model.KollektorkreisInfo.Werte.AusrichtungZuAzimut(_model.MeteoInfo.Werte.GeoBreite) * 180 / Math.PI);
+        int azimutGrad = (int)Math.Round(_model.KollektorkreisInfo.Werte.AusrichtungZuAzimut(_model.MeteoInfo.Werte.GeoBreite) * 180 / Math.PI);
       	// Rounding can give -180, which is the same direction as 180; it is mapped to 180 so the
       	// same bearing always shows one way.
-      	if (i == -180) i += 360;
-        _view.Azimut = "" + i + "°";
+      	if (azimutGrad == -180) azimutGrad += 360;
+        _view.Azimut = "" + azimutGrad + "°";
         string hemi = _model.MeteoInfo.Werte.GeoBreite >= 0 ? Resources.RS_Nordhalbkugel : Resources.RS_Suedhalbkugel;
         _view.Hemisphaere = "(" + hemi + ")";
       }
@@ -129,8 +129,8 @@ namespace QuareTix.GeoTSol
     /// </summary>
     public void SelectKollektor()
     {
-      String filterText = String.Empty;
-      DbProductSelectionView selectKollektorenView = new DbProductSelectionView(filterText);
+      String helpTopicID = String.Empty;
+      DbProductSelectionView selectKollektorenView = new DbProductSelectionView(helpTopicID);
       DbProductSelectionPresenter selectKollektorenPresenter = new DbProductSelectionPresenter(selectKollektorenView, _model.KollektorInfo.Werte.ID, true);
       selectKollektorenPresenter.Configure(GeoTSolDatabaseFacade.Facade.CollectorRepository, new KollektorProductSelectionConfigurator(), _model.KollektorInfo.Werte.ProductType, true);
 

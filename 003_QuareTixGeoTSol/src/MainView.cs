@@ -156,14 +156,14 @@ namespace QuareTix.GeoTSol
         public void SetLetzteProjekte(List<string> projekte)
         {
             ToolStripItem insertAfterNeuesProjekt = MNU_Datei.DropDownItems["neuesProjektToolStripMenuItem"];
-            ToolStripItem firstNeeded = MNU_Datei.DropDownItems["SEP_LetzteProjekteOben"];
+            ToolStripItem separator = MNU_Datei.DropDownItems["SEP_LetzteProjekteOben"];
 
             // Remove separator and letzte Projekte (if any)
-            if (firstNeeded != null)
+            if (separator != null)
             {
                 // Counts the recent-project entries currently between the "new project" item and
                 // the separator; e.g. indices 0 and 4 give 3 entries to remove.
-                int noToRemove = MNU_Datei.DropDownItems.IndexOf(firstNeeded) - MNU_Datei.DropDownItems.IndexOf(insertAfterNeuesProjekt) - 1;
+                int noToRemove = MNU_Datei.DropDownItems.IndexOf(separator) - MNU_Datei.DropDownItems.IndexOf(insertAfterNeuesProjekt) - 1;
                 for (int i = 0; i < noToRemove; ++i)
                 {
                     // Always removes the item right after the anchor, because each removal shifts
@@ -173,7 +173,7 @@ namespace QuareTix.GeoTSol
 
                 // The separator goes last, so the count above is measured against its original
                 // position.
-                MNU_Datei.DropDownItems.Remove(firstNeeded);
+                MNU_Datei.DropDownItems.Remove(separator);
             }
 
             // With an empty list neither the separator nor any entries are shown, so the menu
@@ -184,11 +184,11 @@ namespace QuareTix.GeoTSol
             }
 
             // Add separator
-            firstNeeded = new ToolStripSeparator();
-            firstNeeded.Name = "SEP_LetzteProjekteOben";
+            separator = new ToolStripSeparator();
+            separator.Name = "SEP_LetzteProjekteOben";
             // The separator is inserted right after the anchor first, then each entry is inserted
             // before it at the same spot.
-            MNU_Datei.DropDownItems.Insert(MNU_Datei.DropDownItems.IndexOf(insertAfterNeuesProjekt) + 1, firstNeeded);
+            MNU_Datei.DropDownItems.Insert(MNU_Datei.DropDownItems.IndexOf(insertAfterNeuesProjekt) + 1, separator);
 
             // Add letzte Projekte
             for (int i = projekte.Count-1; i >= 0; --i )
@@ -212,8 +212,8 @@ namespace QuareTix.GeoTSol
 
         private void LetztesProjekt_Clicked(object sender, EventArgs e)
         {
-            ToolStripMenuItem ff = (ToolStripMenuItem)sender;
-            _presenter.LoadLetztesProjektRequest(ff.Name);
+            ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
+            _presenter.LoadLetztesProjektRequest(menuItem.Name);
         }
 
         public void SetHelpTopicID(string topicID)

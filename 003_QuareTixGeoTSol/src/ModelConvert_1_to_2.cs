@@ -179,18 +179,18 @@ namespace QuareTix.GeoTSol
             XmlNode azimut = solarCollectorInfo.SelectSingleNode(TagAzimut);
             XmlNode orientation = xmlDoc.CreateNode(XmlNodeType.Element, TagAusrichtung, String.Empty);
 
-            double Azimut = System.Convert.ToDouble( azimut.InnerText, CultureInfo.InvariantCulture );
+            double azimutWert = System.Convert.ToDouble( azimut.InnerText, CultureInfo.InvariantCulture );
 
             // xml-Dokument enthaelt bisher nicht den Neigungswinkel des Kollektors 
             // berechne Winkel fuer die Ausrichtung des Kollektors
-            double Winkel = Azimut + Math.PI;
+            double ausrichtung = azimutWert + Math.PI;
             // Example: azimuth 4.0 gives 4.0 + π ≈ 7.14, which is reduced to about 0.86.
-            if (Winkel >= 2 * Math.PI)
+            if (ausrichtung >= 2 * Math.PI)
             {
-                Winkel = Winkel - 2 * Math.PI;
+                ausrichtung = ausrichtung - 2 * Math.PI;
             }
 
-            orientation.InnerText = Winkel.ToString(CultureInfo.InvariantCulture);
+            orientation.InnerText = ausrichtung.ToString(CultureInfo.InvariantCulture);
             solarCollectorInfo.RemoveChild(azimut);
             solarCollectorInfo.AppendChild(orientation);
         }

@@ -40,20 +40,20 @@ namespace QuareTix.GeoTSol
             var hpInfo = Candidate.WaermepumpeInfo;
             // The required total probe length is cooling capacity divided by specific extraction
             // power; a zero extraction power gives infinity or NaN.
-            var nQuelle = hpInfo.KaelteNennleistung.GetValue() / quelle.Werte.SpezEntzugsleistung;
-            var nQuelleErr = quelle.Werte.AnzahlBohrungen * quelle.Werte.Bohrtiefe;
+            var erforderlicheSondenlaenge = hpInfo.KaelteNennleistung.GetValue() / quelle.Werte.SpezEntzugsleistung;
+            var installierteSondenlaenge = quelle.Werte.AnzahlBohrungen * quelle.Werte.Bohrtiefe;
 
             // The relative deviation is taken against the required length, e.g. 400 m required and
             // 300 m installed gives 0.25, which raises an undersized warning.
-            double dev = (nQuelle - nQuelleErr) / nQuelle;
+            double dev = (erforderlicheSondenlaenge - installierteSondenlaenge) / erforderlicheSondenlaenge;
             // Deviations within plus or minus 20 percent produce no message.
             if (dev > 0.2)
             {
-                messages.Add(new StatusMessage { Category = MessageCategory.Warnung, Text = string.Format(Properties.Resources.RS_ModelSondengesamtlaengeUnterdimensioniert, nQuelleErr, dev*100.0) });
+                messages.Add(new StatusMessage { Category = MessageCategory.Warnung, Text = string.Format(Properties.Resources.RS_ModelSondengesamtlaengeUnterdimensioniert, installierteSondenlaenge, dev*100.0) });
             } 
             else if (dev < -0.2)
             {
-                messages.Add(new StatusMessage { Category = MessageCategory.Warnung, Text = string.Format(Properties.Resources.RS_ModelSondengesamtlaengeUeberdimensioniert, nQuelleErr, Math.Abs(dev*100.0)) });
+                messages.Add(new StatusMessage { Category = MessageCategory.Warnung, Text = string.Format(Properties.Resources.RS_ModelSondengesamtlaengeUeberdimensioniert, installierteSondenlaenge, Math.Abs(dev*100.0)) });
             }
         }
     }

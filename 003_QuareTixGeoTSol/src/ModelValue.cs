@@ -224,10 +224,10 @@ namespace QuareTix.GeoTSol
             if (obj1._getter == null || obj2._getter == null)
                 return true;
 
-            // Equality compares the formatted display text only; aUnit is never assigned and both
-            // units go to bUnit, so units do not take part.
+            // Equality compares the formatted display text only; the units are read but not
+            // compared, so they do not take part.
             string a,aUnit, b, bUnit;
-            obj1.GetGuiTextAndUnit(out a, out bUnit);
+            obj1.GetGuiTextAndUnit(out a, out aUnit);
             obj2.GetGuiTextAndUnit(out b, out bUnit);
             return a.Equals(b);
         }

@@ -105,10 +105,10 @@ namespace QuareTix.GeoTSol
 
             // Removes the Temp folder and all of its contents from the user folder. Debug mode
             // skips this so a developer's folder is left alone.
-            FixTempFolderLocation();
+            DeleteTempFolder();
         }
 
-        private static void FixTempFolderLocation()
+        private static void DeleteTempFolder()
         {
             var oldTempFolder = Path.Combine(Preferences.GeoTSOLUserFolder, "Temp");
             if (Directory.Exists(oldTempFolder))
@@ -188,8 +188,8 @@ namespace QuareTix.GeoTSol
                 return;
             }
 
-            var sourceFavoritesStream = Preferences.DefaultDatabaseFavoritesPath;
-            Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(sourceFavoritesStream);
+            var favoritesResourceName = Preferences.DefaultDatabaseFavoritesPath;
+            Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(favoritesResourceName);
             // A null stream means the resource name did not match any embedded resource. The
             // thrown exception reaches the generic handler in Main.
             if (stream == null)

@@ -5,65 +5,65 @@ namespace QuareTix.GeoTSol
     /// </summary>
     public class TrinkWarmwasser : IModelCopyable<TrinkWarmwasser>
     {
-        private bool ln;
+        private bool _zirkulation;
         public bool Zirkulation
         {
-            get { return this.ln; }
-            set { this.ln = value; }
+            get { return this._zirkulation; }
+            set { this._zirkulation = value; }
         }
 
-        private bool lo;
+        private bool _verbrauchBekannt;
         public bool VerbrauchBekannt
         {
-            get { return this.lo; }
-            set { this.lo = value; }
+            get { return this._verbrauchBekannt; }
+            set { this._verbrauchBekannt = value; }
         }
 
-        private int lp;
+        private int _anzahlPersonen;
         public int AnzahlPersonen
         {
-            get { return this.lp; }
-            set { this.lp = value; }
+            get { return this._anzahlPersonen; }
+            set { this._anzahlPersonen = value; }
         }
 
-        private double lq;
+        private double _tagesverbrauch;
         public double Tagesverbrauch
         {
-            get { return this.lq; }
-            set { this.lq = value; }
+            get { return this._tagesverbrauch; }
+            set { this._tagesverbrauch = value; }
         }
 
-        private double lr;
+        private double _tagesverbrauchProPerson;
         public double TagesverbrauchProPerson
         {
-            get { return this.lr; }
-            set { this.lr = value; }
+            get { return this._tagesverbrauchProPerson; }
+            set { this._tagesverbrauchProPerson = value; }
         }
 
-        private double ls;
+        private double _tSoll;
         public double T_soll
         {
-            get { return this.ls; }
-            set { this.ls = value; }
+            get { return this._tSoll; }
+            set { this._tSoll = value; }
         }
 
-        private double lt;
+        private double _tKwFebruar;
         public double T_KW_Februar
         {
-            get { return this.lt; }
-            set { this.lt = value; }
+            get { return this._tKwFebruar; }
+            set { this._tKwFebruar = value; }
         }
-        private double lu;
+        private double _tKwAugust;
         public double T_KW_August
         {
-            get { return this.lu; }
-            set { this.lu = value; }
+            get { return this._tKwAugust; }
+            set { this._tKwAugust = value; }
         }
-        private bool lv;
+        private bool _tKwBerechnen;
         public bool T_KW_Berechnen
         {
-            get { return this.lv; }
-            set { this.lv = value; }
+            get { return this._tKwBerechnen; }
+            set { this._tKwBerechnen = value; }
         }
 
         /// <summary>

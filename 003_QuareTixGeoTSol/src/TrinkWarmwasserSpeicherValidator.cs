@@ -22,13 +22,13 @@ namespace QuareTix.GeoTSol
             return this.CheckValue(Candidate, x => x.DaemmungDicke);
         }
 
-        private TrinkWarmwasserSpeicher lm;
+        private TrinkWarmwasserSpeicher _candidate;
         public TrinkWarmwasserSpeicher Candidate
         {
             // The getter is private so callers can assign the tank to check but cannot read it
             // back through the validator.
-            private get { return this.lm; }
-            set { this.lm = value; }
+            private get { return this._candidate; }
+            set { this._candidate = value; }
         }
 
         public TrinkWarmwasserSpeicherValidator() : base()

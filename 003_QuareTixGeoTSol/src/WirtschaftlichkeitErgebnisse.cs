@@ -22,16 +22,16 @@ namespace QuareTix.GeoTSol
         {
             // Capital not financed by the loan or the subsidy is annualised. Running costs are
             // discounted over the lifetime with price escalation, then annualised.
-            var tmp1 = AnnuitaetsFaktor() * (_w.GesamtInvestitionen - _w.Kredit - _w.Foerderung) + KreditKosten() +
+            var jahreskosten = AnnuitaetsFaktor() * (_w.GesamtInvestitionen - _w.Kredit - _w.Foerderung) + KreditKosten() +
                        AnnuitaetsFaktor() * BarwertFaktor() *
                        (Stromkosten() + _w.WartungskostenProJahr + _w.SonstBetriebskostenProJahr);
-            var tmp2 = _s.EnergieGeliefertVonWP.YearlyValue + _s.EnergieZusatzheizer.YearlyValue;
+            var gelieferteWaerme = _s.EnergieGeliefertVonWP.YearlyValue + _s.EnergieZusatzheizer.YearlyValue;
             // Returns 0 instead of dividing by almost no delivered heat.
-            if (tmp2 < 0.001)
+            if (gelieferteWaerme < 0.001)
             {
                 return 0;
             }
-            return tmp1 / tmp2;
+            return jahreskosten / gelieferteWaerme;
         }
         
 
