@@ -108,7 +108,7 @@ namespace QuareTix.GeoTSol
                 DGV_Anlagen[4, row].Value = anlage.HasDomesticHotWater ? "X" : string.Empty;
             }
 
-            DGV_Anlagen.Columns[0].Visible = false;
+            DGV_Anlagen.Columns[IdColumnIndex].Visible = false;
             // Events resume before SelectCurrentSystem, which suspends and resumes them itself.
             ResumeEvents();
             SelectCurrentSystem();
@@ -238,7 +238,7 @@ namespace QuareTix.GeoTSol
             if (DGV_Anlagen.SelectedRows.Count == 0)
                 return;
 
-            _presenter.SystemSelected((string)DGV_Anlagen.SelectedRows[0].Cells[0].Value);
+            _presenter.SystemSelected((string)DGV_Anlagen.SelectedRows[0].Cells[IdColumnIndex].Value);
         }
 
         private void DGV_Anlagen_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
