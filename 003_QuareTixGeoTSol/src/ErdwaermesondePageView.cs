@@ -20,7 +20,7 @@ namespace QuareTix.GeoTSol
             this._presenter = presenter;
         }
 
-        #region T6_117
+        #region Kaelteleistung
 
         public string PKaelteleistung
         {
@@ -91,7 +91,7 @@ namespace QuareTix.GeoTSol
         public string ErdreichTemperatur_Unit { get { return LBL_Unit_ErdreichTemperatur.Text; } set { LBL_Unit_ErdreichTemperatur.Text = value; } }
         public bool ErdreichTemperatur_Valid { set { GuiConfigurator.SetVisibleErrorState(this.TXT_ErdreichTemperatur, value); } }
 
-        #region T6_117
+        #region Dimensionierung
 
         public bool EnableDimension { set { this.BT_Dimensionieren.Enabled = value; } }
 
