@@ -77,16 +77,16 @@ namespace QuareTix.GeoTSol
         public void Check(List<StatusMessage> messages)
         {
             // Candidate is not checked for null here, so it must be set before Check is called.
-            CheckValue(Candidate, hzg => (object)hzg.AnteilNT, messages);
-            CheckValue(Candidate, hzg => (object)hzg.TVorlaufNT, messages);
-            CheckValue(Candidate, hzg => (object)hzg.TRuecklaufNT, messages);
-            CheckValue(Candidate, hzg => (object)hzg.TVorlaufHT, messages);
-            CheckValue(Candidate, hzg => (object)hzg.TRuecklaufHT, messages);
-            CheckValue(Candidate, hzg => (object)hzg.Heizlast, messages);
-            CheckValue(Candidate, hzg => (object)hzg.ErzeugerabgabeJahressumme, messages);
-            CheckValue(Candidate, hzg => (object)hzg.BeheizteNutzflaeche, messages);
-            CheckValue(Candidate, hzg => (object)hzg.Rauminnentemperatur, messages);
-            CheckValue(Candidate, hzg => (object)hzg.Heizgrenztemperatur, messages);
+            CheckValue(Candidate, hzg => hzg.AnteilNT, messages);
+            CheckValue(Candidate, hzg => hzg.TVorlaufNT, messages);
+            CheckValue(Candidate, hzg => hzg.TRuecklaufNT, messages);
+            CheckValue(Candidate, hzg => hzg.TVorlaufHT, messages);
+            CheckValue(Candidate, hzg => hzg.TRuecklaufHT, messages);
+            CheckValue(Candidate, hzg => hzg.Heizlast, messages);
+            CheckValue(Candidate, hzg => hzg.ErzeugerabgabeJahressumme, messages);
+            CheckValue(Candidate, hzg => hzg.BeheizteNutzflaeche, messages);
+            CheckValue(Candidate, hzg => hzg.Rauminnentemperatur, messages);
+            CheckValue(Candidate, hzg => hzg.Heizgrenztemperatur, messages);
         }
 
         /// <summary>
@@ -95,52 +95,52 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public bool CheckAnteilNT()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.AnteilNT, null);
+            return CheckValue(Candidate, hzg => hzg.AnteilNT, null);
         }
 
         public bool CheckTVorlaufNT()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.TVorlaufNT, null);
+            return CheckValue(Candidate, hzg => hzg.TVorlaufNT, null);
         }
 
         public bool CheckTRuecklaufNT()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.TRuecklaufNT, null);
+            return CheckValue(Candidate, hzg => hzg.TRuecklaufNT, null);
         }
 
         public bool CheckTVorlaufHT()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.TVorlaufHT, null);
+            return CheckValue(Candidate, hzg => hzg.TVorlaufHT, null);
         }
 
         public bool CheckTRuecklaufHT()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.TRuecklaufHT, null);
+            return CheckValue(Candidate, hzg => hzg.TRuecklaufHT, null);
         }
 
         public bool CheckHeizlast()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.Heizlast, null);
+            return CheckValue(Candidate, hzg => hzg.Heizlast, null);
         }
 
         public bool CheckErzeugerabgabeJahressumme()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.ErzeugerabgabeJahressumme, null);
+            return CheckValue(Candidate, hzg => hzg.ErzeugerabgabeJahressumme, null);
         }
 
         public bool CheckBeheizteNutzflaeche()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.BeheizteNutzflaeche, null);
+            return CheckValue(Candidate, hzg => hzg.BeheizteNutzflaeche, null);
         }
 
         public bool CheckRauminnentemperatur()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.Rauminnentemperatur, null);
+            return CheckValue(Candidate, hzg => hzg.Rauminnentemperatur, null);
         }
 
         public bool CheckHeizgrenztemperatur()
         {
-            return CheckValue(Candidate, hzg => (object)hzg.Heizgrenztemperatur, null);
+            return CheckValue(Candidate, hzg => hzg.Heizgrenztemperatur, null);
         }
     }
 }

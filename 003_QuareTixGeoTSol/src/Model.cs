@@ -170,7 +170,7 @@ namespace QuareTix.GeoTSol {
             // Project data, economics and the simulation output are left out on purpose. Changing
             // only those keeps the existing results valid, while any change to a simulation input
             // invalidates them. The && chain stops at the first difference.
-            bool equalEverything =
+            return
                 IsEqual(WpAnlageInfo, compareTo.WpAnlageInfo) &&
                 IsEqual(TrinkWarmwasserInfo, compareTo.TrinkWarmwasserInfo) &&
                 IsEqual(WaermequelleInfo, compareTo.WaermequelleInfo) &&
@@ -180,8 +180,6 @@ namespace QuareTix.GeoTSol {
                 IsEqual(HeizungInfo, compareTo.HeizungInfo) &&
                 IsEqual(WaermepumpeInfo, compareTo.WaermepumpeInfo) &&
                 IsEqual(MeteoInfo, compareTo.MeteoInfo);
-
-            return equalEverything;
         }
 
         /// <summary>

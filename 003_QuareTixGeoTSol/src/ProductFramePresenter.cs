@@ -93,9 +93,7 @@ namespace QuareTix.GeoTSol
 
         public override bool Validate()
         {
-            bool isValid = true;
-            isValid &= !String.IsNullOrEmpty(Product.Name);
-            return isValid;
+            return !String.IsNullOrEmpty(Product.Name);
         }
 
         public void StartCompanyWebsite()

@@ -67,8 +67,7 @@ namespace QuareTix.GeoTSol
       // Each action reads the view first, so unsaved edits in the text fields survive the Update
       // that follows.
       this.ReadData();
-      string pfad = string.Empty;
-      string filename = MeteoPresenter.ShowMapDlg(pfad);
+      string filename = MeteoPresenter.ShowMapDlg(string.Empty);
       // A null file name means the map dialog was cancelled, and the current climate data stays as
       // it is.
       if (filename == null) return;

@@ -23,54 +23,54 @@ namespace QuareTix.GeoTSol
         {
             // Passing null for messages makes the check return its result without adding any
             // status message.
-            return CheckValue(Candidate, w => (object)w.Zinsfuss, null);
+            return CheckValue(Candidate, w => w.Zinsfuss, null);
         }
 
         public bool CheckPreissteigerungsrate()
         {
-            return CheckValue(Candidate, w => (object)w.Preissteigerungsrate, null);
+            return CheckValue(Candidate, w => w.Preissteigerungsrate, null);
         }
 
         public bool CheckStrompreis()
         {
-            return CheckValue(Candidate, w => (object)w.Strompreis, null);
+            return CheckValue(Candidate, w => w.Strompreis, null);
         }
 
         public bool CheckGesamtInvestitionen()
         {
-            return CheckValue(Candidate, w => (object)w.GesamtInvestitionen, null);
+            return CheckValue(Candidate, w => w.GesamtInvestitionen, null);
         }
 
         public bool CheckFoerderung()
         {
-            return CheckValue(Candidate, w => (object)w.Foerderung, null);
+            return CheckValue(Candidate, w => w.Foerderung, null);
         }
 
         public bool CheckKredit()
         {
-            return CheckValue(Candidate, w => (object)w.Kredit, null);
+            return CheckValue(Candidate, w => w.Kredit, null);
         }
 
         public bool CheckKreditRueckzahlungJahre()
         {
             // KreditRueckzahlungJahre has no RuleFor in the constructor, so this check has no rule
             // of its own here to fail.
-            return CheckValue(Candidate, w => (object)w.KreditRueckzahlungJahre, null);
+            return CheckValue(Candidate, w => w.KreditRueckzahlungJahre, null);
         }
 
         public bool CheckKreditzins()
         {
-            return CheckValue(Candidate, w => (object)w.Kreditzins, null);
+            return CheckValue(Candidate, w => w.Kreditzins, null);
         }
 
         public bool CheckWartungskostenProJahr()
         {
-            return CheckValue(Candidate, w => (object)w.WartungskostenProJahr, null);
+            return CheckValue(Candidate, w => w.WartungskostenProJahr, null);
         }
 
         public bool CheckSonstBetriebskostenProJahr()
         {
-            return CheckValue(Candidate, w => (object)w.SonstBetriebskostenProJahr, null);
+            return CheckValue(Candidate, w => w.SonstBetriebskostenProJahr, null);
         }
         #endregion
 
@@ -121,16 +121,16 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public void Check(List<StatusMessage> messages)
         {
-            CheckValue(Candidate, w => (object)w.Zinsfuss, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.Preissteigerungsrate, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.Strompreis, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.GesamtInvestitionen, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.Foerderung, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.Kredit, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.KreditRueckzahlungJahre, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.Kreditzins, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.WartungskostenProJahr, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
-            CheckValue(Candidate, w => (object)w.SonstBetriebskostenProJahr, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.Zinsfuss, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.Preissteigerungsrate, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.Strompreis, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.GesamtInvestitionen, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.Foerderung, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.Kredit, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.KreditRueckzahlungJahre, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.Kreditzins, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.WartungskostenProJahr, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
+            CheckValue(Candidate, w => w.SonstBetriebskostenProJahr, messages, MessageSource.Wirtschaftlichkeit, MessageCategory.Warnung);
         }
 
         #endregion

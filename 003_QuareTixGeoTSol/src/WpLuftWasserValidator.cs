@@ -20,21 +20,18 @@ namespace QuareTix.GeoTSol
         #region Methods
 
         /// <summary>
-        /// Each Check method reads Candidate once into a local and validates that single property
-        /// against it.
+        /// Each Check method reads Candidate once and validates that single property against it.
         /// </summary>
         [SuppressMessage("ReSharper", "ValueParameterNotUsed")]
         public bool CheckNennleistungVentilator()
         {
-            LuftWasserWaermepumpe temp = Candidate;
-            return CheckValue(temp, item => item.VentilatorElLeistung);
+            return CheckValue(Candidate, item => item.VentilatorElLeistung);
         }
 
         [SuppressMessage("ReSharper", "ValueParameterNotUsed")]
         public bool CheckVolumenstromVentilator()
         {
-            LuftWasserWaermepumpe temp = Candidate;
-            return CheckValue(temp, item => item.VolumenstromNennQuelle);
+            return CheckValue(Candidate, item => item.VolumenstromNennQuelle);
         }
 
         public WpLuftWasserValidator()
@@ -57,12 +54,9 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public void Check(List<StatusMessage> messages)
         {
-            LuftWasserWaermepumpe temp = Candidate;
-            CheckValue(temp, item => item.ElZusatzHeizer, messages);
-            temp = Candidate;
-            CheckValue(temp, item => item.VolumenstromNennQuelle, messages);
-            temp = Candidate;
-            CheckValue(temp, item => item.VentilatorElLeistung, messages);
+            CheckValue(Candidate, item => item.ElZusatzHeizer, messages);
+            CheckValue(Candidate, item => item.VolumenstromNennQuelle, messages);
+            CheckValue(Candidate, item => item.VentilatorElLeistung, messages);
         }
 
         #endregion

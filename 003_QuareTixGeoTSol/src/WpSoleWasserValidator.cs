@@ -22,15 +22,13 @@ namespace QuareTix.GeoTSol
         [SuppressMessage("ReSharper", "ValueParameterNotUsed")]
         public bool CheckNennleistungSolepumpe()
         {
-            SoleWasserWaermepumpe temp = Candidate;
-            return CheckValue(temp, item => item.SolePumpeElLeistung);
+            return CheckValue(Candidate, item => item.SolePumpeElLeistung);
         }
 
         [SuppressMessage("ReSharper", "ValueParameterNotUsed")]
         public bool CheckVolumenstromSolepumpe()
         {
-            SoleWasserWaermepumpe temp = Candidate;
-            return CheckValue(temp, item => item.VolumenstromNennQuelle);
+            return CheckValue(Candidate, item => item.VolumenstromNennQuelle);
         }
 
         public WpSoleWasserValidator()
@@ -54,12 +52,9 @@ namespace QuareTix.GeoTSol
         /// </summary>
         public void Check(List<StatusMessage> messages)
         {
-            SoleWasserWaermepumpe temp = Candidate;
-            CheckValue(temp, item => item.ElZusatzHeizer, messages);
-            temp = Candidate;
-            CheckValue(temp, item => item.VolumenstromNennQuelle, messages);
-            temp = Candidate;
-            CheckValue(temp, item => item.SolePumpeElLeistung, messages);
+            CheckValue(Candidate, item => item.ElZusatzHeizer, messages);
+            CheckValue(Candidate, item => item.VolumenstromNennQuelle, messages);
+            CheckValue(Candidate, item => item.SolePumpeElLeistung, messages);
         }
 
         #endregion

@@ -16,12 +16,11 @@ namespace QuareTix.GeoTSol.Simulation
     {
       string tsolTemplateFilename = TSolInterface.GetTSolTemplateFullname(project.Model.WpAnlageInfo.TSolTemplate);
       string simulationInputFilename = Path.Combine(project.TempFolder, Resources.RS_InputAusgaben_standard_xml);
-      var parameters = new SimulationParameters(
+      return new SimulationParameters(
         tsolTemplateFilename, 
         Path.Combine(project.TempFolder, Resources.RS_InputAnlage_standard_xml),
         Path.Combine(project.TempFolder, TSolInterface.TSolResultFileXmlName), 
         simulationInputFilename);
-      return parameters;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -29,11 +28,10 @@ namespace QuareTix.GeoTSol.Simulation
     {
       string tsolTemplateFilename = TSolInterface.GetTSolTemplateFullname(project.Model.WpAnlageInfo.TSolTemplate);
       var mainInfoInputFilename = Path.Combine(project.TempFolder, Resources.RS_InputAusgabenInfos_standard_xml);
-      var parameters = new MainInfoParameters(
+      return new MainInfoParameters(
         tsolTemplateFilename,
         mainInfoInputFilename,
         Path.Combine(project.TempFolder, TSolInterface.TSolResultFileXmlName));
-        return parameters;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -45,11 +43,10 @@ namespace QuareTix.GeoTSol.Simulation
       var tsolTemplateFilename = TSolInterface.GetTSolTemplateFullname(project.Model.WpAnlageInfo.TSolTemplate);
       // Unlike BuildSimulationParameters, the second path here is a fixed name rather than a
       // resource string.
-      var parameters = new CheckSystemParameters(
+      return new CheckSystemParameters(
         tsolTemplateFilename,
         Path.Combine(project.TempFolder, "aSim.sim"),
         Path.Combine(project.TempFolder, Resources.RS_InputAnlageCheckSystem_xml));
-      return parameters;
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
