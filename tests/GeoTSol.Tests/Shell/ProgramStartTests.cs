@@ -13,7 +13,7 @@ namespace QuareTix.GeoTSol.Tests.Shell
         public void StartSetsUpFoldersFavouritesAndDatabaseThenTheLicenceCheckEndsIt()
         {
             var programFolder = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location),
-                "../../../../../003_QuareTixGeoTSol/bin/Debug/net48"));
+                "../../../../../QuareTix.GeoTSol/bin/Debug/net48"));
             Directory.CreateDirectory(Preferences.GeoTSOLUserFolder);
             Preferences.Init(programFolder, new string[0]);
             File.Delete(Preferences.DatabaseFavoritesFullPath);
