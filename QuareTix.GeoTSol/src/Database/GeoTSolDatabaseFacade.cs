@@ -116,15 +116,14 @@ namespace QuareTix.GeoTSol.Database
                 StandardLuftWasserWaermepumpe = GetStandardLuftWasserWaermepumpe();
                 StandardSoleWasserWaermepumpe = GetStandardSoleWasserWaermepumpe();
                 StandardKollektor = GetStandardKollektor();
-                // Cleared after all three products have loaded. An exception in any loader removes
-                // the facade before clearing it, so Facade then throws.
-                _initInProgress = false;
             }
             catch (Exception)
             {
                 if (_databaseFacade == this) _databaseFacade = null;
-                _initInProgress = false;
             }
+            // Cleared once all three products have loaded. An exception in any loader removes the
+            // facade before this, so Facade then throws.
+            _initInProgress = false;
         }
 
         private SoleWasserWaermepumpe GetStandardSoleWasserWaermepumpe()
