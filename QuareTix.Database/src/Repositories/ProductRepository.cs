@@ -174,6 +174,15 @@ namespace QuareTix.Database.Repositories {
             }
         }
 
+        /// <summary>
+        /// String IDs, as COM clients pass them, become the mapped Guid type; other IDs stay.
+        /// </summary>
+        protected static ArrayList ToGuids(ArrayList ids) {
+            var guids = new ArrayList();
+            foreach (object id in ids) guids.Add(id is string ? (object)new Guid((string)id) : id);
+            return guids;
+        }
+
         public virtual ArrayList GetProductsByIDs(ArrayList productIDs) {
             // A null list gives an empty result, while an empty list still goes to the database.
             if (productIDs == null) return new ArrayList();
@@ -182,9 +191,7 @@ namespace QuareTix.Database.Repositories {
                 criteria.SetFetchMode("ProductGroupings", FetchMode.Eager);
                 criteria.SetFetchMode("ExclusiveAvailability", FetchMode.Eager);
                 criteria.SetFetchMode("NonAvailability", FetchMode.Eager);
-                var ids = new ArrayList();
-                foreach (object id in productIDs) ids.Add(id is string ? (object)new Guid((string)id) : id);
-                criteria = criteria.Add(Restrictions.In("ID", ids));
+                criteria = criteria.Add(Restrictions.In("ID", ToGuids(productIDs)));
                 criteria = AddFilter(criteria);
                 criteria = AddAvailabilityFilter(criteria);
                 criteria.SetResultTransformer(new DistinctRootEntityResultTransformer());

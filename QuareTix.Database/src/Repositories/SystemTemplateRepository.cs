@@ -316,10 +316,7 @@ namespace QuareTix.Database.Repositories
             using (ISession session = SessionFactory.OpenSession())
             {
                 ICriteria criteria = session.CreateCriteria<SystemTemplate>();
-                // String IDs, as COM clients pass them, become the mapped Guid type.
-                var ids = new ArrayList();
-                foreach (object id in templateIDs) ids.Add(id is string ? (object)new Guid((string)id) : id);
-                criteria = criteria.Add(Restrictions.In("ID", ids));
+                criteria = criteria.Add(Restrictions.In("ID", ToGuids(templateIDs)));
                 criteria = AddModulCriteria(criteria);
                 criteria = AddAvailabilityFilter(criteria);
                 criteria.SetResultTransformer(new DistinctRootEntityResultTransformer());
