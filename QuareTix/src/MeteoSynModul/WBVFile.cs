@@ -158,7 +158,7 @@ namespace QuareTix.MeteoSynModul
 		/// Rejects a country value such as "..\x" that would resolve outside the base folder; an
 		/// empty country resolves to the base itself and is allowed.
 		/// </summary>
-		private static string GetIsoPath(string newMeteoPath, string country)
+		internal static string GetIsoPath(string newMeteoPath, string country)
 		{
 			string basePath = Path.GetFullPath(string.IsNullOrEmpty(newMeteoPath) ? "." : newMeteoPath);
 			string fullIsoPath = Path.GetFullPath(Path.Combine(basePath, country));

@@ -66,19 +66,6 @@ namespace QuareTix.MeteoSynModul
             return loc;
         }
 
-        private static string GetCountryFolder(string basePath, string country)
-        {
-            var folder = Path.Combine(basePath, country);
-            var root = Path.GetFullPath(basePath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-            var full = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-            if (!string.Equals(full, root, StringComparison.OrdinalIgnoreCase)
-                && !full.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
-            {
-                throw new ArgumentException("country");
-            }
-            return folder;
-        }
-
         public static string CopyWbvToIsoFolder(string file , string newMeteoPath)
         {
             try
@@ -86,7 +73,7 @@ namespace QuareTix.MeteoSynModul
                 var fileName = Path.GetFileName(file);
                 var wbvHeader = GetWbvHeader(file);
 
-                var newFolder = GetCountryFolder(newMeteoPath, wbvHeader.Country);
+                var newFolder = WBVFile.GetIsoPath(newMeteoPath, wbvHeader.Country);
                 //create directory of not exist
                 Directory.CreateDirectory(newFolder);
                 //create new path
@@ -131,7 +118,7 @@ namespace QuareTix.MeteoSynModul
                 var fileName = Path.GetFileName(file);
                 var wbvHeader = GetWbvHeader(file);
 
-                var newFolder = GetCountryFolder(newMeteoPath, wbvHeader.Country);
+                var newFolder = WBVFile.GetIsoPath(newMeteoPath, wbvHeader.Country);
                 //create directory of not exist
                 Directory.CreateDirectory(newFolder);
                 //create new path
