@@ -72,8 +72,8 @@ namespace QuareTix.Common
                     Write(header.Country,CountryCodeLength).
                     Write(header.Bundesland,BundesLandLength).
                     Write(header.Alt).
-                    Write(new DateTime(1981,1,1)).
-                    Write(new DateTime(2000, 12, 31)).
+                    Write(header.ZeitraumVon).
+                    Write(header.ZeitraumBis).
                     Write(header.DSource,DatasourceLength).
                     Write(header.Gm).
                     Write(header.Tm).

@@ -13,7 +13,8 @@ namespace QuareTix.GeoTSol.Tests.Common
             var header = new WbvHeader
             {
                 Name = "Teststadt", Kennung = "K", Inhalt = "I", Lat = 52.5, Lon = 13.4, Normaussentemp = -14,
-                PCode = "10115", Country = "DEU", Bundesland = "Berlin", DSource = "Test", Alt = 34
+                PCode = "10115", Country = "DEU", Bundesland = "Berlin", DSource = "Test", Alt = 34,
+                ZeitraumVon = new DateTime(2001, 1, 1), ZeitraumBis = new DateTime(2010, 12, 31)
             };
             var content = new WbvContent();
             for (int i = 0; i < 8760; i++)
@@ -32,6 +33,8 @@ namespace QuareTix.GeoTSol.Tests.Common
                 Assert.Equal(52.5, read.Lat);
                 Assert.Equal(13.4, read.Lon);
                 Assert.Equal(-14, read.Normaussentemp);
+                Assert.Equal(new DateTime(2001, 1, 1), read.ZeitraumVon);
+                Assert.Equal(new DateTime(2010, 12, 31), read.ZeitraumBis);
 
                 var values = new WbvFileReader(file, 0);
                 for (int i = 0; i < 8760; i += 97)
