@@ -107,9 +107,12 @@ namespace QuareTix.GeoTSol
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Heizung Copy()
         {
-            // Shallow copy: ErzeugerabgabeMonatswerte and Betriebstage stay shared with the
-            // original, so changing an element in the copy also changes the original.
-            return (Heizung) MemberwiseClone();
+            // The arrays get their own copies, so that changing a month or day in the copy
+            // leaves the original as it was.
+            var copy = (Heizung) MemberwiseClone();
+            copy.ErzeugerabgabeMonatswerte = (double[]) ErzeugerabgabeMonatswerte.Clone();
+            copy.Betriebstage = (bool[]) Betriebstage.Clone();
+            return copy;
         }
 
         /// <summary>

@@ -108,6 +108,8 @@ namespace QuareTix.GeoTSol.Tests.Pages
             using (var h = new PageHarness())
             {
                 var page = h.Show(HeizungPageID);
+                // as the project keeps it when saved
+                var gespeichert = h.Model.Copy();
                 PageHarness.WhenShown("MonatsWerteEingabeView", dialog =>
                 {
                     var grid = (DataGridView)PageHarness.Find(dialog, "GRID_Erzeugerabgabe");
@@ -124,6 +126,7 @@ namespace QuareTix.GeoTSol.Tests.Pages
                 Assert.Equal(HeizungBedarfseingabe.ErzeugerMonatswerte, werte.Bedarfseingabe);
                 Assert.All(werte.ErzeugerabgabeMonatswerte, v => Assert.Equal(500 * 3.6e6, v, 0));
                 Assert.Equal(12 * 500 * 3.6e6, werte.ErzeugerabgabeJahressumme, 0);
+                Assert.Equal(10000000000, gespeichert.HeizungInfo.Werte.ErzeugerabgabeMonatswerte[0], 0);
             }
         }
 
