@@ -38,10 +38,10 @@ namespace QuareTix.GeoTSol
                                     Properties.Resources.RS_Westen;
             // Keep exactly four lines, in the same order as the direction names above, so each
             // value sits beside its name.
-            LBL_AzimutWinkel.Text = Properties.Resources.RS_KollektorAzimut + Environment.NewLine +
-                                    Properties.Resources.RS_OrtPseudoImage + Environment.NewLine +
-                                    Properties.Resources.RS_DefaultKollektorfeldAusrichtung + Environment.NewLine +
-                                    Properties.Resources.RS_KollektorbreiteAusrichtung;
+            LBL_AzimutWinkel.Text = "0°" + Environment.NewLine +
+                                    "90°" + Environment.NewLine +
+                                    "180°" + Environment.NewLine +
+                                    "270°";
             // This position uses the names label's Width after its text is set, so it must stay
             // below both text assignments. It only follows the text if that label sizes itself to
             // its content.

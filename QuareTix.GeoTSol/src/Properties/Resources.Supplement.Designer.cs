@@ -104,12 +104,6 @@ namespace QuareTix.GeoTSol.Properties {
             }
         }
         
-        internal static string RS_DefaultKollektorfeldAusrichtung {
-            get {
-                return ResourceManager.GetString("RS_DefaultKollektorfeldAusrichtung", resourceCulture);
-            }
-        }
-        
         internal static string RS_DllNotFoundException {
             get {
                 return ResourceManager.GetString("RS_DllNotFoundException", resourceCulture);
@@ -176,12 +170,6 @@ namespace QuareTix.GeoTSol.Properties {
             }
         }
         
-        internal static string RS_KollektorAzimut {
-            get {
-                return ResourceManager.GetString("RS_KollektorAzimut", resourceCulture);
-            }
-        }
-        
         internal static string RS_KollektorAzimutNordenOsten {
             get {
                 return ResourceManager.GetString("RS_KollektorAzimutNordenOsten", resourceCulture);
@@ -227,12 +215,6 @@ namespace QuareTix.GeoTSol.Properties {
         internal static string RS_KollektorRoehrenkollektor {
             get {
                 return ResourceManager.GetString("RS_KollektorRoehrenkollektor", resourceCulture);
-            }
-        }
-        
-        internal static string RS_KollektorbreiteAusrichtung {
-            get {
-                return ResourceManager.GetString("RS_KollektorbreiteAusrichtung", resourceCulture);
             }
         }
         
@@ -641,12 +623,6 @@ namespace QuareTix.GeoTSol.Properties {
         internal static string RS_Nordhalbkugel {
             get {
                 return ResourceManager.GetString("RS_Nordhalbkugel", resourceCulture);
-            }
-        }
-        
-        internal static string RS_OrtPseudoImage {
-            get {
-                return ResourceManager.GetString("RS_OrtPseudoImage", resourceCulture);
             }
         }
         

@@ -233,6 +233,8 @@ namespace QuareTix.GeoTSol.Tests.Pages
             {
                 h.Main.NewSystemSelected("WPA 3", WpMedienTyp.SoleWasser);
                 var page = h.Show(KollektorauswahlPageID);
+                Assert.Equal(new[] { "0°", "90°", "180°", "270°" },
+                    PageHarness.Find(page, "LBL_AzimutWinkel").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
                 PageHarness.Enter(page, "TXT_KollektorNeigung", "30");
                 Assert.Equal(Math.PI / 6, h.Model.KollektorkreisInfo.Werte.Aufstellwinkel, 6);
                 AssertRejected(h, page, "TXT_KollektorNeigung", "95");
